@@ -1,0 +1,22 @@
+namespace Melratix.BreathCare.WinForm.Model
+{
+    /// <summary>
+    /// Key names for the data range selection, built from SelectionKind so they follow its member
+    /// names.
+    /// </summary>
+    public static class Constants
+    {
+        /// <summary>
+        /// 数据读取范围（Each 天 月 年 时间段 )
+        /// </summary>
+        public static readonly string DataSelectTypeKey = nameof(SelectionKind);
+        /// <summary>
+        /// 数据读取范围（Each 任意指定时间 ) 
+        /// </summary>
+        public static readonly string DataSelectTypeEachKey = SelectionKind.Each.ToString();  
+        /// <summary>
+        /// 数据读取范围（Day 天 )
+        /// </summary>
+        public static readonly string DataSelectTypeDayKey = SelectionKind.Day.ToString();
+    }
+}
