@@ -18,7 +18,7 @@ namespace Melratix.BreathCare.Domain
         /// </summary>
         /// <param name="filename"></param>
         /// <returns></returns>
-        public BreathEach AnalysisFile(string filename, out string strSN)
+        public DoubleBreathEach AnalysisFile(string filename, out string strSN)
         {
             // os is 1 when the serial block reads as a serial number. It decides the header
             // length, whether each record carries the AI and HI bytes, and whether Data_V is read.
@@ -29,7 +29,7 @@ namespace Melratix.BreathCare.Domain
             try
             {
                 int index = 0;
-                BreathEach breathEach = new BreathEach();
+                DoubleBreathEach breathEach = new DoubleBreathEach();
                 breathEach.UID = Guid.NewGuid().ToString();
                 FileStream sendstream = File.OpenRead(filename);
                 byte[] fileBytes = new byte[sendstream.Length];
@@ -112,7 +112,7 @@ namespace Melratix.BreathCare.Domain
                     index += 11;
                     breathEach.Data_V = 0;
                 }
-                breathEach.BreathDetailList = new List<BreathDetail>();
+                breathEach.BreathDetailList = new List<DoubleBreathDetail>();
                 DateTime sTime = breathEach.StartTime;
                 //需要使用的数据 分钟是四舍五入的 故如果秒不为0 需要特殊处理
                 if (sTime.Second >= 30)
@@ -127,7 +127,7 @@ namespace Melratix.BreathCare.Domain
                 {
                     // The record is built before its start marker is checked. A skipped block
                     // therefore creates an object that is discarded and does not advance sTime.
-                    BreathDetail breathDetail = new BreathDetail();
+                    DoubleBreathDetail breathDetail = new DoubleBreathDetail();
                     breathDetail.BreathEach = breathEach;
                     breathDetail.UID = Guid.NewGuid().ToString();
                     breathDetail.EachUID = breathEach.UID;
@@ -229,10 +229,10 @@ namespace Melratix.BreathCare.Domain
         /// </summary>
         /// <param name="breathEachList"></param>
         /// <returns></returns>
-        public List<BreathDay> GetBreathDayList(List<BreathEach> breathEachList)
+        public List<DoubleBreathDay> GetBreathDayList(List<DoubleBreathEach> breathEachList)
         {
-            List<BreathDay> breathDayList = new List<BreathDay>();
-            List<BreathDetail> breathDetailList = new List<BreathDetail>();
+            List<DoubleBreathDay> breathDayList = new List<DoubleBreathDay>();
+            List<DoubleBreathDetail> breathDetailList = new List<DoubleBreathDetail>();
             foreach (var item in breathEachList)
             {
                 breathDetailList.AddRange(item.BreathDetailList);
@@ -244,18 +244,18 @@ namespace Melratix.BreathCare.Domain
             var dateList = breathDetailList.Select(m => { var t = m.StartTime; t = t.AddHours(-12); return t.Date; }).Distinct();
             foreach (var item in dateList)
             {
-                BreathDay breathDay = new BreathDay()
+                DoubleBreathDay breathDay = new DoubleBreathDay()
                 {
                     StartDate = item,
                     BreathDetailList = breathDetailList.Where(m => { var t = m.StartTime; t = t.AddHours(-12); return t.Date == item; }).ToList()
                 };
-                breathDay.BreathEachList = new List<BreathEach>();
+                breathDay.BreathEachList = new List<DoubleBreathEach>();
                 // Sessions are rebuilt per night from the parent UID. A file that crosses noon
                 // therefore appears as separate sessions in two nights.
                 var eachIDlist = breathDay.BreathDetailList.Select(m => m.EachUID).Distinct();
                 foreach (var eachitem in eachIDlist)
                 {
-                    breathDay.BreathEachList.Add(new BreathEach()
+                    breathDay.BreathEachList.Add(new DoubleBreathEach()
                     {
                         StartTime = breathDay.BreathDetailList.Where(m => m.EachUID == eachitem).Min(m => m.StartTime),
                         EndTime = breathDay.BreathDetailList.Where(m => m.EachUID == eachitem).Max(m => m.StartTime).AddMinutes(1),
@@ -275,7 +275,7 @@ namespace Melratix.BreathCare.Domain
         /// </summary>
         /// <param name="breathDay"></param>
         /// <returns></returns>
-        public List<DataChart> GetDataChart(BreathDay breathDay, ChartColor chartColor, string CustomVersion = "")
+        public List<DataChart> GetDataChart(DoubleBreathDay breathDay, ChartColor chartColor, string CustomVersion = "")
         {
             LanguageHelper languageHelper = new LanguageHelper(Thread.CurrentThread.CurrentCulture.Name);
             List<DataChart> dataChartList = new List<DataChart>();
@@ -770,7 +770,7 @@ namespace Melratix.BreathCare.Domain
         /// </summary>
         /// <param name="model"></param>
         /// <returns></returns>
-        public List<BreathEachDTO> GetBreathEachDTOList(BreathEach model, string CustomVersion = "")
+        public List<BreathEachDTO> GetBreathEachDTOList(DoubleBreathEach model, string CustomVersion = "")
         {
             LanguageHelper languageHelper = new LanguageHelper(Thread.CurrentThread.CurrentCulture.Name);
             List<BreathEachDTO> breathEachDTOList = new List<BreathEachDTO>();
@@ -783,9 +783,9 @@ namespace Melratix.BreathCare.Domain
             breathEach.Tcout = TcoutStr;
             // FirstOrDefault is used, but the lines below dereference the result, so the session
             // must have at least one minute.
-            BreathDetail breathDetail = model.BreathDetailList.FirstOrDefault(); //第一个明细 做为设备的实时信息
+            DoubleBreathDetail breathDetail = model.BreathDetailList.FirstOrDefault(); //第一个明细 做为设备的实时信息
             // Mod indexes ModArray directly, so it must be within the bounds of that array.
-            breathEach.Mod = BreathDetail.ModArray[breathDetail.Mod];
+            breathEach.Mod = DoubleBreathDetail.ModArray[breathDetail.Mod];
             breathEach.Heat = breathDetail.Heat; //加热等级
             breathEach.RR = breathDetail.RR.ToString() + " BPM";
             breathEach.Slope = breathDetail.Slope;
@@ -877,7 +877,7 @@ namespace Melratix.BreathCare.Domain
 
             // Minutes with SpO2 of 0 have no reading and are left out of both averages. The pulse
             // average uses the same set of minutes.
-            List<BreathDetail> breathDetailCopyList = model.BreathDetailList.Where(m => m.CurSPO2 > 0).ToList();
+            List<DoubleBreathDetail> breathDetailCopyList = model.BreathDetailList.Where(m => m.CurSPO2 > 0).ToList();
             if (breathDetailCopyList.Count > 0)
             {
                 breathEach.AveSPO2 = (breathDetailCopyList.Average(m => m.CurSPO2)).ToFloorStr() + " %";   // SPO2
@@ -897,7 +897,7 @@ namespace Melratix.BreathCare.Domain
         /// </summary>
         /// <param name="breathDayList"></param>
         /// <returns></returns>
-        public StatisticsInfo GetGetStatisticsInfo(List<BreathDay> breathDayList, string CustomVersion = "")
+        public StatisticsInfo GetGetStatisticsInfo(List<DoubleBreathDay> breathDayList, string CustomVersion = "")
         {
             StatisticsInfo statisticsInfo = new StatisticsInfo();
             if (breathDayList.Count <= 0)
@@ -906,7 +906,7 @@ namespace Melratix.BreathCare.Domain
             }
             statisticsInfo.StartDate = breathDayList.Min(m => m.StartDate).ToShortDateString();
             statisticsInfo.EndDate = breathDayList.Max(m => m.StartDate).ToShortDateString();
-            List<BreathDetail> detailList = new List<BreathDetail>();
+            List<DoubleBreathDetail> detailList = new List<DoubleBreathDetail>();
             breathDayList.ForEach(m => { detailList.AddRange(m.BreathDetailList); });
             statisticsInfo.UseDays = breathDayList.Count.ToString();
             // Each detail is one minute, so 90 records give 1.5 hours.
@@ -917,7 +917,7 @@ namespace Melratix.BreathCare.Domain
             statisticsInfo.UseGE4HourDaysPercent = (int.Parse(statisticsInfo.UseGE4HourDays) * 100f / int.Parse(statisticsInfo.UseDays)).ToString("#0.0") + "%";
             statisticsInfo.UseLE4HourDaysPercent = ((int.Parse(statisticsInfo.UseDays) - int.Parse(statisticsInfo.UseGE4HourDays)) * 100f / int.Parse(statisticsInfo.UseDays)).ToString("#0.0") + "%";
             // Nights are ordered by minute count, so the first night is the shortest one.
-            BreathDay breathDay = breathDayList.OrderBy(m => m.BreathDetailList.Count()).FirstOrDefault(); //求使用时间最短
+            DoubleBreathDay breathDay = breathDayList.OrderBy(m => m.BreathDetailList.Count()).FirstOrDefault(); //求使用时间最短
             statisticsInfo.UseShortTime = CommonUtil.GetTimeStr(breathDay.BreathDetailList.Count());
             statisticsInfo.UseAvegTime = CommonUtil.GetTimeStr((int)breathDayList.Average(m => m.BreathDetailList.Count()));
             statisticsInfo.UseLongTime = CommonUtil.GetTimeStr(breathDayList.Max(m => m.BreathDetailList.Count()));
@@ -943,7 +943,7 @@ namespace Melratix.BreathCare.Domain
             statisticsInfo.MinIE = (detailList.Min(m => m.CurIE)).ToString();
             if (detailList.Where(m => m.Mod > 0 && m.Mod <= 4).Count() > 0)
             {
-                List<BreathDetail> detailListCopy = detailList.Where(m => m.Mod > 0 && m.Mod <= 4).ToList();
+                List<DoubleBreathDetail> detailListCopy = detailList.Where(m => m.Mod > 0 && m.Mod <= 4).ToList();
                 statisticsInfo.IPAPAvegP = (detailListCopy.Average(m => m.IPAP)).ToFloorStr() + "";
                 statisticsInfo.IPAPMaxP = (detailListCopy.Max(m => m.IPAP)).ToString();
                 statisticsInfo.IPAPMinP = (detailListCopy.Min(m => m.IPAP)).ToString();
@@ -965,7 +965,7 @@ namespace Melratix.BreathCare.Domain
             // fields, which show "--".
             if (detailList.Where(m => m.Mod == 0).Count() > 0)// 模式
             {
-                List<BreathDetail> detailListCopy = detailList.Where(m => m.Mod == 0).ToList();
+                List<DoubleBreathDetail> detailListCopy = detailList.Where(m => m.Mod == 0).ToList();
                 statisticsInfo.CPAPAvegP = (detailListCopy.Average(m => m.CPAP_Pset)).ToFloorStr() + "";
                 statisticsInfo.CPAPMaxP = (detailListCopy.Max(m => m.CPAP_Pset)).ToString();
                 statisticsInfo.CPAPMinP = (detailListCopy.Min(m => m.CPAP_Pset)).ToString();
@@ -988,15 +988,15 @@ namespace Melratix.BreathCare.Domain
                 {
                     // For V0 and V1, the check requires some mode 0 minutes, but the average is
                     // taken over every minute that is not mode 2.
-                    List<BreathDetail> detailListCopys = detailList.Where(m => m.Mod != 2).ToList();
-                    statisticsInfo.AI = (detailListCopys.Average(m => m.CurAI) * 60).ToFloorStr();
+                    List<DoubleBreathDetail> detailListCopys = detailList.Where(m => m.Mod != 2).ToList();
+                    statisticsInfo.OAI = (detailListCopys.Average(m => m.CurAI) * 60).ToFloorStr();
                     statisticsInfo.HI = (detailListCopys.Average(m => m.CurHI) * 60).ToFloorStr();
                     statisticsInfo.SI = (detailListCopys.Average(m => m.CurSI) * 60).ToFloorStr();
                     statisticsInfo.AHI = (detailListCopys.Average(m => m.CurAI + m.CurHI) * 60).ToFloorStr();
                 }
                 else
                 {
-                    statisticsInfo.AI = "--";
+                    statisticsInfo.OAI = "--";
                     statisticsInfo.HI = "--";
                     statisticsInfo.SI = "--";
                     statisticsInfo.AHI = "--";
@@ -1008,15 +1008,15 @@ namespace Melratix.BreathCare.Domain
                 #region
                 if (detailList.Any(m => m.Mod != 2))
                 {
-                    List<BreathDetail> detailListCopys = detailList.Where(m => m.Mod != 2).ToList();
-                    statisticsInfo.AI = (detailListCopys.Average(m => m.CurAI) * 60).ToFloorStr();
+                    List<DoubleBreathDetail> detailListCopys = detailList.Where(m => m.Mod != 2).ToList();
+                    statisticsInfo.OAI = (detailListCopys.Average(m => m.CurAI) * 60).ToFloorStr();
                     statisticsInfo.HI = (detailListCopys.Average(m => m.CurHI) * 60).ToFloorStr();
                     statisticsInfo.SI = (detailListCopys.Average(m => m.CurSI) * 60).ToFloorStr();
                     statisticsInfo.AHI = (detailListCopys.Average(m => m.CurAI + m.CurHI) * 60).ToFloorStr();
                 }
                 else
                 {
-                    statisticsInfo.AI = "--";
+                    statisticsInfo.OAI = "--";
                     statisticsInfo.HI = "--";
                     statisticsInfo.SI = "--";
                     statisticsInfo.AHI = "--";
@@ -1026,7 +1026,7 @@ namespace Melratix.BreathCare.Domain
 
             if (detailList.Where(m => m.CurSPO2 > 0).Count() > 0)
             {
-                List<BreathDetail> detailListCopy = detailList.Where(m => m.CurSPO2 > 0).ToList();
+                List<DoubleBreathDetail> detailListCopy = detailList.Where(m => m.CurSPO2 > 0).ToList();
                 statisticsInfo.AvegSpo = (detailListCopy.Average(m => m.CurSPO2)).ToFloorStr() + "";
                 statisticsInfo.MaxSpo = (detailListCopy.Max(m => m.CurSPO2)).ToString();
                 statisticsInfo.P90Spo = CommonUtil.Get90Percent(detailListCopy.Select(m => m.CurSPO2).ToArray()).ToString();
@@ -1065,7 +1065,7 @@ namespace Melratix.BreathCare.Domain
         /// </summary>
         /// <param name="detaillist"></param>
         /// <returns></returns>
-        public float GetODI(List<BreathDetail> detaillist)
+        public float GetODI(List<DoubleBreathDetail> detaillist)
         {
             int ODI_Count = 0;
             // The list is sorted by time so that neighbours are consecutive minutes. Nights are

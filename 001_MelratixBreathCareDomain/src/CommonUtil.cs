@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 
 namespace Melratix.BreathCare.Domain
 {
-    public class CommonUtil
+    public static class CommonUtil
     {
         /// <summary>
         /// 计算CAI
@@ -77,7 +77,7 @@ namespace Melratix.BreathCare.Domain
         /// </summary>
         /// <param name="varray"></param>
         /// <returns></returns>
-        public static float Get90Percent(float[] varray)
+        public static float Get90Percent(this float[] varray)
         {
             // Returns 0 for an empty array instead of dividing by zero.
             if (varray.Count() == 0)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace Melratix.BreathCare.Domain {
-    public class DoubleBreathBLL {
+    public partial class DoubleBreathBLL {
         /// <summary>
         /// Builds the daily trend charts in display order: pressure, event flags (ID 7, which can
         /// be absent), leak, tidal volume, minute volume, rate, I:E, SpO2, pulse, then SpO2 and

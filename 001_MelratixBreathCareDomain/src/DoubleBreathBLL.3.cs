@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Melratix.BreathCare.Domain
 {
-    public class DoubleBreathBLL
+    public partial class DoubleBreathBLL
     {
         public List<DataChart> GetDataChart(DoubleBreathDay breathDay, ChartColor chartColor,string CustomVersion="")
         {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Melratix.BreathCare.Model.Equipment;
 
 namespace Melratix.BreathCare.Domain
 {

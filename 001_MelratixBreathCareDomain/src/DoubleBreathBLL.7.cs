@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using BreathCare.Utils;
 using System;
 
 namespace Melratix.BreathCare.Domain

@@ -1,7 +1,3 @@
-using BreathCare.Common.Enum;
-using Melratix.BreathCare.Common;
-using Melratix.BreathCare.DataAccess;
-using Melratix.BreathCare.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Melratix.BreathCare.Domain
 {
-    public class DoubleBreathBLL
+    public partial class DoubleBreathBLL
     {
         public DoubleBreathBLL()
         {

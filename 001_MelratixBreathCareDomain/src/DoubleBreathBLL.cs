@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 
 namespace Melratix.BreathCare.Domain
 {
-    public class DoubleBreathBLL
+    public partial class DoubleBreathBLL
     {
         public DoubleBreathEach AnalysisFile(string filename, out string strSN)
         {

@@ -38,6 +38,12 @@ namespace Melratix.BreathCare.Domain
             return (((int)Math.Floor(number * 10)) / 10.0).ToString("F1");
         }
 
+        public static string TruncateToOneDecimalPoint(this float number)
+        {
+            // Through decimal, so the float's shown digits are floored (2.3f gives "2.3", not "2.2").
+            return TruncateToOneDecimalPoint((double)(decimal)number);
+        }
+
         /// <summary>
         /// 取2位小数点精准舍入
         /// </summary>

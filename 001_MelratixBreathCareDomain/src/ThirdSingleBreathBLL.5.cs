@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PrisaVex.BreathCare.Report.BLL.BreathCare;
-using Melratix.BreathCare.DeviceEntity;
 
 namespace Melratix.BreathCare.Domain
 {

@@ -8,7 +8,7 @@ namespace Melratix.BreathCare.Domain
     /// <summary>
     /// 出统计信息
     /// </summary>
-    public class ThirdSingleBreathBLL
+    public partial class ThirdSingleBreathBLL
     {
         /// <summary>
         /// 1C2030／CPAP 统计图表对象

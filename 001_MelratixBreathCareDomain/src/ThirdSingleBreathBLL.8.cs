@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Melratix.BreathCare.Domain
 {
-    public class ThirdSingleBreathBLL
+    public partial class ThirdSingleBreathBLL
     {
         #region 不同模式显示项目
         /// <summary>

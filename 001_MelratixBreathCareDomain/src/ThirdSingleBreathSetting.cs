@@ -444,6 +444,14 @@ namespace Melratix.BreathCare.Domain
 
         VGPS,
 
-        AutoS
+        AutoS,
+
+        // Other names of the same mode numbers (DoubleBreathDetail.ModArray): the rules write
+        // mode 2 as GPS and the volume-guarantee mode 4 as PS_VG / PCSV_VG.
+        GPS = T,
+
+        PS_VG = VGPS,
+
+        PCSV_VG = VGPS
     }
 }
