@@ -1,6 +1,18 @@
 namespace Melratix.BreathCare.WinForm.Model
 {
     /// <summary>
+    /// How sessions are picked: one by one (Each) or by whole days (Day); kept in appSettings
+    /// under Constants.DataSelectTypeKey.
+    /// </summary>
+    public enum SelectionKind
+    {
+        Each,
+
+        Day
+    }
+
+
+    /// <summary>
     /// Key names for the data range selection, built from SelectionKind so they follow its member
     /// names.
     /// </summary>
