@@ -4,9 +4,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Melratix.BreathCare.Charts;
 using Melratix.BreathCare.Domain;
-using Melratix.BreathCare.WinForm.Helper;
 
 namespace Melratix.BreathCare.WinForm
 {
@@ -186,14 +184,14 @@ namespace Melratix.BreathCare.WinForm
             this.txtMaxPROfStatistics.Text = eachDTO.MaxPR;
             this.txtRealMaxPOfStatistics.Text = eachDTO.RealMaxP;
             this.txtRealMinPOfStatistics.Text = eachDTO.RealMinP;
-            // Only None replaces maximum and minimum with "--". Auto reassigns the same values set
+            // Only CPAP replaces maximum and minimum with "--". APAP reassigns the same values set
             // above, and every other mode keeps them.
-            if (eachDTO.ModEnum == ThirdBreathModEnum.None)
+            if (eachDTO.ModEnum == ThirdBreathModEnum.CPAP)
             {
                 this.txtMaxPOfStatistics.Text = "--";
                 this.txtMinPOfStatistics.Text = "--";
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.Auto)
+            else if (eachDTO.ModEnum == ThirdBreathModEnum.APAP)
             {
                 this.txtMaxPOfStatistics.Text = eachDTO.MaxP;
                 this.txtMinPOfStatistics.Text = eachDTO.MinP;
@@ -207,8 +205,6 @@ namespace Melratix.BreathCare.WinForm
             // The layout controller may not be set yet, and in that case the relayout is skipped.
             this.DataProfilingLayoutController?.PerformLayout();
         }
-
-        private DataProfilingLayoutController DataProfilingLayoutController { get; set; }
 
         #region 单个控件设置相同字体方法
         /// <summary>
@@ -497,7 +493,7 @@ namespace Melratix.BreathCare.WinForm
                         {
                             // A double click opens the third tab only when the current day has
                             // detail samples.
-                            if (this.CurrentData.BreathDayListOfSingle.Where(m => m.StartDate == currentDate).FirstOrDefault().SingleBreathDetailList.Count == 0)
+                            if (CurrentData.BreathDayListOfSingle.Where(m => m.StartDate == currentDate).FirstOrDefault().SingleBreathDetailList.Count == 0)
                             {
                                 return;
                             }
@@ -532,7 +528,7 @@ namespace Melratix.BreathCare.WinForm
             // 是子节点判断是有数据
             var singleBreathDay = e.Node.Name;
             DateTime dt = DateTime.Parse(singleBreathDay);
-            var tmpDay = this.CurrentData.BreathDayListOfSingle.Where(m => m.StartDate == dt).FirstOrDefault();
+            var tmpDay = CurrentData.BreathDayListOfSingle.Where(m => m.StartDate == dt).FirstOrDefault();
             var count = tmpDay.SingleBreathDetailList.Count;
         }
 

@@ -83,6 +83,8 @@ namespace Melratix.BreathCare.WinForm
         {
             switch (breathType)
             {
+                case BreathTypeEnum.SingleBreath:
+                    return new FrmDataDetailOfSingle();
                 default:
                     return null;
             }
@@ -96,12 +98,20 @@ namespace Melratix.BreathCare.WinForm
                 {
                     return;
                 }
-                // A file that is no saved data file throws here; Program's handler shows it.
-                CurrentData.OpenFile(ofd.FileName);
-                CurrentData.SaveFilePath = ofd.FileName;
-                tsbSaveBtn.Enabled = true;
-                OpenNewFrm(CreateDetailFrm(CurrentData.BreathType));
+                OpenDataFile(ofd.FileName);
             }
+        }
+
+        /// <summary>
+        /// Loads a saved data file and shows its detail view; a file that is no saved data file
+        /// throws, and Program's handler shows it.
+        /// </summary>
+        public void OpenDataFile(string fileName)
+        {
+            CurrentData.OpenFile(fileName);
+            CurrentData.SaveFilePath = fileName;
+            tsbSaveBtn.Enabled = true;
+            OpenNewFrm(CreateDetailFrm(CurrentData.BreathType));
         }
 
         private void tsbSaveBtn_Click(object sender, EventArgs e)

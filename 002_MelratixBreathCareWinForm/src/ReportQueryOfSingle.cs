@@ -17,6 +17,10 @@ namespace Melratix.BreathCare.WinForm
 		}
 		public string DeviceMod { get; set; }
 
+		public List<SingleBreathDay> SelectedSingleBreathDays => SelectedBreathItems.Select(item => (SingleBreathDay)item.BreathDay).Distinct().ToList();
+
+		public List<SingleBreathEach> SelectedSingleBreathEachs => SelectedBreathItems.Select(item => (SingleBreathEach)item.BreathEach).ToList();
+
 		public void Create()
 		{
 			List<BreathItem> list = new List<BreathItem>();

@@ -1,0 +1,108 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Melratix.BreathCare.Controls;
+using Melratix.BreathCare.WinForm;
+using Xunit;
+
+namespace Melratix.BreathCare.Tests
+{
+    public class SingleViewTests
+    {
+        internal static int PixelsOf(Control control, Color color, int fromX)
+        {
+            using (var bitmap = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
+                int count = 0;
+                for (int x = fromX; x < bitmap.Width; x++)
+                    for (int y = 0; y < bitmap.Height; y++)
+                        if (bitmap.GetPixel(x, y).ToArgb() == color.ToArgb())
+                            count++;
+                return count;
+            }
+        }
+
+        [Fact]
+        public void ViewListsTheDaysAndDrawsThePickedDayInTheConfigColours()
+        {
+            Views.LoadSingle();
+            using (var views = new Views())
+            {
+                var view = views.Open(BreathTypeEnum.SingleBreath);
+                var tree = Views.Find<TreeView>(view, "treeViewDate");
+                var days = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().ToList();
+                Assert.Equal(new[] { "05", "04", "03", "02", "01" }, days.Select(n => n.Text).ToArray());
+
+                var detail = Views.Find<PictureBox>(view, "picBoxDetail");
+                int before = PixelsOf(detail, Color.Blue, 200);
+                tree.SelectedNode = days.Last();
+                // The pressure curve of 1 March is drawn in the S_AveP colour of the config.
+                Assert.True(PixelsOf(detail, Color.Blue, 200) > before);
+            }
+        }
+
+        [Fact]
+        public void PickedSessionsFillTheStatisticsAndAnEmptyRangeClearsThem()
+        {
+            Views.LoadSingle();
+            using (var views = new Views())
+            {
+                var view = views.Open(BreathTypeEnum.SingleBreath);
+                Views.Find<TabControl>(view, "tabControl1").SelectedTab = Views.Find<TabPage>(view, "tbpStatistical");
+                var picker = Views.Find<ucBreathPicker>(view, "ucBreathPicker");
+
+                // The three sessions of the therapy days 1 and 2 March.
+                picker.CheckDateRange(new BreathItem(new DateTime(2024, 3, 1, 12, 0, 0), new DateTime(2024, 3, 3, 12, 0, 0)));
+                Views.Find<Button>(view, "btnQuery").PerformClick();
+                Assert.Equal("2", Views.Find<Label>(view, "lblTotalDays_V").Text);
+                Assert.NotEqual("-", Views.Find<Label>(view, "lblAHI_V").Text);
+
+                // Nothing was recorded in the last seven days.
+                Views.Find<Button>(view, "btn7Day").PerformClick();
+                Assert.Equal("-", Views.Find<Label>(view, "lblTotalDays_V").Text);
+                Assert.Equal(DateTime.Today.AddDays(-6), Views.Find<DateTimePicker>(view, "dtpStart").Value.Date);
+                Assert.Equal(DateTime.Today, Views.Find<DateTimePicker>(view, "dtpEnd").Value.Date);
+            }
+        }
+
+        [Fact]
+        public void StatisticsTabDrawsTheTrendOfThePickedDays()
+        {
+            Views.LoadSingle();
+            using (var views = new Views())
+            {
+                var view = views.Open(BreathTypeEnum.SingleBreath);
+                var statistics = Views.Find<PictureBox>(view, "picBoxstatistics");
+                statistics.Size = new Size(1200, 900);
+                // The daily points are red dots right of the 150-pixel legend column.
+                Assert.True(PixelsOf(statistics, Color.Red, 151) > 0);
+            }
+        }
+
+        [Fact]
+        public void SessionOrDayChoiceIsKeptForTheNextStart()
+        {
+            NextStart.Run<ChooseInSingleView, bool>("rbDay");
+            Assert.True(NextStart.Run<ChooseInSingleView, bool>("rbEach"));
+            Assert.False(NextStart.Run<ChooseInSingleView, bool>("rbEach"));
+        }
+
+        /// <summary>Opens the single-level view, tells whether it opened by day, then picks the given choice.</summary>
+        public class ChooseInSingleView : NextStart.Probe<bool>
+        {
+            public override bool Run(string choice)
+            {
+                Views.LoadSingle();
+                using (var views = new Views())
+                {
+                    var view = views.Open(BreathTypeEnum.SingleBreath);
+                    bool byDay = Views.Find<RadioButton>(view, "rbDay").Checked;
+                    Views.Find<RadioButton>(view, choice).Checked = true;
+                    return byDay;
+                }
+            }
+        }
+    }
+}
