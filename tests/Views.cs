@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Melratix.BreathCare.Controls;
 using Melratix.BreathCare.Domain;
 using Melratix.BreathCare.WinForm;
 using Xunit;
@@ -42,6 +43,71 @@ namespace Melratix.BreathCare.Tests
             CurrentData.BreathEachListOfSingle = sample == "sd"
                 ? bll.AnalysisFile(Path.Combine(Samples.Folder("sd"), "YHSD-NEW.BYS"), out _, out _)
                 : bll.AnalysisFile2(Directory.GetFiles(Samples.Folder(sample)), out _, out _);
+        }
+
+        public static void LoadThirdSingle()
+        {
+            // The session statistics need minute rows (ThirdSingleBreathBLL.3.cs), so the session of
+            // 4 March, which has none, is left out.
+            CurrentData.BreathEachListOfThirdSingle = new ThirdSingleBreathBLL().AnalysisFolder(Samples.Folder("ts"))
+                .Where(each => each.ThirdBreathDetailList.Count > 0).ToList();
+        }
+
+        public static void PickDay(Form view, int day)
+        {
+            var tree = Find<TreeView>(view, "treeViewDate");
+            tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == day.ToString("00"));
+            Application.DoEvents();
+        }
+
+        /// <summary>Picks the sessions between the two dates on the statistics tab and queries them.</summary>
+        public static void Query(Form view, DateTime begin, DateTime end)
+        {
+            Find<TabControl>(view, "tabControl1").SelectedTab = Find<TabPage>(view, "tbpStatistical");
+            Find<ucBreathPicker>(view, "ucBreathPicker").CheckDateRange(new BreathItem(begin, end));
+            Find<Button>(view, "btnQuery").PerformClick();
+        }
+
+        /// <summary>Calls a control's protected On... method, as a user's action does.</summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+        }
+
+        /// <summary>Clicks a session's bar in the overview: its row, and hours after noon.</summary>
+        public static void ClickSessionBar(Form view, int row, double hoursAfterNoon)
+        {
+            var overview = Find<PictureBox>(view, "pictureBox1");
+            int x = 90 + (int)((overview.Width - 120) * hoursAfterNoon / 24), y = 60 + 30 * row;
+            Raise(overview, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            Paint(overview);
+        }
+
+        public static void Paint(Control control)
+        {
+            using (var bitmap = new System.Drawing.Bitmap(control.Width, control.Height))
+                control.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, control.Width, control.Height));
+        }
+
+        /// <summary>Runs open, which shows a modal dialog, and reads the dialog before closing it.</summary>
+        public static T FromDialog<T>(Action open, Func<Form, T> read)
+        {
+            T result = default(T);
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    result = read(dialog);
+                    dialog.Close();
+                };
+                timer.Start();
+                open();
+            }
+            return result;
         }
 
         public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();

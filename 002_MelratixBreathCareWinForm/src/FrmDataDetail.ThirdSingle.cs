@@ -65,6 +65,8 @@ namespace Melratix.BreathCare.WinForm
         LanguageHelper lg;
         /// <summary>是否手动改变波形治疗压力时间</summary>
         bool hbManualChange = false;
+        /// <summary>第三代单水平的文件BLL</summary>
+        private static readonly ThirdSingleBreathBLL thirdBreathBLL = new ThirdSingleBreathBLL();
         #region 各图表数据相关变量定义
         private int zoomInNum = 1;       // 放大倍数
         private float minuteLength = 1f; // 1分钟长度 

@@ -6,8 +6,6 @@ using Melratix.BreathCare.Domain;
 using System.Threading;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Melratix.BreathCare.Domain.DBClass;
-using Melratix.BreathCare.DAL;
 
 namespace Melratix.BreathCare.WinForm
 {
@@ -43,7 +41,7 @@ namespace Melratix.BreathCare.WinForm
 
             var dayData = CurrentData.BreathDayListOfThirdSingle.Where(m => m.StartDate == currentDate).FirstOrDefault();
 
-            var chartTypes = CurrentData.ChartColor.ParametersNors;
+            var chartTypes = CurrentData.ChartColor;
             List<DataChart> chartNameLists = thirdBreathBLL.GetDataChart(dayData, chartTypes);
             chartNameLists = chartNameLists.Where(m => m.ID != (int)EChartType.Modle).ToList();
 

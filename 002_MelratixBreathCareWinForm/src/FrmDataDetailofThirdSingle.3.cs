@@ -756,5 +756,14 @@ namespace Melratix.BreathCare.WinForm
                 ShowEachStatisticsInfo(CurrentBreathItemSelectedEventArgs);
             }
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -85,6 +85,9 @@ namespace Melratix.BreathCare.WinForm
             {
                 case BreathTypeEnum.SingleBreath:
                     return new FrmDataDetailOfSingle();
+                case BreathTypeEnum.ThirdSingleBreath:
+                case BreathTypeEnum.NewThirdSingleBreath:
+                    return new FrmDataDetailOfThirdSingle();
                 default:
                     return null;
             }

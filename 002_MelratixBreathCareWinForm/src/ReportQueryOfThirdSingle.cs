@@ -8,6 +8,8 @@ namespace Melratix.BreathCare.WinForm
 {
 	public class ReportQueryOfThirdSingle : ReportQueryBase
 	{
+		public List<ThirdSingleBreathDay> AllThirdSingleBreathDays => AllBreathItems.Select(item => (ThirdSingleBreathDay)item.BreathDay).Distinct().ToList();
+
 		public void Create()
 		{
 			List<BreathItem> list = new List<BreathItem>();

@@ -1,0 +1,127 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Melratix.BreathCare.WinForm;
+using OxyPlot;
+using OxyPlot.Axes;
+using OxyPlot.Series;
+using OxyPlot.WindowsForms;
+using Xunit;
+
+namespace Melratix.BreathCare.Tests
+{
+    public class ThirdSingleViewTests
+    {
+        static Form Open(Views views)
+        {
+            Views.LoadThirdSingle();
+            return views.Open(BreathTypeEnum.ThirdSingleBreath);
+        }
+
+        static PlotModel Playback(Form view) => Views.Find<PlotView>(view, "PlaybackPlotView").Model;
+
+        static Axis Axis(Form view, string key) => Playback(view).Axes.Single(a => a.Key == key);
+
+        [Fact]
+        public void ViewListsTheDaysAndDrawsThePickedDay()
+        {
+            using (var views = new Views())
+            {
+                var view = Open(views);
+                var tree = Views.Find<TreeView>(view, "treeViewDate");
+                Assert.Equal(new[] { "03", "02", "01" }, tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+
+                var detail = Views.Find<PictureBox>(view, "picBoxDetail");
+                int before = SingleViewTests.PixelsOf(detail, Color.Blue, 200);
+                Views.PickDay(view, 1);
+                Assert.True(SingleViewTests.PixelsOf(detail, Color.Blue, 200) > before);
+            }
+        }
+
+        [Fact]
+        public void PickedSessionsFillTheStatisticsAndTheTrendCharts()
+        {
+            using (var views = new Views())
+            {
+                var view = Open(views);
+                Views.Query(view, new DateTime(2024, 3, 1, 12, 0, 0), new DateTime(2024, 3, 3, 12, 0, 0));
+                Assert.Equal("2", Views.Find<Label>(view, "lblTotalDays_V").Text);
+
+                var statistics = Views.Find<PictureBox>(view, "picBoxstatistics");
+                statistics.Size = new Size(1200, 900);
+                Assert.True(SingleViewTests.PixelsOf(statistics, Color.Red, 151) > 0);
+            }
+        }
+
+        [Fact]
+        public void PlaybackShowsThePickedDaysWaveformAndFollowsClicksAndRanges()
+        {
+            using (var views = new Views())
+            {
+                var view = Open(views);
+                Views.Find<TabControl>(view, "tabControl1").SelectedTab = Views.Find<TabPage>(view, "tbpDetailChart");
+                Views.PickDay(view, 1);
+                Views.Paint(Views.Find<PlotView>(view, "PlaybackPlotView"));
+                var pressure = (LineSeries)Playback(view).Series[0];
+                var flow = (LineSeries)Playback(view).Series[1];
+                // The first waveform sample of the sample folder: 22:10:40, 6.0 cmH2O, -15 L/min.
+                var start = DateTimeAxis.ToDouble(new DateTime(2024, 3, 1, 22, 10, 40));
+                Assert.Equal(new DataPoint(start, 6.0), pressure.Points.First(), new DataPointComparer());
+                Assert.Equal(new DataPoint(start, -15), flow.Points.First(), new DataPointComparer());
+
+                // A click on the detail chart centres the playback on the time under the mouse.
+                var moment = new DateTime(2024, 3, 1, 22, 30, 0);
+                ((FrmDataDetailOfThirdSingle)view).MouseMoveTime = moment;
+                var detail = Views.Find<PictureBox>(view, "picBoxDetail");
+                Views.Raise(detail, "OnClick", EventArgs.Empty);
+                var time = Axis(view, "时间轴");
+                Assert.Equal(DateTimeAxis.ToDouble(moment), (time.ActualMinimum + time.ActualMaximum) / 2, 4);
+
+                Views.Find<ComboBox>(view, "cbPressureUpper").Text = "10";
+                Assert.Equal(10, Axis(view, "压力轴").Maximum);
+                Views.Find<ComboBox>(view, "cbFlowLower").Text = "-100";
+                Assert.Equal(-100, Axis(view, "流量轴").Minimum);
+            }
+        }
+
+        [Fact]
+        public void DayWithoutWaveformGivesAnEmptyPlaybackWithTheDefaultRanges()
+        {
+            using (var views = new Views())
+            {
+                var view = Open(views);
+                Views.PickDay(view, 1);
+                Views.Find<ComboBox>(view, "cbPressureUpper").Text = "10";
+                Views.PickDay(view, 2);
+                // Nothing of the day before lies on the new day's time axis.
+                var time = Axis(view, "时间轴");
+                Assert.All(Playback(view).Series.Cast<LineSeries>(), s => Assert.DoesNotContain(s.Points, p => p.X >= time.Minimum && p.X <= time.Maximum));
+                Assert.Equal(20, Axis(view, "压力轴").Maximum);
+                Assert.Equal(100, Axis(view, "流量轴").Maximum);
+            }
+        }
+
+        [Fact]
+        public void SettingsLinkListsTheSessionsChanges()
+        {
+            using (var views = new Views())
+            {
+                var view = Open(views);
+                Views.PickDay(view, 1);
+                Views.ClickSessionBar(view, 2, 14);
+                var link = Views.Find<LinkLabel>(view, "txtArgsOfStatistics");
+                var modes = Views.FromDialog(
+                    () => Views.Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0])),
+                    dialog => Views.Find<DataGridView>(dialog, "dgvArgHistory").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Mode"].Value).ToArray());
+                Assert.Equal(new object[] { "APAP", "CPAP" }, modes);
+            }
+        }
+
+        class DataPointComparer : System.Collections.Generic.IEqualityComparer<DataPoint>
+        {
+            public bool Equals(DataPoint a, DataPoint b) => Math.Abs(a.X - b.X) < 1e-6 && Math.Abs(a.Y - b.Y) < 1e-6;
+            public int GetHashCode(DataPoint p) => 0;
+        }
+    }
+}
