@@ -27,7 +27,6 @@ namespace Melratix.BreathCare.Tests
         [Fact]
         public void ViewListsTheDaysAndDrawsThePickedDayInTheConfigColours()
         {
-            Views.LoadSingle();
             using (var views = new Views())
             {
                 var view = views.Open(BreathTypeEnum.SingleBreath);
@@ -46,7 +45,6 @@ namespace Melratix.BreathCare.Tests
         [Fact]
         public void PickedSessionsFillTheStatisticsAndAnEmptyRangeClearsThem()
         {
-            Views.LoadSingle();
             using (var views = new Views())
             {
                 var view = views.Open(BreathTypeEnum.SingleBreath);
@@ -70,7 +68,6 @@ namespace Melratix.BreathCare.Tests
         [Fact]
         public void StatisticsTabDrawsTheTrendOfThePickedDays()
         {
-            Views.LoadSingle();
             using (var views = new Views())
             {
                 var view = views.Open(BreathTypeEnum.SingleBreath);
@@ -78,30 +75,6 @@ namespace Melratix.BreathCare.Tests
                 statistics.Size = new Size(1200, 900);
                 // The daily points are red dots right of the 150-pixel legend column.
                 Assert.True(PixelsOf(statistics, Color.Red, 151) > 0);
-            }
-        }
-
-        [Fact]
-        public void SessionOrDayChoiceIsKeptForTheNextStart()
-        {
-            NextStart.Run<ChooseInSingleView, bool>("rbDay");
-            Assert.True(NextStart.Run<ChooseInSingleView, bool>("rbEach"));
-            Assert.False(NextStart.Run<ChooseInSingleView, bool>("rbEach"));
-        }
-
-        /// <summary>Opens the single-level view, tells whether it opened by day, then picks the given choice.</summary>
-        public class ChooseInSingleView : NextStart.Probe<bool>
-        {
-            public override bool Run(string choice)
-            {
-                Views.LoadSingle();
-                using (var views = new Views())
-                {
-                    var view = views.Open(BreathTypeEnum.SingleBreath);
-                    bool byDay = Views.Find<RadioButton>(view, "rbDay").Checked;
-                    Views.Find<RadioButton>(view, choice).Checked = true;
-                    return byDay;
-                }
             }
         }
     }

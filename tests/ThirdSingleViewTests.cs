@@ -13,11 +13,7 @@ namespace Melratix.BreathCare.Tests
 {
     public class ThirdSingleViewTests
     {
-        static Form Open(Views views)
-        {
-            Views.LoadThirdSingle();
-            return views.Open(BreathTypeEnum.ThirdSingleBreath);
-        }
+        static Form Open(Views views) => views.Open(BreathTypeEnum.ThirdSingleBreath);
 
         static PlotModel Playback(Form view) => Views.Find<PlotView>(view, "PlaybackPlotView").Model;
 

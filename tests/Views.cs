@@ -23,7 +23,7 @@ namespace Melratix.BreathCare.Tests
         }
 
         /// <summary>Saves what CurrentData holds now and opens that file from the main window; returns the view.</summary>
-        public Form Open(BreathTypeEnum breathType)
+        public Form OpenLoaded(BreathTypeEnum breathType)
         {
             var file = Path.GetTempFileName();
             CurrentData.BreathType = breathType;
@@ -37,20 +37,31 @@ namespace Melratix.BreathCare.Tests
 
         public Form Shown => Main.Controls.Find("panelMain", true).Single().Controls.OfType<Form>().Single();
 
-        public static void LoadSingle(string sample = "sd")
+        /// <summary>Parses the sample of a kind into CurrentData, as the select-data dialog does.</summary>
+        public static void Load(BreathTypeEnum kind)
         {
-            var bll = new SingleBreathBLL();
-            CurrentData.BreathEachListOfSingle = sample == "sd"
-                ? bll.AnalysisFile(Path.Combine(Samples.Folder("sd"), "YHSD-NEW.BYS"), out _, out _)
-                : bll.AnalysisFile2(Directory.GetFiles(Samples.Folder(sample)), out _, out _);
+            switch (kind)
+            {
+                case BreathTypeEnum.SingleBreath:
+                    CurrentData.BreathEachListOfSingle = new SingleBreathBLL().AnalysisFile(Path.Combine(Samples.Folder("sd"), "YHSD-NEW.BYS"), out _, out _);
+                    break;
+                case BreathTypeEnum.ThirdSingleBreath:
+                    // The session statistics need minute rows (ThirdSingleBreathBLL.3.cs), so the
+                    // session of 4 March, which has none, is left out.
+                    CurrentData.BreathEachListOfThirdSingle = new ThirdSingleBreathBLL().AnalysisFolder(Samples.Folder("ts"))
+                        .Where(each => each.ThirdBreathDetailList.Count > 0).ToList();
+                    break;
+                case BreathTypeEnum.DoubleBreath:
+                    CurrentData.BreathEachListOfDouble = ParserTests.ParseDoubleFolder(out _);
+                    break;
+            }
         }
 
-        public static void LoadThirdSingle()
+        /// <summary>Loads the sample of a kind and opens it from the main window.</summary>
+        public Form Open(BreathTypeEnum kind)
         {
-            // The session statistics need minute rows (ThirdSingleBreathBLL.3.cs), so the session of
-            // 4 March, which has none, is left out.
-            CurrentData.BreathEachListOfThirdSingle = new ThirdSingleBreathBLL().AnalysisFolder(Samples.Folder("ts"))
-                .Where(each => each.ThirdBreathDetailList.Count > 0).ToList();
+            Load(kind);
+            return OpenLoaded(kind);
         }
 
         public static void PickDay(Form view, int day)

@@ -36,8 +36,8 @@ namespace Melratix.BreathCare.WinForm
             // The window starts at noon of currentDate plus the scrollbar offset in minutes, so
             // one night falls inside a noon-to-noon span.
             DateTime startTime = this.currentDate.AddHours(12.0).AddMinutes(this.hBDetailPic.Value);
-            Melratix.BreathCare.Domain.DoubleBreathDay breathDay = this.CurrentData.BreathDayListOfDouble.Where((Melratix.BreathCare.Domain.DoubleBreathDay m) => m.StartDate == this.currentDate).FirstOrDefault();
-            List<Melratix.BreathCare.Domain.DataChart> list = this.bllBreath.GetDataChartUseMod5(breathDay, this.CurrentData.ChartColor, this.CurrentData.CustomVersion);
+            Melratix.BreathCare.Domain.DoubleBreathDay breathDay = CurrentData.BreathDayListOfDouble.Where((Melratix.BreathCare.Domain.DoubleBreathDay m) => m.StartDate == this.currentDate).FirstOrDefault();
+            List<Melratix.BreathCare.Domain.DataChart> list = bllBreath.GetDataChartUseMod5(breathDay, CurrentData.ChartColor, CurrentData.CustomVersion);
             list = list.Where((Melratix.BreathCare.Domain.DataChart m) => m.ID != 10).ToList();
             int num4 = 0;
             // Each chart row takes 200 px, plus a 50 px margin, so the panel scrolls vertically
@@ -483,10 +483,10 @@ namespace Melratix.BreathCare.WinForm
                         }
 
                         var tempDate = final_date.AddDays(k);
-                        Melratix.BreathCare.Domain.DoubleBreathDay breathDay = this.CurrentData.BreathDayListOfDouble.Where((Melratix.BreathCare.Domain.DoubleBreathDay m) => m.StartDate == tempDate).FirstOrDefault();
+                        Melratix.BreathCare.Domain.DoubleBreathDay breathDay = CurrentData.BreathDayListOfDouble.Where((Melratix.BreathCare.Domain.DoubleBreathDay m) => m.StartDate == tempDate).FirstOrDefault();
                         // A day is plotted only when exactly one record has that start date. With
                         // none or with duplicates, the slot stays empty.
-                        if (this.CurrentData.BreathDayListOfDouble.Where((Melratix.BreathCare.Domain.DoubleBreathDay m) => m.StartDate == tempDate).Count() == 1)
+                        if (CurrentData.BreathDayListOfDouble.Where((Melratix.BreathCare.Domain.DoubleBreathDay m) => m.StartDate == tempDate).Count() == 1)
                         {
                             System.Drawing.Brush brush2 = new System.Drawing.SolidBrush(System.Drawing.Color.Red);
                             double num10 = 0.0;

@@ -130,7 +130,7 @@ namespace Melratix.BreathCare.WinForm
                         // repaint while the stored point still lies over a bar recomputes the DTO
                         // list. RefreshStatisticsInformation then skips the rewrite when it gets
                         // the same DTO it already shows.
-                        List<BreathEachDTO> currentDrawList = bllBreath.GetBreathEachDTOList(breathEach, CurrentData.CustomVersion);
+                        List<DoubleBreathEachDTO> currentDrawList = bllBreath.GetBreathEachDTOList(breathEach, CurrentData.CustomVersion);
                         if (currentDrawList.Count > 0)
                         {
                             RefreshStatisticsInformation(currentDrawList.First());
@@ -153,7 +153,7 @@ namespace Melratix.BreathCare.WinForm
         #region RefreshStatisticsInformation
 
         public void RefreshStatisticsInformation(
-            BreathEachDTO eachDTO)
+            DoubleBreathEachDTO eachDTO)
         {
             // A null DTO leaves the panel as it was.
             if (eachDTO == null)
@@ -192,7 +192,7 @@ namespace Melratix.BreathCare.WinForm
             this.txtEPAP_MinOfStatistics.Text = "--";
             // Each branch sets every mode-dependent field, either to a value or to "--". A field
             // left out of one branch would keep the value from the previously shown session.
-            if (eachDTO.ModEnum == ThirdBreathModEnum.BiLevel)
+            if (eachDTO.ModEnum == DoubleBreathModEnum.CPAP)
             {
                 this.txtIPAPOfStatistics.Text = "--";
                 this.txtEPAPOfStatistics.Text = "--";
@@ -244,7 +244,7 @@ namespace Melratix.BreathCare.WinForm
                 this.txtCIOfStatistics.Text = eachDTO.CAI;
                 this.txtSIOfStatistics.Text = eachDTO.SI;
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.CPAP_Constant_Way)
+            else if (eachDTO.ModEnum == DoubleBreathModEnum.S)
             {
                 this.txtIPAPOfStatistics.Text = eachDTO.IPAP;
                 this.txtEPAPOfStatistics.Text = eachDTO.EPAP;
@@ -295,7 +295,7 @@ namespace Melratix.BreathCare.WinForm
                 this.txtCIOfStatistics.Text = eachDTO.CAI;
                 this.txtSIOfStatistics.Text = eachDTO.SI;
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.Auto_CPAP)
+            else if (eachDTO.ModEnum == DoubleBreathModEnum.T)
             {
                 this.txtIPAPOfStatistics.Text = eachDTO.IPAP;
                 this.txtEPAPOfStatistics.Text = eachDTO.EPAP;
@@ -348,7 +348,7 @@ namespace Melratix.BreathCare.WinForm
                 this.txtSIOfStatistics.Text = "--";
 
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.ST)
+            else if (eachDTO.ModEnum == DoubleBreathModEnum.ST)
             {
                 this.txtIPAPOfStatistics.Text = eachDTO.IPAP;
                 this.txtEPAPOfStatistics.Text = eachDTO.EPAP;
@@ -400,7 +400,7 @@ namespace Melratix.BreathCare.WinForm
                 this.txtCIOfStatistics.Text = eachDTO.CAI;
                 this.txtSIOfStatistics.Text = eachDTO.SI;
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.VPAP_S)
+            else if (eachDTO.ModEnum == DoubleBreathModEnum.VGPS)
             {
                 this.txtIPAPOfStatistics.Text = "--";
                 this.txtEPAPOfStatistics.Text = "--";
@@ -452,7 +452,7 @@ namespace Melratix.BreathCare.WinForm
                 this.txtCIOfStatistics.Text = eachDTO.CAI;
                 this.txtSIOfStatistics.Text = eachDTO.SI;
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.ASV)
+            else if (eachDTO.ModEnum == DoubleBreathModEnum.AutoS)
             {
                 this.txtIPAPOfStatistics.Text = "--";
                 this.txtEPAPOfStatistics.Text = "--";

@@ -85,6 +85,8 @@ namespace Melratix.BreathCare.WinForm
             {
                 case BreathTypeEnum.SingleBreath:
                     return new FrmDataDetailOfSingle();
+                case BreathTypeEnum.DoubleBreath:
+                    return new FrmDataDetailOfDouble();
                 case BreathTypeEnum.ThirdSingleBreath:
                 case BreathTypeEnum.NewThirdSingleBreath:
                     return new FrmDataDetailOfThirdSingle();
