@@ -11,6 +11,7 @@ namespace Melratix.BreathCare.Tests
         [InlineData(BreathTypeEnum.SingleBreath)]
         [InlineData(BreathTypeEnum.ThirdSingleBreath)]
         [InlineData(BreathTypeEnum.DoubleBreath)]
+        [InlineData(BreathTypeEnum.ThirdDoubleBreath)]
         public void ChoiceIsKeptForTheNextStart(BreathTypeEnum kind)
         {
             NextStart.Run<ChooseInView, bool>(kind + ":rbDay");

@@ -46,9 +46,13 @@ namespace Melratix.BreathCare.Tests
                     CurrentData.BreathEachListOfSingle = new SingleBreathBLL().AnalysisFile(Path.Combine(Samples.Folder("sd"), "YHSD-NEW.BYS"), out _, out _);
                     break;
                 case BreathTypeEnum.ThirdSingleBreath:
-                    // The session statistics need minute rows (ThirdSingleBreathBLL.3.cs), so the
-                    // session of 4 March, which has none, is left out.
+                    // The session statistics need minute rows (ThirdSingleBreathBLL.3.cs,
+                    // ThirdDoubleBreathBLL), so the session of 4 March, which has none, is left out.
                     CurrentData.BreathEachListOfThirdSingle = new ThirdSingleBreathBLL().AnalysisFolder(Samples.Folder("ts"))
+                        .Where(each => each.ThirdBreathDetailList.Count > 0).ToList();
+                    break;
+                case BreathTypeEnum.ThirdDoubleBreath:
+                    CurrentData.BreathEachListOfThirdDouble = new ThirdDoubleBreathBLL().AnalysisFolder(Samples.Folder("td"))
                         .Where(each => each.ThirdBreathDetailList.Count > 0).ToList();
                     break;
                 case BreathTypeEnum.DoubleBreath:
@@ -76,7 +80,8 @@ namespace Melratix.BreathCare.Tests
         {
             Find<TabControl>(view, "tabControl1").SelectedTab = Find<TabPage>(view, "tbpStatistical");
             Find<ucBreathPicker>(view, "ucBreathPicker").CheckDateRange(new BreathItem(begin, end));
-            Find<Button>(view, "btnQuery").PerformClick();
+            // The third-generation double-level view shows the picked sessions at once.
+            view.Controls.Find("btnQuery", true).OfType<Button>().SingleOrDefault()?.PerformClick();
         }
 
         /// <summary>Calls a control's protected On... method, as a user's action does.</summary>

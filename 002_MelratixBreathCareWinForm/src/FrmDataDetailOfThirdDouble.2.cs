@@ -8,10 +8,7 @@ using System.Windows.Forms;
 using System.Linq;
 
 using Melratix.BreathCare.Domain;
-using Melratix.BreathCare.Domain.Properties;
-using Melratix.BreathCare.WinForm.Properties;
 using Melratix.BreathCare.Controls;
-using Melratix.BreathCare.BLL;
 
 namespace Melratix.BreathCare.WinForm
 {
@@ -371,7 +368,7 @@ namespace Melratix.BreathCare.WinForm
                             }
                             float val = (float)(cd.StartTime - beginTime).TotalMinutes;
                             // A sample with a positive Val is drawn in the series colour.
-                            // Otherwise, a positive CI is drawn in red.
+                            // Otherwise, a positive CAI is drawn in red.
                             if (val >= 0 && cd.Val > 0)
                             {
                                 var tempX = ((float)pWidth) / 12 / (float)zoomScaleNum * val;
@@ -379,7 +376,7 @@ namespace Melratix.BreathCare.WinForm
                                 tempX += (float)orginX; //画彩色线起点
                                 graph.DrawLine(pen, new PointF((float)tempX, (float)(upNum - 15)), new PointF((float)tempX, (float)(upNum - 70)));
                             }
-                            else if (val >= 0 && cd.CI > 0)
+                            else if (val >= 0 && cd.CAI > 0)
                             {
                                 Pen tempPen = new Pen(Color.Red, (float)li.LineWidth);
 

@@ -138,7 +138,7 @@ namespace Melratix.BreathCare.WinForm
                 this.txtFPSLevelOfStatistics.Text = "--";
 
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.ASV)
+            else if (eachDTO.ModEnum == ThirdBreathModEnum.APAP)
             {
                 this.txtAlHIOfStatistics.Text = eachDTO.AHI;
                 this.txtOAIOfStatistics.Text = eachDTO.OAI;
@@ -172,7 +172,7 @@ namespace Melratix.BreathCare.WinForm
                 this.txtMaxPSOfStatistics.Text = "--";
                 this.txtMinPSOfStatistics.Text = "--";
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.BILEVELST)
+            else if (eachDTO.ModEnum == ThirdBreathModEnum.S)
             {
                 this.txtAlHIOfStatistics.Text = eachDTO.AHI;
                 this.txtOAIOfStatistics.Text = eachDTO.OAI;
@@ -213,7 +213,7 @@ namespace Melratix.BreathCare.WinForm
                 this.txtMaxPSOfStatistics.Text = "--";
                 this.txtMinPSOfStatistics.Text = "--";
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.CPAP_Titration)
+            else if (eachDTO.ModEnum == ThirdBreathModEnum.T)
             {
                 this.txtAlHIOfStatistics.Text = "--";
                 this.txtOAIOfStatistics.Text = "--";
@@ -255,7 +255,7 @@ namespace Melratix.BreathCare.WinForm
                 this.txtMaxPSOfStatistics.Text = "--";
                 this.txtMinPSOfStatistics.Text = "--";
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.AutoCPAP)
+            else if (eachDTO.ModEnum == ThirdBreathModEnum.ST)
             {
                 this.txtAlHIOfStatistics.Text = eachDTO.AHI;
                 this.txtOAIOfStatistics.Text = eachDTO.OAI;
@@ -297,7 +297,7 @@ namespace Melratix.BreathCare.WinForm
                 this.txtMaxPSOfStatistics.Text = "--";
                 this.txtMinPSOfStatistics.Text = "--";
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.BILEVELS)
+            else if (eachDTO.ModEnum == ThirdBreathModEnum.VGPS)
             {
                 this.txtAlHIOfStatistics.Text = eachDTO.AHI;
                 this.txtOAIOfStatistics.Text = eachDTO.OAI;
@@ -345,7 +345,7 @@ namespace Melratix.BreathCare.WinForm
                 this.txtMaxPOfStatistics.Text = "--";
                 this.txtMinPOfOfStatistics.Text = "--";
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.Auto_Trial)
+            else if (eachDTO.ModEnum == ThirdBreathModEnum.AutoS)
             {
                 this.txtAlHIOfStatistics.Text = eachDTO.AHI;
                 this.txtOAIOfStatistics.Text = eachDTO.OAI;
@@ -389,7 +389,7 @@ namespace Melratix.BreathCare.WinForm
                 this.txtMaxPSOfStatistics.Text = "--";
                 this.txtMinPSOfStatistics.Text = "--";
             }
-            else if (eachDTO.ModEnum == ThirdBreathModEnum.ST_ASV)
+            else if (eachDTO.ModEnum == ThirdBreathModEnum.ASV)
             {
                 this.txtAlHIOfStatistics.Text = eachDTO.AHI;
                 this.txtOAIOfStatistics.Text = eachDTO.OAI;

@@ -1,14 +1,10 @@
-using BreathCare.Support;
 using OxyPlot;
 using OxyPlot.Series;
-using OxyPlot.WindowsForms;
 using System;
 using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using Melratix.BreathCare.Domain;
-using Melratix.BreathCare.Support;
-using Melratix.BreathCare.WinForm.Support;
 
 namespace Melratix.BreathCare.WinForm
 {

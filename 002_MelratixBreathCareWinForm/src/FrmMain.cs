@@ -90,6 +90,9 @@ namespace Melratix.BreathCare.WinForm
                 case BreathTypeEnum.ThirdSingleBreath:
                 case BreathTypeEnum.NewThirdSingleBreath:
                     return new FrmDataDetailOfThirdSingle();
+                case BreathTypeEnum.ThirdDoubleBreath:
+                case BreathTypeEnum.NewThirdDoubleBreath:
+                    return new FrmDataDetailOfThirdDouble();
                 default:
                     return null;
             }

@@ -8,6 +8,8 @@ namespace Melratix.BreathCare.WinForm
 {
   public  class ReportQueryOfThirdDouble:ReportQueryBase
     {
+		public List<ThirdDoubleBreathDay> SelectedThirdDoubleBreathDays => SelectedBreathItems.Select(item => (ThirdDoubleBreathDay)item.BreathDay).Distinct().ToList();
+
 		public void Create() {
 			List<BreathItem> list = new List<BreathItem>();
 			foreach (ThirdDoubleBreathDay item in CurrentData.BreathDayListOfThirdDouble)

@@ -11,20 +11,21 @@ using Xunit;
 
 namespace Melratix.BreathCare.Tests
 {
-    public class ThirdSingleViewTests
+    /// <summary>The third-generation single- and double-level views, which share their layout and playback.</summary>
+    public class ThirdGenerationViewTests
     {
-        static Form Open(Views views) => views.Open(BreathTypeEnum.ThirdSingleBreath);
-
         static PlotModel Playback(Form view) => Views.Find<PlotView>(view, "PlaybackPlotView").Model;
 
         static Axis Axis(Form view, string key) => Playback(view).Axes.Single(a => a.Key == key);
 
-        [Fact]
-        public void ViewListsTheDaysAndDrawsThePickedDay()
+        [Theory]
+        [InlineData(BreathTypeEnum.ThirdSingleBreath)]
+        [InlineData(BreathTypeEnum.ThirdDoubleBreath)]
+        public void ViewListsTheDaysAndDrawsThePickedDay(BreathTypeEnum kind)
         {
             using (var views = new Views())
             {
-                var view = Open(views);
+                var view = views.Open(kind);
                 var tree = Views.Find<TreeView>(view, "treeViewDate");
                 Assert.Equal(new[] { "03", "02", "01" }, tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
 
@@ -35,12 +36,14 @@ namespace Melratix.BreathCare.Tests
             }
         }
 
-        [Fact]
-        public void PickedSessionsFillTheStatisticsAndTheTrendCharts()
+        [Theory]
+        [InlineData(BreathTypeEnum.ThirdSingleBreath)]
+        [InlineData(BreathTypeEnum.ThirdDoubleBreath)]
+        public void PickedSessionsFillTheStatisticsAndTheTrendCharts(BreathTypeEnum kind)
         {
             using (var views = new Views())
             {
-                var view = Open(views);
+                var view = views.Open(kind);
                 Views.Query(view, new DateTime(2024, 3, 1, 12, 0, 0), new DateTime(2024, 3, 3, 12, 0, 0));
                 Assert.Equal("2", Views.Find<Label>(view, "lblTotalDays_V").Text);
 
@@ -50,12 +53,14 @@ namespace Melratix.BreathCare.Tests
             }
         }
 
-        [Fact]
-        public void PlaybackShowsThePickedDaysWaveformAndFollowsClicksAndRanges()
+        [Theory]
+        [InlineData(BreathTypeEnum.ThirdSingleBreath)]
+        [InlineData(BreathTypeEnum.ThirdDoubleBreath)]
+        public void PlaybackShowsThePickedDaysWaveformAndFollowsClicksAndRanges(BreathTypeEnum kind)
         {
             using (var views = new Views())
             {
-                var view = Open(views);
+                var view = views.Open(kind);
                 Views.Find<TabControl>(view, "tabControl1").SelectedTab = Views.Find<TabPage>(view, "tbpDetailChart");
                 Views.PickDay(view, 1);
                 Views.Paint(Views.Find<PlotView>(view, "PlaybackPlotView"));
@@ -68,7 +73,7 @@ namespace Melratix.BreathCare.Tests
 
                 // A click on the detail chart centres the playback on the time under the mouse.
                 var moment = new DateTime(2024, 3, 1, 22, 30, 0);
-                ((FrmDataDetailOfThirdSingle)view).MouseMoveTime = moment;
+                view.GetType().GetProperty("MouseMoveTime").SetValue(view, moment);
                 var detail = Views.Find<PictureBox>(view, "picBoxDetail");
                 Views.Raise(detail, "OnClick", EventArgs.Empty);
                 var time = Axis(view, "时间轴");
@@ -81,12 +86,14 @@ namespace Melratix.BreathCare.Tests
             }
         }
 
-        [Fact]
-        public void DayWithoutWaveformGivesAnEmptyPlaybackWithTheDefaultRanges()
+        [Theory]
+        [InlineData(BreathTypeEnum.ThirdSingleBreath)]
+        [InlineData(BreathTypeEnum.ThirdDoubleBreath)]
+        public void DayWithoutWaveformGivesAnEmptyPlaybackWithTheDefaultRanges(BreathTypeEnum kind)
         {
             using (var views = new Views())
             {
-                var view = Open(views);
+                var view = views.Open(kind);
                 Views.PickDay(view, 1);
                 Views.Find<ComboBox>(view, "cbPressureUpper").Text = "10";
                 Views.PickDay(view, 2);
@@ -98,19 +105,21 @@ namespace Melratix.BreathCare.Tests
             }
         }
 
-        [Fact]
-        public void SettingsLinkListsTheSessionsChanges()
+        [Theory]
+        [InlineData(BreathTypeEnum.ThirdSingleBreath, "APAP,CPAP")]
+        [InlineData(BreathTypeEnum.ThirdDoubleBreath, "S,ST")]
+        public void SettingsLinkListsTheSessionsChanges(BreathTypeEnum kind, string modes)
         {
             using (var views = new Views())
             {
-                var view = Open(views);
+                var view = views.Open(kind);
                 Views.PickDay(view, 1);
                 Views.ClickSessionBar(view, 2, 14);
                 var link = Views.Find<LinkLabel>(view, "txtArgsOfStatistics");
-                var modes = Views.FromDialog(
+                var shown = Views.FromDialog(
                     () => Views.Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0])),
                     dialog => Views.Find<DataGridView>(dialog, "dgvArgHistory").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Mode"].Value).ToArray());
-                Assert.Equal(new object[] { "APAP", "CPAP" }, modes);
+                Assert.Equal(modes, string.Join(",", shown));
             }
         }
 
