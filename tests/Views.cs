@@ -18,6 +18,8 @@ namespace Melratix.BreathCare.Tests
 
         public Views()
         {
+            // As a fresh start of the program: nothing loaded.
+            CurrentData.Clear();
             Main.Show();
             Application.DoEvents();
         }

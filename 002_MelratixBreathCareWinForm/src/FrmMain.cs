@@ -65,7 +65,7 @@ namespace Melratix.BreathCare.WinForm
             frm.Dock = DockStyle.Fill;
             panelMain.Controls.Add(frm);
             frm.Show();
-            tsbReport.Enabled = tsbSaveBtn.Enabled && HasReport(CurrentData.BreathType);
+            tsbReport.Enabled = HasReport(CurrentData.BreathType);
         }
 
         /// <summary>
@@ -95,6 +95,14 @@ namespace Melratix.BreathCare.WinForm
                     return new FrmDataDetailOfThirdDouble();
                 default:
                     return null;
+            }
+        }
+
+        private void tsbOpenData_Click(object sender, EventArgs e)
+        {
+            using (var frm = new FrmSelectBreathType())
+            {
+                frm.ShowDialog(this);
             }
         }
 

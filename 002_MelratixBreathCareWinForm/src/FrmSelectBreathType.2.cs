@@ -85,104 +85,113 @@ namespace Melratix.BreathCare.WinForm
                 DialogResult result = fbd.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    //保存上次选择的文件夹文件夹
-                    SaveOldPath(fbd.SelectedPath);
-                    CurrentData.SaveFilePath = "";//上次保存的文件地址清空
-                    //选择的文件夹下所有文件的路径
-                    List<string> allFiles = Directory.GetFiles(fbd.SelectedPath).ToList().Where(item => !item.ToLower().Contains("summer.bys")).ToList();
-                    //选择文件夹下的所有部件
-                    List<string> dics = Directory.GetDirectories(fbd.SelectedPath).ToList();
-                    // Which parser runs depends on the folder's layout, checked in this order: a
-                    // YHSD-NEW.BYS file wins even if subfolders exist; otherwise a folder with no
-                    // subfolders is read file by file; otherwise it goes to the third-generation
-                    // folder parser. Unlike the double-level path, gprs subfolders are not
-                    // excluded here, so any subfolder leads to the third branch.
-                    if (allFiles.Any(x => x.Contains("YHSD-NEW.BYS")))
-                    {
-                        string fileName = allFiles.First(x => x.Contains("YHSD-NEW.BYS"));
-                        string strDeviceSN = "";
-                        int version = 0;
-                        List<SingleBreathEach> oldSBEach = bllSingleBreath.AnalysisFile(fileName, out strDeviceSN, out version);
-                        // On an empty result the method returns with the loaded data untouched,
-                        // but the folder has already been remembered and SaveFilePath already
-                        // cleared.
-                        if (!oldSBEach.Any())
-                        {
-                            MessageBox.Show(lgHelper.GetVal("Main_DataAnalysisFail"), lgHelper.GetVal("Main_selectpathTips"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            return;
-                        }
-                        // PatientInfo is created only when missing, so existing patient fields are
-                        // kept and only SN is replaced.
-                        if (CurrentData.PatientInfo == null)
-                        {
-                            CurrentData.PatientInfo = new PatientInfo();
-                        }
-
-                        CurrentData.PatientInfo.SN = strDeviceSN;
-                        CurrentData.SingleVersion = version;
-                        CurrentData.BreathEachListOfSingle = oldSBEach;
-                        // The day list is built from the per-record list, so the per-record list
-                        // must be assigned first.
-                        CurrentData.BreathDayListOfSingle = bllSingleBreath.GetBreathDayList(CurrentData.BreathEachListOfSingle);
-                        CurrentData.BreathType = BreathTypeEnum.SingleBreath;
-                        // The save button is enabled only after a non-empty parse.
-                        FrmMain.Instance.tsbSaveBtn.Enabled = true;
-
-                        FrmMain.Instance.OpenNewFrm(new FrmDataDetailOfSingle());
-                    }
-                    else if (!dics.Any())
-                    {
-
-                        string strDeviceSN = "";
-                        int version = 0;
-                        List<SingleBreathEach> oldSBEach = bllSingleBreath.AnalysisFile2(allFiles.ToArray(),out strDeviceSN,out version);
-                        if (!oldSBEach.Any())
-                        {
-                            MessageBox.Show(lgHelper.GetVal("Main_DataAnalysisFail"), lgHelper.GetVal("Main_selectpathTips"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            return;
-                        }
-                        if (CurrentData.PatientInfo == null)
-                        {
-                            CurrentData.PatientInfo = new PatientInfo();
-                        }
-
-                        CurrentData.PatientInfo.SN = strDeviceSN;
-                        //增加版本号
-                        CurrentData.SingleVersion= version;
-                        CurrentData.BreathEachListOfSingle = oldSBEach;
-                        CurrentData.BreathDayListOfSingle = bllSingleBreath.GetBreathDayList(CurrentData.BreathEachListOfSingle);
-                        CurrentData.BreathType = BreathTypeEnum.SingleBreath;
-                        FrmMain.Instance.tsbSaveBtn.Enabled = true;
-
-                        FrmMain.Instance.OpenNewFrm(new FrmDataDetailOfSingle());
-                    }
-                    else
-                    {
-                        List<ThirdSingleBreathEach> thirdSingleBreathEaches = thirdSingleBreathBLL.AnalysisFolder(fbd.SelectedPath);
-                        if (!thirdSingleBreathEaches.Any())
-                        {
-                            MessageBox.Show(lgHelper.GetVal("Main_DataAnalysisFail"), lgHelper.GetVal("Main_selectpathTips"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            return;
-                        }
-                        if (CurrentData.PatientInfo == null)
-                        {
-                            CurrentData.PatientInfo = new PatientInfo();
-                        }
-                        // Serial number and level come from the first record only. The list is
-                        // non-empty because of the check above.
-                        string deviceSN = thirdSingleBreathEaches.First().DeviceSN;
-                        int deviceLevel = thirdSingleBreathEaches.First().DeviceLevel;
-                        CurrentData.PatientInfo.SN = deviceSN;
-                        CurrentData.BreathEachListOfThirdSingle = thirdSingleBreathEaches;
-                        CurrentData.BreathDayListOfThirdSingle = thirdSingleBreathBLL.GetBreathDayList(CurrentData.BreathEachListOfThirdSingle);
-                        // Level 1 maps to ThirdSingleBreath; any other value maps to
-                        // NewThirdSingleBreath.
-                        CurrentData.BreathType = deviceLevel == 1 ? BreathTypeEnum.ThirdSingleBreath : BreathTypeEnum.NewThirdSingleBreath;
-                        FrmMain.Instance.tsbSaveBtn.Enabled = true;
-                        //打开详细界面
-                        FrmMain.Instance.OpenNewFrm(new FrmDataDetailOfThirdSingle());
-                    }
+                    LoadSingleBreath(fbd.SelectedPath);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Loads the single-level data of the chosen folder (SD card, one file a session, or third generation).
+        /// </summary>
+        public void LoadSingleBreath(string selectedPath)
+        {
+            LanguageHelper lgHelper = new LanguageHelper(Thread.CurrentThread.CurrentCulture.Name);
+            //保存上次选择的文件夹文件夹
+            SaveOldPath(selectedPath);
+            CurrentData.SaveFilePath = "";//上次保存的文件地址清空
+            //选择的文件夹下所有文件的路径
+            List<string> allFiles = Directory.GetFiles(selectedPath).ToList().Where(item => !item.ToLower().Contains("summer.bys")).ToList();
+            //选择文件夹下的所有部件
+            List<string> dics = Directory.GetDirectories(selectedPath).ToList();
+            // Which parser runs depends on the folder's layout, checked in this order: a
+            // YHSD-NEW.BYS file wins even if subfolders exist; otherwise a folder with no
+            // subfolders is read file by file; otherwise it goes to the third-generation
+            // folder parser. Unlike the double-level path, gprs subfolders are not
+            // excluded here, so any subfolder leads to the third branch.
+            if (allFiles.Any(x => x.Contains("YHSD-NEW.BYS")))
+            {
+                string fileName = allFiles.First(x => x.Contains("YHSD-NEW.BYS"));
+                string strDeviceSN = "";
+                int version = 0;
+                List<SingleBreathEach> oldSBEach = bllSingleBreath.AnalysisFile(fileName, out strDeviceSN, out version);
+                // On an empty result the method returns with the loaded data untouched,
+                // but the folder has already been remembered and SaveFilePath already
+                // cleared.
+                if (!oldSBEach.Any())
+                {
+                    MessageBox.Show(lgHelper.GetVal("Main_DataAnalysisFail"), lgHelper.GetVal("Main_selectpathTips"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                // PatientInfo is created only when missing, so existing patient fields are
+                // kept and only SN is replaced.
+                if (CurrentData.PatientInfo == null)
+                {
+                    CurrentData.PatientInfo = new PatientInfo();
+                }
+
+                CurrentData.PatientInfo.SN = strDeviceSN;
+                CurrentData.SingleVersion = version;
+                CurrentData.BreathEachListOfSingle = oldSBEach;
+                // The day list is built from the per-record list, so the per-record list
+                // must be assigned first.
+                CurrentData.BreathDayListOfSingle = bllSingleBreath.GetBreathDayList(CurrentData.BreathEachListOfSingle);
+                CurrentData.BreathType = BreathTypeEnum.SingleBreath;
+                // The save button is enabled only after a non-empty parse.
+                FrmMain.Instance.tsbSaveBtn.Enabled = true;
+
+                FrmMain.Instance.OpenNewFrm(new FrmDataDetailOfSingle());
+            }
+            else if (!dics.Any())
+            {
+
+                string strDeviceSN = "";
+                int version = 0;
+                List<SingleBreathEach> oldSBEach = bllSingleBreath.AnalysisFile2(allFiles.ToArray(),out strDeviceSN,out version);
+                if (!oldSBEach.Any())
+                {
+                    MessageBox.Show(lgHelper.GetVal("Main_DataAnalysisFail"), lgHelper.GetVal("Main_selectpathTips"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                if (CurrentData.PatientInfo == null)
+                {
+                    CurrentData.PatientInfo = new PatientInfo();
+                }
+
+                CurrentData.PatientInfo.SN = strDeviceSN;
+                //增加版本号
+                CurrentData.SingleVersion= version;
+                CurrentData.BreathEachListOfSingle = oldSBEach;
+                CurrentData.BreathDayListOfSingle = bllSingleBreath.GetBreathDayList(CurrentData.BreathEachListOfSingle);
+                CurrentData.BreathType = BreathTypeEnum.SingleBreath;
+                FrmMain.Instance.tsbSaveBtn.Enabled = true;
+
+                FrmMain.Instance.OpenNewFrm(new FrmDataDetailOfSingle());
+            }
+            else
+            {
+                List<ThirdSingleBreathEach> thirdSingleBreathEaches = thirdSingleBreathBLL.AnalysisFolder(selectedPath);
+                if (!thirdSingleBreathEaches.Any())
+                {
+                    MessageBox.Show(lgHelper.GetVal("Main_DataAnalysisFail"), lgHelper.GetVal("Main_selectpathTips"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                if (CurrentData.PatientInfo == null)
+                {
+                    CurrentData.PatientInfo = new PatientInfo();
+                }
+                // Serial number and level come from the first record only. The list is
+                // non-empty because of the check above.
+                string deviceSN = thirdSingleBreathEaches.First().DeviceSN;
+                int deviceLevel = thirdSingleBreathEaches.First().DeviceLevel;
+                CurrentData.PatientInfo.SN = deviceSN;
+                CurrentData.BreathEachListOfThirdSingle = thirdSingleBreathEaches;
+                CurrentData.BreathDayListOfThirdSingle = thirdSingleBreathBLL.GetBreathDayList(CurrentData.BreathEachListOfThirdSingle);
+                // Level 1 maps to ThirdSingleBreath; any other value maps to
+                // NewThirdSingleBreath.
+                CurrentData.BreathType = deviceLevel == 1 ? BreathTypeEnum.ThirdSingleBreath : BreathTypeEnum.NewThirdSingleBreath;
+                FrmMain.Instance.tsbSaveBtn.Enabled = true;
+                //打开详细界面
+                FrmMain.Instance.OpenNewFrm(new FrmDataDetailOfThirdSingle());
             }
         }
 
@@ -202,66 +211,75 @@ namespace Melratix.BreathCare.WinForm
                 DialogResult result = fbd.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    //保存上次选择的文件夹文件夹
-                    SaveOldPath(fbd.SelectedPath);
-                    CurrentData.SaveFilePath = "";//上次保存的文件地址清空
-                    //选择文件夹下的所有部件
-                    List<string> dics = Directory.GetDirectories(fbd.SelectedPath).ToList().Where(item => !item.ToLower().EndsWith("gprs")).ToList();
-                    if (!dics.Any())
-                    {
-                        string strSN = "";
-                        List<DoubleBreathEach> newDBEach = AnalysisFolder(fbd.SelectedPath, out strSN);
-                        if (!newDBEach.Any())
-                        {
-                            MessageBox.Show(lgHelper.GetVal("Main_DataAnalysisFail"), lgHelper.GetVal("Main_selectpathTips"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            return;
-                        }
-                        if (CurrentData.PatientInfo == null)
-                        {
-                            CurrentData.PatientInfo = new PatientInfo();
-                        }
-
-                        // If no file reported a serial number, it falls back to the folder name
-                        // with "-" turned into "*", e.g. "YH-0815" becomes "YH*0815". The "YH"
-                        // test looks at the whole path, not just the last folder name.
-                        if (strSN == "" && fbd.SelectedPath.Contains("YH"))
-                        {
-                            strSN = Path.GetFileName(fbd.SelectedPath).Replace("-", "*");
-                        }
-                        CurrentData.PatientInfo.SN = strSN;
-                        CurrentData.BreathEachListOfDouble = newDBEach;
-                        CurrentData.BreathDayListOfDouble = bllBreath.GetBreathDayList(CurrentData.BreathEachListOfDouble);
-
-                        CurrentData.BreathType = BreathTypeEnum.DoubleBreath;
-                        FrmMain.Instance.tsbSaveBtn.Enabled = true;
-
-                        FrmMain.Instance.OpenNewFrm(new FrmDataDetailOfDouble());
-                    }
-                    else
-                    {
-                        List<ThirdDoubleBreathEach> thirdDoubleBreathEaches = thirdDoubleBreathBLL.AnalysisFolder(fbd.SelectedPath);
-                        if (!thirdDoubleBreathEaches.Any())
-                        {
-                            MessageBox.Show(lgHelper.GetVal("Main_DataAnalysisFail"), lgHelper.GetVal("Main_selectpathTips"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            return;
-                        }
-                        if (CurrentData.PatientInfo == null)
-                        {
-                            CurrentData.PatientInfo = new PatientInfo();
-                        }
-                        string deviceSN = thirdDoubleBreathEaches.First().DeviceSN;
-                        int deviceLevel = thirdDoubleBreathEaches.First().DeviceLevel;
-                        CurrentData.PatientInfo.SN = deviceSN;
-                        CurrentData.BreathEachListOfThirdDouble = thirdDoubleBreathEaches;
-                        CurrentData.BreathDayListOfThirdDouble = thirdDoubleBreathBLL.GetBreathDayList(CurrentData.BreathEachListOfThirdDouble);
-                        // Level 1 maps to ThirdDoubleBreath; any other value maps to
-                        // NewThirdDoubleBreath.
-                        CurrentData.BreathType = deviceLevel == 1 ? BreathTypeEnum.ThirdDoubleBreath : BreathTypeEnum.NewThirdDoubleBreath;
-                        FrmMain.Instance.tsbSaveBtn.Enabled = true;
-                        //打开详细界面
-                        FrmMain.Instance.OpenNewFrm(new FrmDataDetailOfThirdDouble());
-                    }
+                    LoadDoubleBreath(fbd.SelectedPath);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Loads the double-level data of the chosen folder (one file a session, or third generation).
+        /// </summary>
+        public void LoadDoubleBreath(string selectedPath)
+        {
+            LanguageHelper lgHelper = new LanguageHelper(Thread.CurrentThread.CurrentCulture.Name);
+            //保存上次选择的文件夹文件夹
+            SaveOldPath(selectedPath);
+            CurrentData.SaveFilePath = "";//上次保存的文件地址清空
+            //选择文件夹下的所有部件
+            List<string> dics = Directory.GetDirectories(selectedPath).ToList().Where(item => !item.ToLower().EndsWith("gprs")).ToList();
+            if (!dics.Any())
+            {
+                string strSN = "";
+                List<DoubleBreathEach> newDBEach = AnalysisFolder(selectedPath, out strSN);
+                if (!newDBEach.Any())
+                {
+                    MessageBox.Show(lgHelper.GetVal("Main_DataAnalysisFail"), lgHelper.GetVal("Main_selectpathTips"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                if (CurrentData.PatientInfo == null)
+                {
+                    CurrentData.PatientInfo = new PatientInfo();
+                }
+
+                // If no file reported a serial number, it falls back to the folder name
+                // with "-" turned into "*", e.g. "YH-0815" becomes "YH*0815". The "YH"
+                // test looks at the whole path, not just the last folder name.
+                if (strSN == "" && selectedPath.Contains("YH"))
+                {
+                    strSN = Path.GetFileName(selectedPath).Replace("-", "*");
+                }
+                CurrentData.PatientInfo.SN = strSN;
+                CurrentData.BreathEachListOfDouble = newDBEach;
+                CurrentData.BreathDayListOfDouble = bllBreath.GetBreathDayList(CurrentData.BreathEachListOfDouble);
+
+                CurrentData.BreathType = BreathTypeEnum.DoubleBreath;
+                FrmMain.Instance.tsbSaveBtn.Enabled = true;
+
+                FrmMain.Instance.OpenNewFrm(new FrmDataDetailOfDouble());
+            }
+            else
+            {
+                List<ThirdDoubleBreathEach> thirdDoubleBreathEaches = thirdDoubleBreathBLL.AnalysisFolder(selectedPath);
+                if (!thirdDoubleBreathEaches.Any())
+                {
+                    MessageBox.Show(lgHelper.GetVal("Main_DataAnalysisFail"), lgHelper.GetVal("Main_selectpathTips"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                if (CurrentData.PatientInfo == null)
+                {
+                    CurrentData.PatientInfo = new PatientInfo();
+                }
+                string deviceSN = thirdDoubleBreathEaches.First().DeviceSN;
+                int deviceLevel = thirdDoubleBreathEaches.First().DeviceLevel;
+                CurrentData.PatientInfo.SN = deviceSN;
+                CurrentData.BreathEachListOfThirdDouble = thirdDoubleBreathEaches;
+                CurrentData.BreathDayListOfThirdDouble = thirdDoubleBreathBLL.GetBreathDayList(CurrentData.BreathEachListOfThirdDouble);
+                // Level 1 maps to ThirdDoubleBreath; any other value maps to
+                // NewThirdDoubleBreath.
+                CurrentData.BreathType = deviceLevel == 1 ? BreathTypeEnum.ThirdDoubleBreath : BreathTypeEnum.NewThirdDoubleBreath;
+                FrmMain.Instance.tsbSaveBtn.Enabled = true;
+                //打开详细界面
+                FrmMain.Instance.OpenNewFrm(new FrmDataDetailOfThirdDouble());
             }
         }
 
@@ -318,7 +336,7 @@ namespace Melratix.BreathCare.WinForm
             {
                 string deviceSN = "";
                 // A null result means the file was not recognised, and it is skipped.
-                DoubleBreathEach doubleBreathEach = bllBreath.AnalysisFile(str, ref deviceSN);
+                DoubleBreathEach doubleBreathEach = bllBreath.AnalysisFile(str, out deviceSN);
                 if (doubleBreathEach != null)
                 {
                     bagList.Add(doubleBreathEach);
