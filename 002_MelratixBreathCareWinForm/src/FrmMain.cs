@@ -148,6 +148,22 @@ namespace Melratix.BreathCare.WinForm
 
         private void tsbReport_Click(object sender, EventArgs e)
         {
+            Form report;
+            switch (CurrentData.BreathType)
+            {
+                case BreathTypeEnum.SingleBreath:
+                    var queryOfSingle = new ReportQueryOfSingle();
+                    queryOfSingle.Create();
+                    var reportOfSingle = new FrmReportOfSingle(queryOfSingle);
+                    // Pages of an earlier report must not land in this report's PDF.
+                    reportOfSingle.EnsureTempPath();
+                    reportOfSingle.DeleteTempImages();
+                    report = reportOfSingle;
+                    break;
+                default:
+                    return;
+            }
+            OpenNewFrm(report);
         }
     }
 }

@@ -304,7 +304,7 @@ namespace Melratix.BreathCare.WinForm
             // overwrites files with the same numbers.
             string path = System.IO.Path.GetTempPath() + "printImage";
             if (!Directory.Exists(path)) Directory.CreateDirectory(path);
-            bitmap.Save(path + "\\" + PrintPageNum.ToString() + ".bmp");
+            bitmap.Save(Path.Combine(path, PrintPageNum.ToString() + ".bmp"));
             g.Dispose();
         }
         /// <summary>

@@ -316,7 +316,7 @@ namespace Melratix.BreathCare.WinForm
             }
             // The file name is the 1-based page number. toolStripButton2_Click sorts the files by
             // this number to get the PDF page order, so the name must stay a bare integer.
-            bitmap.Save(path + "\\" + PrintPageNum.ToString() + ".bmp");
+            bitmap.Save(Path.Combine(path, PrintPageNum.ToString() + ".bmp"));
             g.Dispose();
         }
         private void PrintPatientHead(Graphics g, int width, int height)
@@ -1605,17 +1605,4 @@ namespace Melratix.BreathCare.WinForm
             this.PerformLayout();
         }
     }
-    #region PrintModel
-    /// <summary>
-    /// One report page. Print draws it, and StartDate selects the day for detail pages. StartIndex
-    /// is the 49-day block for usage pages and the first chart for detail pages.
-    /// </summary>
-    public class PrintPageInfo
-    {
-        public string Name;
-        public DateTime StartDate;
-        public int StartIndex;
-        public PrintHandler Print;
-    }
-    #endregion
 }

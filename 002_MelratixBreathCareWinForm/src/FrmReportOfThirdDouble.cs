@@ -317,7 +317,7 @@ namespace Melratix.BreathCare.WinForm
             // The same names are overwritten on every run. If a 5-page report is followed by a
             // 3-page one, 4.bmp and 5.bmp survive until DeleteTempImages runs, which is why every
             // rebuild clears the folder first.
-            bmp.Save(tempPath + "\\" + PrintPageNum.ToString() + ".bmp");
+            bmp.Save(Path.Combine(tempPath, PrintPageNum.ToString() + ".bmp"));
             g.Dispose();
         }
 
