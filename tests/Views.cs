@@ -16,6 +16,15 @@ namespace Melratix.BreathCare.Tests
     {
         public FrmMain Main { get; } = new FrmMain();
 
+        static Views()
+        {
+            // The report forms read their PDF font from C:\Windows\Fonts\simsun.ttc, under Mono a
+            // file of that name in the working directory: the README's font stand-in.
+            const string font = @"C:\Windows\Fonts\simsun.ttc";
+            if (!File.Exists(font))
+                File.Copy("/usr/share/fonts/truetype/wqy/wqy-microhei.ttc", font);
+        }
+
         public Views()
         {
             // As a fresh start of the program: nothing loaded.

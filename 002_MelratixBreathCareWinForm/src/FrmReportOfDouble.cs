@@ -171,6 +171,8 @@ namespace Melratix.BreathCare.WinForm
             // list before any rendering.
             pageSize = PrintPageInfoList.Count();
             printPreviewControl1.Document = printDocument1;
+            // Mono's preview keeps the pages it drew when it is given the same document again.
+            printPreviewControl1.InvalidatePreview();
             toolStripComboBox1.Items.Clear();
             for (int i = 1; i < pageSize + 1; i++)// i从1开始是方便下面打印常量“1”
             {
@@ -305,7 +307,7 @@ namespace Melratix.BreathCare.WinForm
             string path = System.IO.Path.GetTempPath() + "printImage";
             if (!Directory.Exists(path)) Directory.CreateDirectory(path);
             bitmap.Save(Path.Combine(path, PrintPageNum.ToString() + ".bmp"));
-            g.Dispose();
+            pg.Dispose();
         }
         /// <summary>
         /// Shared header for the usage, statistics and detail pages, holding the title and basic
@@ -1426,6 +1428,8 @@ namespace Melratix.BreathCare.WinForm
             printDialog1.Document = printDocument1;
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
+                // The preview control may leave its own print controller on the document (Mono does).
+                printDocument1.PrintController = new StandardPrintController();
                 printDocument1.Print();
             }
         }

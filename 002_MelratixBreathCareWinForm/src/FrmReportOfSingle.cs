@@ -268,6 +268,8 @@ namespace Melratix.BreathCare.WinForm
             pageSize = PrintPageInfoList.Count();
 
             printPreviewControl1.Document = printDocument1;
+            // Mono's preview keeps the pages it drew when it is given the same document again.
+            printPreviewControl1.InvalidatePreview();
             toolStripComboBox1.Items.Clear();
             for (int i = 1; i < pageSize + 1; i++)
             {
@@ -317,7 +319,7 @@ namespace Melratix.BreathCare.WinForm
             // The file name is the 1-based page number. toolStripButton2_Click sorts the files by
             // this number to get the PDF page order, so the name must stay a bare integer.
             bitmap.Save(Path.Combine(path, PrintPageNum.ToString() + ".bmp"));
-            g.Dispose();
+            g2.Dispose();
         }
         private void PrintPatientHead(Graphics g, int width, int height)
         {
@@ -1236,6 +1238,8 @@ namespace Melratix.BreathCare.WinForm
             printDialog1.Document = printDocument1;
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
+                // The preview control may leave its own print controller on the document (Mono does).
+                printDocument1.PrintController = new StandardPrintController();
                 printDocument1.Print();
             }
         }
@@ -1262,14 +1266,22 @@ namespace Melratix.BreathCare.WinForm
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             iTextSharp.text.Font FontInfo = new iTextSharp.text.Font(BF_Light, 13, iTextSharp.text.Font.NORMAL);        //内容小字体
-            string file_Name = string.Empty;        //路径和文件名
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.FileName = "";
             sfd.DefaultExt = ".pdf";
             sfd.Filter = "Text documents (.pdf)|*.pdf";
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                file_Name = sfd.FileName;
+                ExportPdf(sfd.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Writes the report's page images into a PDF file, one A4 page each.
+        /// </summary>
+        public void ExportPdf(string file_Name)
+        {
+            {
                 // A4 with zero margins; each page bitmap is scaled to fit the whole sheet.
                 Document doc = new Document(PageSize.A4, 0, 0, 0, 0);
                 PdfWriter.GetInstance(doc, new FileStream(file_Name, FileMode.Create));     //生成PDF文档

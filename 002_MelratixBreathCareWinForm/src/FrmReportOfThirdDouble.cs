@@ -261,6 +261,8 @@ namespace Melratix.BreathCare.WinForm
             // pageSize is the total shown in every page footer as "Page: n/pageSize".
             pageSize = PrintPageInfoList.Count();
             printPreviewControl1.Document = printDocument1;
+            // Mono's preview keeps the pages it drew when it is given the same document again.
+            printPreviewControl1.InvalidatePreview();
 
             #region 设置分页
             toolStripComboBox1.Items.Clear();
@@ -318,7 +320,7 @@ namespace Melratix.BreathCare.WinForm
             // 3-page one, 4.bmp and 5.bmp survive until DeleteTempImages runs, which is why every
             // rebuild clears the folder first.
             bmp.Save(Path.Combine(tempPath, PrintPageNum.ToString() + ".bmp"));
-            g.Dispose();
+            bmg.Dispose();
         }
 
         public string EnsureTempPath()
@@ -1252,6 +1254,8 @@ namespace Melratix.BreathCare.WinForm
             dlg.Document = this.printDocument1;
             if (dlg.ShowDialog(this) == DialogResult.OK)
             {
+                // The preview control may leave its own print controller on the document (Mono does).
+                this.printDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
                 // For the built-in PDF printer, the target file is chosen here and the output goes
                 // to that file.
                 if (dlg.PrinterSettings.PrinterName == "Microsoft Print to PDF")

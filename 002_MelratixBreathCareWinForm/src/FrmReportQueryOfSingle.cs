@@ -54,6 +54,8 @@ namespace Melratix.BreathCare.WinForm
             rbtRepTitleCus.Checked = !string.IsNullOrEmpty(CurrentData.ReportName);
             rbtRepTitleDef.Checked = !rbtRepTitleCus.Checked;
             txtRepTitleCus.Text = CurrentData.ReportName;
+            rbEach_CheckedChanged(rbEach, EventArgs.Empty);
+            rbtRepTitleCus_CheckedChanged(rbtRepTitleCus, EventArgs.Empty);
         }
 
         public void SetLanguage()
@@ -81,7 +83,7 @@ namespace Melratix.BreathCare.WinForm
         private void rbEach_CheckedChanged(object sender, EventArgs e)
         {
             ucBreathPicker.Visible = rbEach.Checked;
-            dtpStart.Visible = lblSp.Visible = dtpEnd.Visible = panelDays.Visible = !rbEach.Checked;
+            dtpStart.Visible = lblSp.Visible = dtpEnd.Visible = !rbEach.Checked;
             if (rbDay.Checked)
             {
                 CheckDays();
