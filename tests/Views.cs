@@ -125,7 +125,7 @@ namespace Melratix.BreathCare.Tests
             {
                 timer.Tick += (sender, e) =>
                 {
-                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
                     if (dialog == null) return;
                     timer.Stop();
                     result = read(dialog);

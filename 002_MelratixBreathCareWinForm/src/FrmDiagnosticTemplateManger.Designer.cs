@@ -25,12 +25,16 @@ namespace Melratix.BreathCare.WinForm
             this.panelButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.btnClose = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
+            this.btnRemove = new System.Windows.Forms.Button();
+            this.btnAdd = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvTemplates)).BeginInit();
             this.panelButtons.SuspendLayout();
             this.SuspendLayout();
             // 
             // dgvTemplates
             // 
+            this.dgvTemplates.AllowUserToAddRows = false;
+            this.dgvTemplates.AllowUserToDeleteRows = false;
             this.dgvTemplates.AutoGenerateColumns = false;
             this.dgvTemplates.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.clnCode,
@@ -71,6 +75,8 @@ namespace Melratix.BreathCare.WinForm
             // 
             this.panelButtons.Controls.Add(this.btnClose);
             this.panelButtons.Controls.Add(this.btnSave);
+            this.panelButtons.Controls.Add(this.btnRemove);
+            this.panelButtons.Controls.Add(this.btnAdd);
             this.panelButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelButtons.FlowDirection = System.Windows.Forms.FlowDirection.RightToLeft;
             this.panelButtons.Location = new System.Drawing.Point(0, 410);
@@ -93,6 +99,22 @@ namespace Melratix.BreathCare.WinForm
             this.btnSave.TabIndex = 0;
             this.btnSave.Text = "保存";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnRemove
+            // 
+            this.btnRemove.Name = "btnRemove";
+            this.btnRemove.Size = new System.Drawing.Size(90, 30);
+            this.btnRemove.TabIndex = 3;
+            this.btnRemove.Text = "删除";
+            this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(90, 30);
+            this.btnAdd.TabIndex = 2;
+            this.btnAdd.Text = "添加";
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // FrmDiagnosticTemplateManger
             // 
@@ -121,5 +143,7 @@ namespace Melratix.BreathCare.WinForm
         private System.Windows.Forms.FlowLayoutPanel panelButtons;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnRemove;
+        private System.Windows.Forms.Button btnAdd;
     }
 }

@@ -49,9 +49,27 @@ namespace Melratix.BreathCare.WinForm
             clnSortIndex.HeaderText = lg.GetVal("Template_SortIndex");
             clnContent.HeaderText = lg.GetVal("Template_Content");
             clnEndEnter.HeaderText = lg.GetVal("Template_EndEnter");
+            btnAdd.Text = lg.GetVal("Template_Add");
+            btnRemove.Text = lg.GetVal("Template_Remove");
             btnSave.Text = lg.GetVal("Save");
             btnClose.Text = lg.GetVal("Cancel");
             Font = new Font(lg.GetFont("familyName"), float.Parse(lg.GetFont("emSize")), FontStyle.Regular, GraphicsUnit.Pixel, 0);
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            items.Add(new DiagnosticTemplateItem { SortIndex = items.Count + 1 });
+            dgvTemplates.CurrentCell = dgvTemplates.Rows[items.Count - 1].Cells[0];
+            dgvTemplates.BeginEdit(true);
+        }
+
+        private void btnRemove_Click(object sender, EventArgs e)
+        {
+            if (dgvTemplates.CurrentRow != null)
+            {
+                dgvTemplates.EndEdit();
+                items.RemoveAt(dgvTemplates.CurrentRow.Index);
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
