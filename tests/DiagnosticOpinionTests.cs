@@ -30,7 +30,7 @@ namespace Melratix.BreathCare.Tests
         {
             using (var views = new Views())
             {
-                var report = SingleReportTests.OpenReport(views, BreathTypeEnum.SingleBreath);
+                var report = ReportTests.OpenReport(views, BreathTypeEnum.SingleBreath);
                 var opinion = report.Controls.Find("toolStrip1", true).OfType<ToolStrip>().Single().Items["tsbShowCheckDiagnostic"];
                 return Views.FromDialog(() => opinion.PerformClick(), dialog => work(report, dialog));
             }

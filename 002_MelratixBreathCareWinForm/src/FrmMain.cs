@@ -160,6 +160,14 @@ namespace Melratix.BreathCare.WinForm
                     reportOfSingle.DeleteTempImages();
                     report = reportOfSingle;
                     break;
+                case BreathTypeEnum.DoubleBreath:
+                    var queryOfDouble = new ReportQueryOfDouble();
+                    queryOfDouble.Create();
+                    var reportOfDouble = new FrmReportOfDouble(queryOfDouble);
+                    reportOfDouble.EnsureTempPath();
+                    reportOfDouble.DeleteTempImages();
+                    report = reportOfDouble;
+                    break;
                 default:
                     return;
             }

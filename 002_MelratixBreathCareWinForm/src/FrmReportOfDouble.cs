@@ -619,13 +619,13 @@ namespace Melratix.BreathCare.WinForm
             // line and HI moves to the next, so the block is one line taller.
             if (string.IsNullOrWhiteSpace(stat.AHI) || stat.AHI == "--")
             {
-                g.DrawString("AI：" + stat.AI, fontContent2, Brushes.Black, sx, sy);
+                g.DrawString("AI：" + stat.OAI, fontContent2, Brushes.Black, sx, sy);
                 g.DrawString("HI：" + stat.HI, fontContent2, Brushes.Black, sx + offsetX2, sy);
             }
             else
             {
                 g.DrawString("AHI：" + stat.AHI, fontContent2, Brushes.Black, sx, sy);
-                g.DrawString("AI：" + stat.AI, fontContent2, Brushes.Black, sx + offsetX2, sy);
+                g.DrawString("AI：" + stat.OAI, fontContent2, Brushes.Black, sx + offsetX2, sy);
                 sy = sy + sizebase.Height + 5;
                 g.DrawString("HI：" + stat.HI, fontContent2, Brushes.Black, sx, sy);
             }
@@ -1440,14 +1440,22 @@ namespace Melratix.BreathCare.WinForm
         /// </summary>
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            string str = string.Empty;//文件的路径
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.FileName = "";
             sfd.DefaultExt = ".pdf";
             sfd.Filter = "Text documents (.pdf)|*.pdf";
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                str = sfd.FileName;
+                ExportPdf(sfd.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Writes the report's page images into a PDF file, one A4 page each.
+        /// </summary>
+        public void ExportPdf(string str)
+        {
+            {
                 //1纸张
                 iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 0, 0, 0, 0);
                 //2创建PDf书写器
