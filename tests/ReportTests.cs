@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Reflection;
 using Melratix.BreathCare.WinForm;
+using Melratix.BreathCare.WinForm.Model;
 using Xunit;
 
 namespace Melratix.BreathCare.Tests
@@ -30,6 +32,7 @@ namespace Melratix.BreathCare.Tests
         [Theory]
         [InlineData(BreathTypeEnum.SingleBreath, 4)]   // summary, usage, statistics, the detail page of 5 March
         [InlineData(BreathTypeEnum.DoubleBreath, 5)]
+        [InlineData(BreathTypeEnum.ThirdDoubleBreath, 4)]
         public void ReportShowsThePagesOfTheNewestSession(BreathTypeEnum kind, int pages)
         {
             // A page image left by an earlier report.
@@ -47,6 +50,7 @@ namespace Melratix.BreathCare.Tests
         [Theory]
         [InlineData(BreathTypeEnum.SingleBreath, 4)]
         [InlineData(BreathTypeEnum.DoubleBreath, 5)]
+        [InlineData(BreathTypeEnum.ThirdDoubleBreath, 4)]
         public void ExportedPdfHasOneA4PageAPage(BreathTypeEnum kind, int pages)
         {
             var pdf = Path.GetTempFileName();
@@ -63,6 +67,7 @@ namespace Melratix.BreathCare.Tests
         [Theory]
         [InlineData(BreathTypeEnum.SingleBreath)]
         [InlineData(BreathTypeEnum.DoubleBreath)]
+        [InlineData(BreathTypeEnum.ThirdDoubleBreath)]
         public void PrintAndCtrlPSendThePagesToThePrinter(BreathTypeEnum kind)
         {
             var printed = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
@@ -83,6 +88,7 @@ namespace Melratix.BreathCare.Tests
         [Theory]
         [InlineData(BreathTypeEnum.SingleBreath, 3)]
         [InlineData(BreathTypeEnum.DoubleBreath, 4)]
+        [InlineData(BreathTypeEnum.ThirdDoubleBreath, 3)]
         public void CustomizeRebuildsTheReportWithTheChosenSections(BreathTypeEnum kind, int pages)
         {
             using (var views = new Views())
@@ -116,6 +122,40 @@ namespace Melratix.BreathCare.Tests
                     });
                     // A custom title left empty gives the report its own title.
                     Assert.Equal(title.Trim(), CurrentData.ReportName);
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("rbDay", "Day, 6")]    // every day of the sample: summary, usage, statistics, 3 detail pages
+        [InlineData("rbEach", "Each, 4")]  // the newest session
+        public void ThirdDoubleCustomizeHandsTheRangeKindToTheReport(string radio, string query)
+        {
+            // Each in a fresh start, as the dialog keeps the kind in the settings.
+            Assert.Equal(query, NextStart.Run<CustomizeThirdDouble, string>(radio));
+        }
+
+        /// <summary>Customizes the third-generation double-level report: by session or over all the sample's days.</summary>
+        public class CustomizeThirdDouble : NextStart.Probe<string>
+        {
+            public override string Run(string radio)
+            {
+                using (var views = new Views())
+                {
+                    var report = OpenReport(views, BreathTypeEnum.ThirdDoubleBreath);
+                    var query = (ReportQueryBase)report.GetType().GetField("ReportQuery", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
+                    Views.FromDialog(() => Button(report, "toolStripButton3").PerformClick(), dialog =>
+                    {
+                        Views.Find<RadioButton>(dialog, radio).Checked = true;
+                        if (radio == "rbDay")
+                        {
+                            Views.Find<DateTimePicker>(dialog, "dtpEnd").Value = query.AllBreathItems.Max(item => item.End);
+                            Views.Find<DateTimePicker>(dialog, "dtpStart").Value = query.AllBreathItems.Min(item => item.Begin);
+                        }
+                        Views.Find<Button>(dialog, "btnSave").PerformClick();
+                        return 0;
+                    });
+                    return string.Join(", ", query.SelectionKind, PageCount(report));
                 }
             }
         }

@@ -168,6 +168,14 @@ namespace Melratix.BreathCare.WinForm
                     reportOfDouble.DeleteTempImages();
                     report = reportOfDouble;
                     break;
+                case BreathTypeEnum.ThirdDoubleBreath:
+                case BreathTypeEnum.NewThirdDoubleBreath:
+                    var queryOfThirdDouble = new ReportQueryOfThirdDouble();
+                    queryOfThirdDouble.Create();
+                    var reportOfThirdDouble = new FrmReportOfThirdDouble();
+                    reportOfThirdDouble.SetReportQueryOfDoubleOfThirdGeneration(queryOfThirdDouble);
+                    report = reportOfThirdDouble;
+                    break;
                 default:
                     return;
             }

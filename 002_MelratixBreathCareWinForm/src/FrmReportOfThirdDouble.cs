@@ -1358,7 +1358,17 @@ namespace Melratix.BreathCare.WinForm
                     MessageBox.Show("文件已存在。");
                     return;
                 }
+                ExportPdf(fileName);
+                MessageBox.Show("导出成功。");
+            }
+        }
 
+        /// <summary>
+        /// Writes the report's page images into a PDF file, one A4 page each.
+        /// </summary>
+        public void ExportPdf(string fileName)
+        {
+            {
                 iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 0, 0, 0, 0);//边距为0
 
                 iTextSharp.text.pdf.PdfWriter.GetInstance(document, new System.IO.FileStream(fileName, FileMode.Create));
@@ -1376,7 +1386,6 @@ namespace Melratix.BreathCare.WinForm
                     document.Add(image);
                 }
                 document.Close();
-                MessageBox.Show("导出成功。");
             }
         }
 

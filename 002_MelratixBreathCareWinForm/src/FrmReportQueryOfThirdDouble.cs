@@ -1,16 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Melratix.BreathCare.Controls;
-using Melratix.BreathCare.DAL;
 using System.Threading;
-using Melratix.BreathCare.API.Service;
 using System.Drawing;
 using System.Configuration;
 using System.Linq;
 using Melratix.BreathCare.Domain;
 using Melratix.BreathCare.WinForm.Model;
-using Melratix.BreathCare.WinForm.Controls;
-using Melratix.Common.Utils;
 
 namespace Melratix.BreathCare.WinForm
 {
@@ -145,7 +141,7 @@ namespace Melratix.BreathCare.WinForm
 
         private void CbxDigest_CheckedChanged(object sender, EventArgs e)
         {
-            ReportQuery.IsDetailDataCheck = cbxDigest.Checked;
+            ReportQuery.IsDigestCheck = cbxDigest.Checked;
         }
 
         private void DateTPEndDetail_ValueChanged(object sender, EventArgs e)
@@ -222,7 +218,7 @@ namespace Melratix.BreathCare.WinForm
             this.DialogResult = DialogResult.OK;
             ReportQuery.RangeStartDate = dtpStart.Value;
             ReportQuery.RangeEndDate = dtpEnd.Value;
-            ReportQuery.SelectionKind = rbEach.Checked ? SelectionKind.EachCount : SelectionKind.Day;
+            ReportQuery.SelectionKind = rbEach.Checked ? SelectionKind.Each : SelectionKind.Day;
             if (rbtRepTitleCus.Checked)
             {
                 CurrentData.ReportName = txtRepTitleCus.Text;

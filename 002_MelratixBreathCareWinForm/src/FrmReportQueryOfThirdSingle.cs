@@ -149,7 +149,7 @@ namespace Melratix.BreathCare.WinForm
 
         private void CbxDigest_CheckedChanged(object sender, EventArgs e)
         {
-            ReportQuery.IsDetailDataCheck = cbxDigest.Checked;
+            ReportQuery.IsDigestCheck = cbxDigest.Checked;
         }
 
         private void DateTPEnd_ValueChanged(object sender, EventArgs e)
@@ -199,7 +199,7 @@ namespace Melratix.BreathCare.WinForm
             ReportQuery.IsLongDataCheck = cbxLongData.Checked;
             ReportQuery.RangeStartDate = dtpStart.Value;
             ReportQuery.RangeEndDate = dtpEnd.Value;
-            ReportQuery.SelectionKind = rbEach.Checked ? SelectionKind.ByCount : SelectionKind.ByDuration;
+            ReportQuery.SelectionKind = rbEach.Checked ? SelectionKind.Each : SelectionKind.Day;
             // The dialog does not close until this handler returns, so the configuration write
             // below still runs.
             DialogResult = DialogResult.OK;
