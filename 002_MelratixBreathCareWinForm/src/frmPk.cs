@@ -149,7 +149,7 @@ namespace Melratix.BreathCare.WinForm
 
 
             // Pressure stays fixed at 0 to 30 whatever the user zooms.
-            var lockedHorizontalRule50 = new ScottPlot.AxisRules.LockedVertical(formsPlot.Plot.Axes.Left, minimum: 0, maximum: 30);
+            var lockedHorizontalRule50 = new ScottPlot.AxisRules.LockedVertical(formsPlot.Plot.Axes.Left, yMin: 0, yMax: 30);
             formsPlot.Plot.Axes.Rules.Add(lockedHorizontalRule50);
 
             formsPlot.Plot.Add.SignalXY(X, Y, null);
@@ -180,7 +180,7 @@ namespace Melratix.BreathCare.WinForm
 
 
             // Flow stays fixed at 0 to 50.
-            var lockedHorizontalRule = new ScottPlot.AxisRules.LockedVertical(formsPlotmap.Plot.Axes.Left, minimum: 0, maximum: 50);
+            var lockedHorizontalRule = new ScottPlot.AxisRules.LockedVertical(formsPlotmap.Plot.Axes.Left, yMin: 0, yMax: 50);
             formsPlotmap.Plot.Axes.Rules.Add(lockedHorizontalRule);
 
             formsPlotmap.Plot.Add.SignalXY(X, Y2, null);
@@ -189,8 +189,8 @@ namespace Melratix.BreathCare.WinForm
 
             // Linking both ways makes a zoom or pan on either chart move the other. Y stays
             // separate because the two charts lock different ranges.
-            formsPlot.Plot.Axes.Link(formsPlotmap, linkX: true, linkY: false);
-            formsPlotmap.Plot.Axes.Link(formsPlot, linkX: true, linkY: false);
+            formsPlot.Plot.Axes.Link(formsPlotmap, x: true, y: false);
+            formsPlotmap.Plot.Axes.Link(formsPlot, x: true, y: false);
 
             formsPlot.Refresh();
             formsPlotmap.Refresh();
