@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -61,10 +60,8 @@ namespace Melratix.BreathCare.WinForm
         {
             reportQuery.Create();
 
-            // With no setting present the view opens by session; the radio handlers show the
-            // matching pickers.
-            bool byEach = !ConfigurationManager.AppSettings.AllKeys.Contains(DataSelectTypeKey)
-                || ConfigurationManager.AppSettings[DataSelectTypeKey] == DataSelectTypeEachKey;
+            // The radio handlers show the matching pickers.
+            bool byEach = Constants.IsSelectionByEach;
             rbEach.Checked = byEach;
             rbDay.Checked = !byEach;
             ucBreathPicker.BreathItemSelectionChanged += UcBreathPicker1_BreathItemSelectionChanged;
@@ -75,7 +72,7 @@ namespace Melratix.BreathCare.WinForm
             StatisticsChartList = thirdBreathBLL.GetStatisticsChart();
             vScrollBarDate.Minimum = 0;
             vScrollBarDate.LargeChange = 1;
-            UpdateDataTreeNodes();
+            treeViewDate.FillDays(CurrentData.BreathDayListOfThirdDouble.Select(day => day.StartDate));
             if (treeViewDate.Nodes.Count > 0)
             {
                 treeViewDate.SelectedNode = treeViewDate.Nodes[0].Nodes[0].Nodes[0];
@@ -94,36 +91,6 @@ namespace Melratix.BreathCare.WinForm
                 lblType.Text = $"{lg.GetVal("Chart_DeviceType")}：{CurrentData.PatientInfo.ThirdDeviceType}";
             }
             InitStatisticsDataProfilingLayoutController();
-        }
-
-        /// <summary>
-        /// 更新树形结构: year, month and day nodes; a day node's Name is its date in
-        /// CommonUtil.DatePattern.
-        /// </summary>
-        private void UpdateDataTreeNodes()
-        {
-            treeViewDate.Nodes.Clear();
-            foreach (var breathDay in CurrentData.BreathDayListOfThirdDouble)
-            {
-                string year = breathDay.StartDate.ToString("yyyy");
-                string month = breathDay.StartDate.ToString("MMMM");
-                string day = breathDay.StartDate.ToString("dd");
-                if (!treeViewDate.Nodes.ContainsKey(year))
-                {
-                    treeViewDate.Nodes.Add(year, year);
-                }
-                var yearNode = treeViewDate.Nodes[year];
-                if (!yearNode.Nodes.ContainsKey(month))
-                {
-                    yearNode.Nodes.Add(month, month);
-                }
-                var monthNode = yearNode.Nodes[month];
-                if (!monthNode.Nodes.ContainsKey(day))
-                {
-                    monthNode.Nodes.Add(new TreeNode(day) { Name = breathDay.StartDate.ToString(CommonUtil.DatePattern) });
-                }
-            }
-            treeViewDate.ExpandAll();
         }
     }
 }

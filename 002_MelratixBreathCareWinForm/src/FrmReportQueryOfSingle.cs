@@ -43,9 +43,7 @@ namespace Melratix.BreathCare.WinForm
         private void FrmReportQueryOfSingle_Load(object sender, EventArgs e)
         {
             SetLanguage();
-            // With no setting present the dialog opens by session.
-            bool byEach = !ConfigurationManager.AppSettings.AllKeys.Contains(DataSelectTypeKey)
-                || ConfigurationManager.AppSettings[DataSelectTypeKey] == DataSelectTypeEachKey;
+            bool byEach = Constants.IsSelectionByEach;
             rbEach.Checked = byEach;
             rbDay.Checked = !byEach;
             cbxDigest.Checked = ReportQuery.IsDigestCheck;

@@ -1,3 +1,6 @@
+using System.Configuration;
+using System.Linq;
+
 namespace Melratix.BreathCare.WinForm.Model
 {
     /// <summary>
@@ -30,5 +33,11 @@ namespace Melratix.BreathCare.WinForm.Model
         /// 数据读取范围（Day 天 )
         /// </summary>
         public static readonly string DataSelectTypeDayKey = SelectionKind.Day.ToString();
+
+        /// <summary>
+        /// Whether the saved choice is by session; with no setting present it is.
+        /// </summary>
+        public static bool IsSelectionByEach => !ConfigurationManager.AppSettings.AllKeys.Contains(DataSelectTypeKey)
+            || ConfigurationManager.AppSettings[DataSelectTypeKey] == DataSelectTypeEachKey;
     }
 }
