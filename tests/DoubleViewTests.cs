@@ -40,6 +40,19 @@ namespace Melratix.BreathCare.Tests
             }
         }
 
+        [Fact]
+        public void TrendTabDrawsTheDailySpO2Dots()
+        {
+            using (var views = new Views())
+            {
+                var view = views.Open(BreathTypeEnum.DoubleBreath);
+                var statistics = Views.Find<PictureBox>(view, "picBoxstatistics");
+                statistics.Size = new Size(1200, 900);
+                // The SpO2 chart is the lowest of three equal rows; its daily averages are about 95 %.
+                Assert.True(SingleViewTests.PixelsOf(statistics, Color.Red, 151, 2 * statistics.Height / 3) > 0);
+            }
+        }
+
         [Theory]
         [InlineData(0, "CPAP_Pset", "IPAP")]
         [InlineData(1, "Tri", "RR")]

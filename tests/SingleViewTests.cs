@@ -10,14 +10,14 @@ namespace Melratix.BreathCare.Tests
 {
     public class SingleViewTests
     {
-        internal static int PixelsOf(Control control, Color color, int fromX)
+        internal static int PixelsOf(Control control, Color color, int fromX, int fromY = 0)
         {
             using (var bitmap = new Bitmap(control.Width, control.Height))
             {
                 control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
                 int count = 0;
                 for (int x = fromX; x < bitmap.Width; x++)
-                    for (int y = 0; y < bitmap.Height; y++)
+                    for (int y = fromY; y < bitmap.Height; y++)
                         if (bitmap.GetPixel(x, y).ToArgb() == color.ToArgb())
                             count++;
                 return count;

@@ -510,10 +510,10 @@ namespace Melratix.BreathCare.WinForm
                                 num10 = dataChart.MaxNum;
                             }
 
-                            // The value is offset by MinNum, and only results that pass both
-                            // checks below get a dot.
+                            // The value is offset by MinNum, and only values above MinNum get a
+                            // dot.
                             num10 -= dataChart.MinNum;
-                            if ((num10 - dataChart.MinNum >= 0.0) & (num10 > 0.0))
+                            if (num10 > 0.0)
                             {
                                 // Converts the offset value into pixels above the baseline: the
                                 // offset is divided by the value per interval and multiplied by
