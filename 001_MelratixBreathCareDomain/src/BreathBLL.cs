@@ -132,12 +132,16 @@ namespace Melratix.BreathCare.Domain
                     breathDetail.UID = Guid.NewGuid().ToString();
                     breathDetail.EachUID = breathEach.UID;
                     breathDetail.StartTime = sTime;
-                    // 0xF9 marks the start of a record. A block without it is skipped as 1+37 = 38
-                    // bytes, the length of a record without the AI and HI bytes, and the minute
-                    // counter is not advanced.
+                    // 0xF9 marks the start of a record. A block without it is skipped as one whole
+                    // record, 40 bytes with os = 1 or 38 bytes without, and the minute counter is
+                    // not advanced.
                     if (fileBytes[index++] != 0xF9)
                     {
-                        index += 37;
+                        index += os == 1 ? 39 : 37;
+                        if (index == fileBytes.Length)
+                        {
+                            break;
+                        }
                         continue;
                     }
                     breathDetail.Mod = fileBytes[index++];
