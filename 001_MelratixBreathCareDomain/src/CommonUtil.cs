@@ -91,9 +91,9 @@ namespace Melratix.BreathCare.Domain
             int num90 = (int)Math.Floor((varray.Count() * 0.9f));
             if (num90 == 0)
             {
-                // Keeps at least one value out of the average; a single-element array divides by
-                // zero, giving infinity or NaN.
-                num90 = 1;
+                // Keeps at least one value in the average; a single-element array averages that
+                // one value.
+                num90 = varray.Count() - 1;
             }
             float sum = 0;
             for (int i = num90; i < varray.Count(); i++)
