@@ -67,34 +67,37 @@ namespace Melratix.BreathCare.Domain
             model.UseAvegTime = CommonUtil.GetTimeStr(UseHour);
             model.UseLongTime = CommonUtil.GetTimeStr(EndHour);
 
-            // Average, Max and Min throw on an empty sequence, so every detail figure below
-            // requires at least one detail record across the sessions.
-            model.AvegLV = allDetailList.Average(m => m.CurLV).ToFloorStr();
-            // Rounding to one decimal and reparsing drops a trailing zero, so 12.04 becomes "12"
-            // rather than "12.0".
-            model.MaxLV = float.Parse(allDetailList.Max(m => m.CurLV).ToString("#0.0")).ToString();
-            model.P90LV = CommonUtil.Get90Percent(allDetailList.Select(m => m.CurLV).ToArray()).ToString();
-            model.MinLV = float.Parse(allDetailList.Min(m => m.CurLV).ToString("#0.0")).ToString();
+            // Average, Max and Min throw on an empty sequence, so the detail figures in this
+            // block are only set when there is at least one detail record across the sessions.
+            if (allDetailList.Count > 0)
+            {
+                model.AvegLV = allDetailList.Average(m => m.CurLV).ToFloorStr();
+                // Rounding to one decimal and reparsing drops a trailing zero, so 12.04 becomes "12"
+                // rather than "12.0".
+                model.MaxLV = float.Parse(allDetailList.Max(m => m.CurLV).ToString("#0.0")).ToString();
+                model.P90LV = CommonUtil.Get90Percent(allDetailList.Select(m => m.CurLV).ToArray()).ToString();
+                model.MinLV = float.Parse(allDetailList.Min(m => m.CurLV).ToString("#0.0")).ToString();
 
-            model.AvegVT = allDetailList.Average(m => m.CurVT).ToFloorStr();
-            model.MaxVT = allDetailList.Max(m => m.CurVT).ToString();
-            model.P90VT = CommonUtil.Get90Percent(allDetailList.Select(m => m.CurVT).ToArray()).ToString();
-            model.MinVT = allDetailList.Min(m => m.CurVT).ToString();
+                model.AvegVT = allDetailList.Average(m => m.CurVT).ToFloorStr();
+                model.MaxVT = allDetailList.Max(m => m.CurVT).ToString();
+                model.P90VT = CommonUtil.Get90Percent(allDetailList.Select(m => m.CurVT).ToArray()).ToString();
+                model.MinVT = allDetailList.Min(m => m.CurVT).ToString();
 
-            model.AvegMV = allDetailList.Average(m => m.CurMV).ToFloorStr();
-            model.MaxMV = allDetailList.Max(m => m.CurMV).ToString();
-            model.P90MV = CommonUtil.Get90Percent(allDetailList.Select(m => m.CurMV).ToArray()).ToString();
-            model.MinMV = allDetailList.Min(m => m.CurMV).ToString();
+                model.AvegMV = allDetailList.Average(m => m.CurMV).ToFloorStr();
+                model.MaxMV = allDetailList.Max(m => m.CurMV).ToString();
+                model.P90MV = CommonUtil.Get90Percent(allDetailList.Select(m => m.CurMV).ToArray()).ToString();
+                model.MinMV = allDetailList.Min(m => m.CurMV).ToString();
 
-            model.AvegRR = allDetailList.Average(m => m.Curbpm).ToFloorStr();
-            model.MaxRR = allDetailList.Max(m => m.Curbpm).ToString();
-            model.P90RR = CommonUtil.Get90Percent(allDetailList.Select(m => m.Curbpm).ToArray()).ToString();
-            model.MinRR = allDetailList.Min(m => m.Curbpm).ToString();
+                model.AvegRR = allDetailList.Average(m => m.Curbpm).ToFloorStr();
+                model.MaxRR = allDetailList.Max(m => m.Curbpm).ToString();
+                model.P90RR = CommonUtil.Get90Percent(allDetailList.Select(m => m.Curbpm).ToArray()).ToString();
+                model.MinRR = allDetailList.Min(m => m.Curbpm).ToString();
 
-            model.AvegIE = allDetailList.Average(m => m.CurIE).ToFloorStr();
-            model.MaxIE = allDetailList.Max(m => m.CurIE).ToString();
-            model.P90IE = CommonUtil.Get90Percent(allDetailList.Select(m => m.CurIE).ToArray()).ToString();
-            model.MinIE = allDetailList.Min(m => m.CurIE).ToString();
+                model.AvegIE = allDetailList.Average(m => m.CurIE).ToFloorStr();
+                model.MaxIE = allDetailList.Max(m => m.CurIE).ToString();
+                model.P90IE = CommonUtil.Get90Percent(allDetailList.Select(m => m.CurIE).ToArray()).ToString();
+                model.MinIE = allDetailList.Min(m => m.CurIE).ToString();
+            }
 
             // Mod values 1 to 5 feed the IPAP/EPAP figures. Mod 0 is handled separately as CPAP,
             // and any other value is left out of both.
