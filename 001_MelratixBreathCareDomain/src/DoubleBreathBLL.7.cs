@@ -97,10 +97,10 @@ namespace Melratix.BreathCare.Domain
             statisticsInfo.AvegIE = breathEach.BreathDetailList.Average(m => m.CurIE).ToFloorStr() + " %";
 
             //报告|最大吸呼比2
-            statisticsInfo.MaxIE = breathEach.BreathDetailList.Average(m => m.CurIE).ToFloorStr() + " %";
+            statisticsInfo.MaxIE = breathEach.BreathDetailList.Max(m => m.CurIE).ToString() + " %";
 
             //报告|最小吸呼比2
-            statisticsInfo.MinIE = breathEach.BreathDetailList.Average(m => m.CurIE).ToFloorStr() + " %";
+            statisticsInfo.MinIE = breathEach.BreathDetailList.Min(m => m.CurIE).ToString() + " %";
 
             // The pressure block further down assigns P90P again in both of its branches. Any
             // change to the 90th-percentile pressure has to be made there.
