@@ -72,9 +72,8 @@ namespace Melratix.BreathCare.Domain
             #region 压力
 
             // Decides which pressure feeds the 90th percentile, going only by the mode of the
-            // first detail of the first item. Throws when that item has no details, since
-            // FirstOrDefault then gives null.
-            var first = breathItems.First().BreathEach.BreathDetailList.FirstOrDefault();
+            // first detail of the first item that has details.
+            var first = breathDetails.FirstOrDefault();
             var details = new List<DoubleBreathDetail>();
             foreach (var item in breathItems)
             {
