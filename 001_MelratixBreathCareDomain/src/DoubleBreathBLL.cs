@@ -109,13 +109,17 @@ namespace Melratix.BreathCare.Domain
                     breathDetail.EachUID = breathEach.UID;
                     breathDetail.StartTime = startdate;
                     // Each record opens with tag 249 and closes with tag 250; anything else at the
-                    // opening position skips a whole 38-byte record.
+                    // opening position skips a whole record.
                     int tag = buffer[i++];
                     if (tag != 249)
                     {
-                        i = i + 37;
+                        i = i + (nSecondType == 1 ? 39 : 37);
                         // A skipped record does not advance startdate, so the next valid record
                         // takes that minute's time.
+                        if (i == buffer.Length)
+                        {
+                            break;
+                        }
                         continue;
                     }
                     breathDetail.Mod = (int)buffer[i++];
