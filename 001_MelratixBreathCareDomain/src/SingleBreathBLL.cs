@@ -914,7 +914,7 @@ namespace Melratix.BreathCare.Domain
 
                     if (avgCount > 0)
                     {
-                        statisticsInfo.AvegSpo = ((Math.Floor(avgspo2 / avgCount * 0.1)) * 10 / 10).ToString("F1");
+                        statisticsInfo.AvegSpo = (Math.Floor(avgspo2 / avgCount) / 10).ToString("F1");
                         statisticsInfo.AvegPR = ((int)(Math.Floor(avgpulseRate / avgCount * 0.1) * 10) / 10).ToString();
                     }
 
@@ -988,9 +988,9 @@ namespace Melratix.BreathCare.Domain
             var OneDayAHI = FixExtensions.OnedDecimalPointWidthNohalfAdjust((breathItems.Sum(item => item.BreathEach.AHI) * 60 * 10 + 0.5 * breathItems.Sum(item => item.BreathEach.m_TimeLength)) / breathItems.Sum(item => item.BreathEach.m_TimeLength) / 10d);
 
             statisticsInfo.AHI = OneDayAHI.ToString();
-            var OneDayCAI = FixExtensions.OnedDecimalPointWidthNohalfAdjust(breathItems.Sum(item => item.BreathEach.CAI) * 10 / breathItems.Sum(item => item.BreathEach.m_TimeLength) / 10);
+            var OneDayCAI = FixExtensions.OnedDecimalPointWidthNohalfAdjust(breathItems.Sum(item => item.BreathEach.CAI) * 60 * 10d / breathItems.Sum(item => item.BreathEach.m_TimeLength) / 10d);
             statisticsInfo.CAI = OneDayCAI.ToString();
-            var OneDayHI = FixExtensions.OnedDecimalPointWidthNohalfAdjust(breathItems.Sum(item => item.BreathEach.HI) * 10 / breathItems.Sum(item => item.BreathEach.m_TimeLength) / 10);
+            var OneDayHI = FixExtensions.OnedDecimalPointWidthNohalfAdjust(breathItems.Sum(item => item.BreathEach.HI) * 60 * 10d / breathItems.Sum(item => item.BreathEach.m_TimeLength) / 10d);
             statisticsInfo.HI = OneDayHI.ToString();
             // OAI is computed in whole tenths so that AHI = OAI + HI + CAI exactly at one decimal.
             var OneDayOAI = (((int)(OneDayAHI * 10) - (int)(OneDayHI * 10) - (int)(OneDayCAI * 10)) / 10.0).ToString("F1");
@@ -1965,7 +1965,7 @@ namespace Melratix.BreathCare.Domain
                     ChangeData = breathDay.SingleBreathDetailList.Select(m => new ChartData
                     {
                         StartTime = m.StartTime,
-                        Val = m.m_HI > 0 ? 1 : 0,
+                        Val = m.m_CI > 0 ? 1 : 0,
                     }).ToList()
                 });
 
