@@ -83,17 +83,21 @@ namespace Melratix.BreathCare.Domain
                 if (fileList.Any(x => x.Contains("s.bys")))
                 {
                     var breathEach = AnalysisEachFile(fileList.First(x => x.Contains("s.bys")));
+                    if (breathEach == null)
+                    {
+                        continue;
+                    }
                     breathEach.ThirdBreathDetailList = new List<ThirdDoubleBreathDetail>();
                     breathEach.ThirdBreathDetailFullList = new List<ThirdDoubleBreathDetailFull>();
                     if (fileList.Any(x => x.Contains("m.bys")))
                     {
                         var breathDetailList = AnalysisDetailFile(fileList.First(x => x.Contains("m.bys")), breathEach.DeviceLevel, breathEach.ThirdBreathEachSetList);
-                        breathEach.ThirdBreathDetailList = breathDetailList;
+                        breathEach.ThirdBreathDetailList = breathDetailList ?? new List<ThirdDoubleBreathDetail>();
                     }
                     if (fileList.Any(x => x.Contains("d.bys")))
                     {
                         var breathDetailList = AnalysisFullFile(fileList.First(x => x.Contains("d.bys")), breathEach.DeviceLevel);
-                        breathEach.ThirdBreathDetailFullList = breathDetailList;
+                        breathEach.ThirdBreathDetailFullList = breathDetailList ?? new List<ThirdDoubleBreathDetailFull>();
                     }
                     breathEachList.Add(breathEach);
                 }
@@ -1093,7 +1097,7 @@ namespace Melratix.BreathCare.Domain
                         .Select(m => new ChartData
                         {
                             StartTime = m.StartTime,
-                            Val = m.VT
+                            Val = m.ThirdBreathEachSet.VT
                         }).ToList()
                 });
             }
@@ -1207,7 +1211,7 @@ namespace Melratix.BreathCare.Domain
                             Val = m.IE
                         }).ToList()
                     });
-                    if (counts.Count(m => m >= 2) > 0)
+                    if (counts.Count(m => m >= 3) > 0)
                     {
                         legendInfoList.Add(new LegendInfo
                         {
@@ -1217,7 +1221,7 @@ namespace Melratix.BreathCare.Domain
                             ChangeData = breathDay.ThirdBreathDetailList.Where(m => m.ThirdBreathEachSet.Mod >= 3).Select(m => new ChartData
                             {
                                 StartTime = m.StartTime,
-                                Val = m.IE
+                                Val = m.ThirdBreathEachSet.IE
                             }).ToList()
                         });
                     }
@@ -1584,7 +1588,7 @@ namespace Melratix.BreathCare.Domain
                                 .Where(m => m.ThirdBreathEachSet.Mod == 5).Select(m => new ChartData
                                 {
                                     StartTime = m.StartTime,
-                                    Val = m.VT
+                                    Val = m.ThirdBreathEachSet.VT
                                 }).ToList()
                         });
                     }
@@ -2051,8 +2055,8 @@ namespace Melratix.BreathCare.Domain
             var mutipleAHI = breathEachList.Sum(m => m.AHI) * 600f;
             var mutipleHI = breathEachList.Sum(m => m.HI) * 600f;
             var mutipleCAI = breathEachList.Sum(m => m.CAI) * 600f;
-            // AHI adds half of tCountSum before flooring, while HI and CAI are floored directly.
-            var ahi = Math.Floor(mutipleAHI + 0.5f * tCountSum) / tCountSum / 10;
+            // AHI is rounded to one decimal, while HI and CAI are floored directly.
+            var ahi = Math.Floor(mutipleAHI / tCountSum + 0.5) / 10;
             var hi = Math.Floor(mutipleHI / tCountSum) / 10;
             var cai = Math.Floor(mutipleCAI / tCountSum) / 10;
             // OAI comes from the one-decimal values and is taken as absolute, so it is never
