@@ -157,9 +157,9 @@ namespace Melratix.BreathCare.Domain
             var HISum = thirdSingleBreathEachs.Sum(m => m.HI) * 600f;
             var CAISum = thirdSingleBreathEachs.Sum(m => m.CAI) * 600f;
             // Adding half of TCountSum before the floor rounds AHI to the nearest tenth, while HI
-            // and CAI are floored. For example, with AHISum 1230 and TCountSum 100, AHI is 1.3
+            // and CAI are floored. For example, with AHISum 1250 and TCountSum 100, AHI is 1.3
             // while HI built from the same figures would be 1.2.
-            double AHI = Math.Floor(AHISum + 0.5f * TCountSum) / TCountSum / 10.0;
+            double AHI = Math.Floor((AHISum + 0.5f * TCountSum) / TCountSum) / 10.0;
             double HI = Math.Floor(HISum / TCountSum) / 10.0;
             double CAI = Math.Floor(CAISum / TCountSum) / 10.0;
             // OAI is built from the one-decimal values as shown, so it matches the printed
