@@ -117,7 +117,7 @@ namespace Melratix.BreathCare.Domain
             // minute.
             info.SI = (thirdBreathDetailList.Average(m => m.SI) * 60).ToFloorStr();
             info.FL =(thirdBreathDetailList.Average(m => m.FL) * 60).ToFloorStr();
-            info.RERA = (thirdBreathDetailList.Average(m => m.RERA) * 60 / (thirdBreathDetailList.Count * 1.0f)).ToFloorStr();
+            info.RERA = (thirdBreathDetailList.Average(m => m.RERA) * 60).ToFloorStr();
             info.CSR = (thirdSingleBreathEache.CSR * 60 * 10 / thirdSingleBreathEache.TCount / 10.0f).ToFloorStr();
 
 #region 异常紧急情况前台画圆的CAI AHI HI 的判断条件
