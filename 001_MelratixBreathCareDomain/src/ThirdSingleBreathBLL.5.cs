@@ -15,7 +15,7 @@ namespace Melratix.BreathCare.Domain
             var info = new ThirdSingleMultipleEachStatisticsInfo();
             // Every Min, Max, Average and First call below throws on an empty sequence, so this
             // early return is required before any of them run.
-            if (thirdSingleBreathEaches.Count == 0)
+            if (thirdSingleBreathEaches.Count == 0 || !thirdSingleBreathEaches.Any(item => item.ThirdBreathDetailList.Count > 0))
             {
                 return info;
             }
