@@ -35,7 +35,7 @@ namespace Melratix.BreathCare.Domain
 
                 // Legend naming for the pressure chart keys off the first detail record's mode
                 // only, even when later records switch modes during the day.
-                mode = breathDay.ThirdBreathDetailList.FirstOrDefault().ThirdBreathEachSet.Mod;//获取模式Mode
+                mode = breathDay.ThirdBreathDetailList.FirstOrDefault()?.ThirdBreathEachSet.Mod ?? -1;//获取模式Mode
                 // Count of distinct modes seen that day; mods holds the same distinct values, in
                 // first-seen order.
                 intervalnum = breathDay.ThirdBreathDetailList.Select(m => m.ThirdBreathEachSet.Mod).Distinct().Count();//不同模式(0-7)的数量
@@ -103,10 +103,9 @@ namespace Melratix.BreathCare.Domain
                     });
                     #endregion
                 }
-                // EPAP appears only when at least two distinct modes of 2 or higher occur that
-                // day. A day spent in a single bilevel mode gets no EPAP line. When the line does
-                // appear, it includes every non-zero mode, including mode 1.
-                if (mods.Count(m => m >= 2) > 1)
+                // EPAP appears when any mode of 2 or higher occurs that day. When the line does
+                // appear, it includes only records in modes of 2 or higher.
+                if (mods.Count(m => m >= 2) > 0)
                 {
                     //EPAP设置
                     legendInfos.Add(new LegendInfo
@@ -114,7 +113,7 @@ namespace Melratix.BreathCare.Domain
                         Name = language.GetVal("Patient_EPAP"),
                         LineColor = chartColor.D_EPAP.ColorVal,
                         LineMod = 1,
-                        ChangeData = breathDay.ThirdBreathDetailList.Where(m => m.ThirdBreathEachSet.Mod != 0).Select(m => new ChartData
+                        ChangeData = breathDay.ThirdBreathDetailList.Where(m => m.ThirdBreathEachSet.Mod >= 2).Select(m => new ChartData
                         {
                             StartTime = m.StartTime,
                             Val = m.ThirdBreathEachSet.EPAP
@@ -182,7 +181,7 @@ namespace Melratix.BreathCare.Domain
             #region 5.MaxVT AverageVT MaxMV AverageMV
             // Devices of level 1 get no tidal volume, minute ventilation, rate or I:E charts.
             // Sections 5 to 8 are each gated on this same check.
-            if (breathDay.DeviceLevel != 1)
+            if (breathDay == null || breathDay.DeviceLevel != 1)
             {
                 #region
                 p_maxnum = 100;
@@ -243,7 +242,7 @@ namespace Melratix.BreathCare.Domain
             #endregion
 
             #region 6.MaxMV AverageMV
-            if (breathDay.DeviceLevel != 1)
+            if (breathDay == null || breathDay.DeviceLevel != 1)
             {
                 #region
 
@@ -293,7 +292,7 @@ namespace Melratix.BreathCare.Domain
             }
             #endregion
             #region 7.MaxRR AverageRR PressureRR MinRR
-            if (breathDay.DeviceLevel != 1)
+            if (breathDay == null || breathDay.DeviceLevel != 1)
             {
                 #region
 
@@ -353,7 +352,7 @@ namespace Melratix.BreathCare.Domain
             #endregion
 
             #region 8.MAXIE MinIE AverageIE
-            if (breathDay.DeviceLevel != 1)
+            if (breathDay == null || breathDay.DeviceLevel != 1)
             {
                 #region
 
