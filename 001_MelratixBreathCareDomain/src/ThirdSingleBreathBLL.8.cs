@@ -21,7 +21,7 @@ namespace Melratix.BreathCare.Domain
             int MachingMode = -1;
             int[] MachingModeList = new int[] { };
             List<LegendInfo> legendInfoList = new List<LegendInfo>();
-            if (breathDay != null)
+            if (breathDay != null && breathDay.ThirdBreathDetailList.Any())
             {
                 // The first record's mode picks the pressure legend label further down. The
                 // distinct list below decides which extra series appear.
@@ -54,14 +54,14 @@ namespace Melratix.BreathCare.Domain
                     legendInfoList.Add(new LegendInfo { Name = lh.GetVal("Patient_IPAP"), LineColor = chartColor.D_IPAP.ColorVal, LineMod = 1, ChangeData = pressureChartDataList });
                 }
                 //设置EPAP
-                if (MachingModeList.Where(m => m >= 2).Count() > 1)
+                if (MachingModeList.Where(m => m >= 2).Count() > 0)
                 {
                     legendInfoList.Add(new LegendInfo
                     {
                         Name = lh.GetVal("Patient_EPAP"),
                         LineColor = chartColor.D_EPAP.ColorVal,
                         LineMod = 1,
-                        ChangeData = breathDay.ThirdBreathDetailList.Where(m => m.ThirdBreathEachSet.Mod != 0).Select(m => new ChartData { StartTime = m.StartTime, Val = m.ThirdBreathEachSet.EPAP }).ToList()
+                        ChangeData = breathDay.ThirdBreathDetailList.Where(m => m.ThirdBreathEachSet.Mod >= 2).Select(m => new ChartData { StartTime = m.StartTime, Val = m.ThirdBreathEachSet.EPAP }).ToList()
                     });
                 }
             }
@@ -75,8 +75,8 @@ namespace Melratix.BreathCare.Domain
             // Leak is plotted from LVT for every record, whatever its mode.
             last_max_num = 70;
             legendInfoList = new List<LegendInfo>();
-            // MachingMode stays -1 only when no day was passed. In that case the chart frames are
-            // still built, but with no series.
+            // MachingMode stays -1 when no day or no record was passed. In that case the chart
+            // frames are still built, but with no series.
             if (MachingMode >= 0)
             {
                 legendInfoList.Add(new LegendInfo
@@ -94,7 +94,7 @@ namespace Melratix.BreathCare.Domain
             #region ⑨ 潮气量
             // Devices with DeviceLevel 1 get no tidal volume, minute ventilation, breathing rate
             // or inspiration ratio charts. Their list then skips IDs 3 to 6.
-            if (breathDay.DeviceLevel != 1)
+            if (breathDay == null || breathDay.DeviceLevel != 1)
             {
                 last_max_num = 100;
                 legendInfoList = new List<LegendInfo>();
@@ -125,7 +125,7 @@ namespace Melratix.BreathCare.Domain
             #endregion
 
             #region ⑩ 分钟通气量
-            if (breathDay.DeviceLevel != 1)
+            if (breathDay == null || breathDay.DeviceLevel != 1)
             {
                 last_max_num = 10;
                 legendInfoList = new List<LegendInfo>();
@@ -154,7 +154,7 @@ namespace Melratix.BreathCare.Domain
             #endregion
 
             #region ⑩ 呼吸率
-            if (breathDay.DeviceLevel != 1)
+            if (breathDay == null || breathDay.DeviceLevel != 1)
             {
                 last_max_num = 50;
                 legendInfoList = new List<LegendInfo>();
@@ -185,7 +185,7 @@ namespace Melratix.BreathCare.Domain
             #endregion
 
             #region 11 吸气时间比
-            if (breathDay.DeviceLevel != 1)
+            if (breathDay == null || breathDay.DeviceLevel != 1)
             {
                 legendInfoList = new List<LegendInfo>();
                 if (MachingMode >= 0)
