@@ -94,12 +94,12 @@ namespace Melratix.BreathCare.Domain
                     if (fileNameList.Any(x => x.Contains("m.bys")))
                     {
                         var detailList = AnalysisDetailFile(fileNameList.First(x => x.Contains("m.bys")), model.DeviceLevel, model.ThirdBreathEachSetList);
-                        model.ThirdBreathDetailList = detailList;
+                        model.ThirdBreathDetailList = detailList ?? model.ThirdBreathDetailList;
                     }
                     if (fileNameList.Any(x => x.Contains("d.bys")))
                     {
                         var breathDetailFullList = AnalysisFullFile(fileNameList.First(x => x.Contains("d.bys")), model.DeviceLevel);
-                        model.ThirdBreathDetailFullList = breathDetailFullList;
+                        model.ThirdBreathDetailFullList = breathDetailFullList ?? model.ThirdBreathDetailFullList;
                     }
                     resultList.Add(model);
                     continue;
