@@ -210,15 +210,15 @@ namespace Melratix.BreathCare.WinForm
 			Control first = Host.Controls[lableKeys.First()];
 			// A sample date sets a floor for value width, so a value column fits a date even when
 			// current text is shorter.
-			var pointOfLeftTop = Graphics.FromHwnd(first.Handle).MeasureString("2020/10/10", first.Font);
+			var pointOfLeftTop = MeasureText(first, "2020/10/10");
 			for (int i = 0; i < lableKeys.Count; i++)
 			{
 				Control nlable = Host.Controls[lableKeys[i]];
 				Control vlable = Host.Controls[valueKeys[i]];
-				var nv1 = Graphics.FromHwnd(nlable.Handle).MeasureString(nlable.Text, nlable.Font);
+				var nv1 = MeasureText(nlable, nlable.Text);
 				Label_Key_Max_Width = Math.Max(nv1.Width, Label_Key_Max_Width);
 				Item_Min_Height = Math.Max(nlable.Height, Item_Min_Height);
-				var vv1 = Graphics.FromHwnd(vlable.Handle).MeasureString(vlable.Text, vlable.Font);
+				var vv1 = MeasureText(vlable, vlable.Text);
 				Label_Value_Max_With = Math.Max(vv1.Width, Label_Value_Max_With);
 				Label_Value_Max_With = Math.Max(pointOfLeftTop.Width, Label_Value_Max_With);
 				Item_Min_Height = Math.Max(vlable.Height, Item_Min_Height);
@@ -226,8 +226,19 @@ namespace Melratix.BreathCare.WinForm
 				Item_Min_With = Math.Max((nv1.Width) + Math.Max(vv1.Width, pointOfLeftTop.Width), Item_Min_With);
 			}
 			// A longer date-time sample raises the value-width floor again.
-			var qx1 = Graphics.FromHwnd(first.Handle).MeasureString("2020/10/10 17:35 PM", first.Font);
+			var qx1 = MeasureText(first, "2020/10/10 17:35 PM");
 			Label_Value_Max_With = Math.Max(qx1.Width, Label_Value_Max_With);
+		}
+
+		/// <summary>
+		/// 测量文本尺寸
+		/// </summary>
+		private static SizeF MeasureText(Control control, string text)
+		{
+			using (Graphics g = Graphics.FromHwnd(control.Handle))
+			{
+				return g.MeasureString(text, control.Font);
+			}
 		}
 
 		/// <summary>
@@ -241,17 +252,17 @@ namespace Melratix.BreathCare.WinForm
 			for (int i = 0; i < SettingLableKeys.Count - 1; i++)
 			{
 				Control vlable = Host.Controls[SettingValuetKeys[i]];
-				var vv1 = Graphics.FromHwnd(vlable.Handle).MeasureString(vlable.Text, vlable.Font);
+				var vv1 = MeasureText(vlable, vlable.Text);
 				Control nlable = Host.Controls[SettingLableKeys[i]];
-				var nv1 = Graphics.FromHwnd(nlable.Handle).MeasureString(nlable.Text, nlable.Font);
+				var nv1 = MeasureText(nlable, nlable.Text);
 				result = Math.Max(vv1.Width + nv1.Width, result);
 			}
 			for (int i = 0; i < StatisticsLableKeys.Count - 1; i++)
 			{
 				Control vlable = Host.Controls[StatisticsValueKeys[i]];
-				var vv1 = Graphics.FromHwnd(vlable.Handle).MeasureString(vlable.Text, vlable.Font);
+				var vv1 = MeasureText(vlable, vlable.Text);
 				Control nlable = Host.Controls[StatisticsLableKeys[i]];
-				var nv1 = Graphics.FromHwnd(nlable.Handle).MeasureString(nlable.Text, nlable.Font);
+				var nv1 = MeasureText(nlable, nlable.Text);
 				result = Math.Max(vv1.Width + nv1.Width, result);
 			}
 			return result;
