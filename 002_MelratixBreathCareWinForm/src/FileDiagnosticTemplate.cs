@@ -44,6 +44,8 @@ namespace Melratix.BreathCare.WinForm
         {
             using (var stream = new FileStream(this.FilePath,FileMode.OpenOrCreate))
             {
+                if (stream.Length == 0)
+                    return new List<DiagnosticTemplateItem>();
                 var serializer = new XmlSerializer(typeof(List<DiagnosticTemplateItem>));
                 return (List<DiagnosticTemplateItem>)serializer.Deserialize(stream);
             }
