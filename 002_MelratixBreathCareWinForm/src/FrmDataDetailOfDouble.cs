@@ -25,8 +25,8 @@ namespace Melratix.BreathCare.WinForm
             Pen penDash = new Pen(Color.Gray);
             penDash.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
-            int width = e.ClipRectangle.Width;
-            int height = e.ClipRectangle.Height;
+            int width = this.pictureBox1.ClientRectangle.Width;
+            int height = this.pictureBox1.ClientRectangle.Height;
 
             int widthLine = width - 120;
             int heightLine = height - 50;
