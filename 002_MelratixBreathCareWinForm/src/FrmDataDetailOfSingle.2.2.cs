@@ -145,10 +145,10 @@ namespace Melratix.BreathCare.WinForm
             Pen pen0 = new Pen(Color.Gray);
             pen0.DashStyle = DashStyle.Dash;
             Brush brush = new SolidBrush(Color.Black);
-            int sizew = e.ClipRectangle.Width;
+            int sizew = picBoxstatistics.ClientSize.Width;
             // The box is split into equal horizontal bands, one per chart, stacked top to bottom
             // in list order.
-            int sizeh = e.ClipRectangle.Height / StatisticsChartList.Count();
+            int sizeh = picBoxstatistics.ClientSize.Height / StatisticsChartList.Count();
 
             for (int i = 0; i < StatisticsChartList.Count(); i++)
             {
