@@ -309,8 +309,8 @@ namespace Melratix.BreathCare.WinForm
             Brush brush3 = new SolidBrush(Color.DarkBlue);
             Pen dashPen = new Pen(Color.Gray);
             dashPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-            int wdith = e.ClipRectangle.Width;
-            int height = e.ClipRectangle.Height;
+            int wdith = pictureBox1.ClientSize.Width;
+            int height = pictureBox1.ClientSize.Height;
             int timeZoneLineLength = wdith - 120;
             int allDateHeight = height - 50;
             int cellHeight = 30;
