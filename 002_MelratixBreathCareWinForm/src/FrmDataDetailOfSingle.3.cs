@@ -32,9 +32,9 @@ namespace Melratix.BreathCare.WinForm
             Brush brush = new SolidBrush(Color.Black);
             Pen pen = new Pen(Color.Gray);
             pen.DashStyle = DashStyle.Dash;
-            int width = e.ClipRectangle.Width;
-            int height = e.ClipRectangle.Height;
-            // Layout is taken from the clip rectangle. The plot frame starts at x = startTop
+            int width = picBoxDetail.ClientSize.Width;
+            int height = picBoxDetail.ClientSize.Height;
+            // Layout is taken from the picture box's client area. The plot frame starts at x = startTop
             // (159), and 180 px are left for the legend column and margins.
             int widthChart = width - 180;//曲线区域总宽度
             int heightChart = 200;//每个趋势图高度
@@ -90,7 +90,7 @@ namespace Melratix.BreathCare.WinForm
                             float val = ed.Val - chart.MinNum;//分子
                             if (ed.Val > chart.MaxNum)
                             {
-                                val = chart.MaxNum;
+                                val = chart.MaxNum - chart.MinNum;
                             }
                             if (ed.Val < chart.MinNum)
                             {
