@@ -169,7 +169,7 @@ namespace Melratix.BreathCare.WinForm
                     DateTime tempTime = currentDate.AddHours(12).AddMinutes(hBDetailPic.Value);
                     double moveMinute = (currentTime - tempTime).TotalMinutes / 2;
                     if (zoomInNum == 5) moveMinute = (currentTime - tempTime).TotalMinutes * 1 / 3;
-                    hBDetailPic.Value = (int)(tempTime.AddMinutes(moveMinute) - currentDate.AddHours(12)).TotalMinutes;
+                    hBDetailPic.Value = Math.Max(0, (int)(tempTime.AddMinutes(moveMinute) - currentDate.AddHours(12)).TotalMinutes);
                 }
             }
             else
@@ -428,10 +428,10 @@ namespace Melratix.BreathCare.WinForm
                 {
                     for (int i = 0; i <= tlsTestChart.IntervalNum; i++) //7行 绘制刻度值
                     {
-                        // The tick step uses integer division, so labels are whole numbers. For
-                        // example, Min 0, Max 20 and 7 intervals give a step of 2, so the top
-                        // label reads 14, not 20.
-                        int val = tlsTestChart.MinNum + (tlsTestChart.IntervalNum - i) * ((tlsTestChart.MaxNum - tlsTestChart.MinNum) / tlsTestChart.IntervalNum);
+                        // Each label is scaled before integer division, so labels are whole
+                        // numbers and the top label reads MaxNum. For example, Min 0, Max 20 and
+                        // 7 intervals give a top label of 20.
+                        int val = tlsTestChart.MinNum + (tlsTestChart.IntervalNum - i) * (tlsTestChart.MaxNum - tlsTestChart.MinNum) / tlsTestChart.IntervalNum;
                         int starty1 = (oneGraphHeigth * chartCount) + 5 + 180 * i / tlsTestChart.IntervalNum; //每一行的高度
                         SizeF sfTemp = graph.MeasureString(val.ToString(), fy);
                         graph.DrawString(val.ToString(), fy, brush, orginX - sfTemp.Width, starty1);
