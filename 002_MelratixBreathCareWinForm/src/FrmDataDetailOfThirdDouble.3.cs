@@ -282,8 +282,8 @@ namespace Melratix.BreathCare.WinForm
                 DashStyle = System.Drawing.Drawing2D.DashStyle.Dash
             };
 
-            int vClientWidth = e.ClipRectangle.Width;
-            int vClientHeight = e.ClipRectangle.Height;
+            int vClientWidth = pictureBox1.ClientSize.Width;
+            int vClientHeight = pictureBox1.ClientSize.Height;
 
             int vSWidth = vClientWidth - 120;
             int vSHeight = vClientHeight - 50;
