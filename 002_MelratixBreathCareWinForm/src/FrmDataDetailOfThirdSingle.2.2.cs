@@ -584,9 +584,9 @@ namespace Melratix.BreathCare.WinForm
             if (CurrentData.BreathDayListOfThirdSingle.Count - listCount1 > 0)
             {
                 vScrollBarDate.Visible = true;
-                // The scroll maximum is the number of days that do not fit, so the last value
-                // shows the final page.
-                vScrollBarDate.Maximum = CurrentData.BreathDayListOfThirdSingle.Count - listCount1;
+                // The scroll maximum is the number of days that do not fit plus LargeChange - 1,
+                // so the last value a user can reach shows the final page.
+                vScrollBarDate.Maximum = CurrentData.BreathDayListOfThirdSingle.Count - listCount1 + vScrollBarDate.LargeChange - 1;
             }
             else
             {
