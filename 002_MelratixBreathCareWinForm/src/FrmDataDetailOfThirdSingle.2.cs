@@ -23,7 +23,7 @@ namespace Melratix.BreathCare.WinForm
             Pen pen = new Pen(Color.Gray);
             pen.DashStyle = DashStyle.Dash;
 
-            int clientWidth = e.ClipRectangle.Width;
+            int clientWidth = picBoxDetail.ClientSize.Width;
             int clientHeight = e.ClipRectangle.Height;
             int charWidth = clientWidth - 180;
             int areaHeight = 200;
