@@ -364,7 +364,7 @@ namespace Melratix.BreathCare.WinForm
         {
             // Drawing goes to an off-screen buffer and is copied in one step, which avoids flicker
             // during mouse moves.
-            BufferedGraphics bufGraphics = BufferedGraphicsManager.Current.Allocate(e.Graphics, e.ClipRectangle);
+            BufferedGraphics bufGraphics = BufferedGraphicsManager.Current.Allocate(e.Graphics, picBoxDetail.ClientRectangle);
             Graphics g = bufGraphics.Graphics;
             g.Clear(Color.White);
             Font font = new System.Drawing.Font("宋体", 14, FontStyle.Regular, GraphicsUnit.Pixel, (byte)0);
@@ -373,8 +373,8 @@ namespace Melratix.BreathCare.WinForm
             Brush brush = new SolidBrush(Color.Black);
             Pen pen = new Pen(Color.Gray);
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-            int dpw = e.ClipRectangle.Width;
-            int dph = e.ClipRectangle.Height;
+            int dpw = picBoxDetail.ClientRectangle.Width;
+            int dph = picBoxDetail.ClientRectangle.Height;
             int drawWidth = dpw - 180;
             int hChunk = 200;
             int paddingLeft = 159;
@@ -477,7 +477,7 @@ namespace Melratix.BreathCare.WinForm
                     {
                         // A fixed-value legend is drawn as one horizontal line across the whole
                         // plot.
-                        float tempHeight3 = hChunk * flag + 10 + 180 - 180f / dataChart.MaxNum * legendInfo.StaticVal;
+                        float tempHeight3 = hChunk * flag + 10 + 180 - 180f / (dataChart.MaxNum - dataChart.MinNum) * (legendInfo.StaticVal - dataChart.MinNum);
                         g.DrawLine(pen2, paddingLeft, tempHeight3, paddingLeft + drawWidth, tempHeight3);
                     }
                     else if (legendInfo.LineMod == 2 || legendInfo.LineMod == 3)
@@ -545,7 +545,7 @@ namespace Melratix.BreathCare.WinForm
             }
             labelDateTime.Text = lg.GetVal("DChart_Time") + "： -- ";
             // The cursor line and readout only appear when the mouse is over the plot columns.
-            if (this.mousePoint.X > 140 && this.mousePoint.X < drawWidth + 160
+            if (this.mousePoint.X >= paddingLeft && this.mousePoint.X < drawWidth + 160
                         && this.mousePoint.Y > 0)
             {
                 g.DrawLine(Pens.Black, this.mousePoint.X, 0, this.mousePoint.X, dataChartList.Count * 200);
