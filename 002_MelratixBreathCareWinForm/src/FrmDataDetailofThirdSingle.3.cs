@@ -248,8 +248,8 @@ namespace Melratix.BreathCare.WinForm
             Brush drawBrush = new SolidBrush(Color.Black);
             Brush oriangeBrush = new SolidBrush(Color.Blue);
             Pen drawPen = new Pen(Color.Gray) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash };
-            var width = e.ClipRectangle.Width;
-            var height = e.ClipRectangle.Height;
+            var width = pictureBox1.ClientSize.Width;
+            var height = pictureBox1.ClientSize.Height;
 
             // 90 px on the left hold the date column and 45 px at the top hold the time labels.
             // Those offsets recur in all the drawing below.
