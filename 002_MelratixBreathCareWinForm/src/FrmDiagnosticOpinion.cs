@@ -89,12 +89,15 @@ namespace Melratix.BreathCare.WinForm
         }
 
         /// <summary>
-        /// This runs on every close, including after Save or Cancel, and copies the editor text
-        /// into the current patient.
+        /// This runs on every close and copies the editor text into the current patient only
+        /// when the form closed with an OK result.
         /// </summary>
         private void FrmDiagnosticOpinion_FormClosed(object sender, FormClosedEventArgs e)
         {
-            SavePatient();
+            if (this.DialogResult == System.Windows.Forms.DialogResult.OK)
+            {
+                SavePatient();
+            }
         }
 
         public void SavePatient()
@@ -459,7 +462,10 @@ namespace Melratix.BreathCare.WinForm
         private void btnSave_Click(object sender, EventArgs e)
         {
             // Save stores the editor text and closes with an OK result.
-            CurrentData.PatientInfo.Diagnostic = rtxDiagnostic.Text;
+            if (CurrentData.PatientInfo != null)
+            {
+                CurrentData.PatientInfo.Diagnostic = rtxDiagnostic.Text;
+            }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();
         }
@@ -467,7 +473,10 @@ namespace Melratix.BreathCare.WinForm
         private void btnClose_Click(object sender, EventArgs e)
         {
             // Cancel blanks the patient's diagnostic before closing with a Cancel result.
-            CurrentData.PatientInfo.Diagnostic = string.Empty;
+            if (CurrentData.PatientInfo != null)
+            {
+                CurrentData.PatientInfo.Diagnostic = string.Empty;
+            }
             this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             Close();
         }
