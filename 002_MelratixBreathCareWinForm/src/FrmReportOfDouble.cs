@@ -31,7 +31,7 @@ namespace Melratix.BreathCare.WinForm
         private ReportQueryOfDouble ReportQuery;
         List<DoubleBreathDay> BreathDayList;
         LanguageHelper lgHelper;
-        iTextSharp.text.pdf.BaseFont BF_Light = iTextSharp.text.pdf.BaseFont.CreateFont(@"C:\Windows\Fonts\simsun.ttc,0", "Identity-H", true); //默认
+        iTextSharp.text.pdf.BaseFont BF_Light = File.Exists(@"C:\Windows\Fonts\simsun.ttc") ? iTextSharp.text.pdf.BaseFont.CreateFont(@"C:\Windows\Fonts\simsun.ttc,0", "Identity-H", true) : null; //默认
         string FontName;
         float FontSize;
 
@@ -1331,7 +1331,7 @@ namespace Melratix.BreathCare.WinForm
                     }
                     else if (item.LineMod == 0)
                     {
-                        float rectHeightStatic = chartItemHeight * j + 10 + chartItemHeight - chartHeight * ((float)item.StaticVal / dataChart2.MaxNum);
+                        float rectHeightStatic = startDrawY + chartItemHeight * j + 10 + chartItemHeight - chartHeight * ((float)item.StaticVal / dataChart2.MaxNum);
                         g.DrawLine(graphicPen, startX - 61, rectHeightStatic, startX + chartWidth - 61, rectHeightStatic);
                     }
                     else if (item.LineMod == 2 || item.LineMod == 3)
@@ -1418,7 +1418,11 @@ namespace Melratix.BreathCare.WinForm
         {
             // Items are "1" to "N", so this turns the selected number into the 0-based preview
             // page.
-            printPreviewControl1.StartPage = Convert.ToInt32(toolStripComboBox1.Text) - 1;
+            int page;
+            if (int.TryParse(toolStripComboBox1.Text, out page))
+            {
+                printPreviewControl1.StartPage = page - 1;
+            }
         }
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
@@ -1468,7 +1472,7 @@ namespace Melratix.BreathCare.WinForm
                 // each name.
                 var files2 = files.Where(item => !item.ToLower().Contains("summer.bys")).ToList();
                 // Numeric order puts 10.bmp after 9.bmp, which text order would not.
-                var files3 = (from m in files2 orderby int.Parse(System.IO.Path.GetFileNameWithoutExtension(m)) select m).ToList();
+                var files3 = (from m in files2 orderby int.Parse(System.IO.Path.GetFileNameWithoutExtension(m)) select m).Take(pageSize).ToList();
                 //添加图片
                 foreach (string item in files3)
                 {
