@@ -768,7 +768,7 @@ namespace Melratix.BreathCare.WinForm
 
 
                 //绘制折线
-                if (CurrentData.BreathDayListOfSingle.Count > 0)
+                if (this.BreathDayList.Count > 0)
                 {
                     DateTime firstTime = this.BreathDayList.Min(m => m.StartDate);
                     DateTime lastTime = this.BreathDayList.Max(m => m.StartDate);
@@ -1087,7 +1087,7 @@ namespace Melratix.BreathCare.WinForm
                     else
                     {
                         // A fixed reference value is drawn as a horizontal line across the frame.
-                        float y_point = dHeight * m + 10 + dHeight - yHeight / (float)mData.MaxNum * lInfo.StaticVal;
+                        float y_point = tempYHeight + dHeight * m + 10 + dHeight - yHeight / (float)mData.MaxNum * lInfo.StaticVal;
                         g.DrawLine(mLinePen, (float)139, y_point, (float)(139 + dwidth), y_point);
                     }
                 }
@@ -1183,6 +1183,8 @@ namespace Melratix.BreathCare.WinForm
                 // query.
                 this.tslCbxZoom.SelectedIndex = 0;
                 this.ReportQuery = frmQuery.ReportQuery;
+                this.EnsureTempPath();
+                this.DeleteTempImages();
                 this.InitReport();
                 this.printPreviewControl1.Document = printDocument1;
                 frmQuery.Close();
