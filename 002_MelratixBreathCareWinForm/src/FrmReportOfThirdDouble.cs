@@ -1444,9 +1444,10 @@ namespace Melratix.BreathCare.WinForm
             {
                 return null;
             }
-            using (FileStream fStream = new FileStream(LogoFileName, FileMode.Open))
+            using (FileStream fStream = new FileStream(LogoFileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+            using (Image src = Image.FromStream(fStream))
             {
-                return Image.FromStream(fStream);
+                return new Bitmap(src);
             }
         }
 
