@@ -710,10 +710,10 @@ namespace Melratix.BreathCare.WinForm
                             value = value - chart.MinNum;
                             if (value > 0)
                             {
-                                // The value is scaled by ySplits pixels per (MaxNum / IntervalNum)
+                                // The value is scaled by ySplits pixels per ((MaxNum - MinNum) / IntervalNum)
                                 // units. Values above MaxNum are clamped first, and only values
                                 // above MinNum get a point.
-                                double realValue = (value * ySplits / (chart.MaxNum / chart.IntervalNum));
+                                double realValue = (value * ySplits / ((chart.MaxNum - chart.MinNum) / chart.IntervalNum));
                                 g.FillEllipse(brushTemp, offsetut + 6, (float)(offsetY2 - realValue - 4), 8, 8);
                                 g.DrawEllipse(Pens.Blue, offsetut + 6, (float)(offsetY2 - realValue - 4), 8, 8);
 
@@ -985,7 +985,7 @@ namespace Melratix.BreathCare.WinForm
                     else
                     {
                         // 绘制固定值水平线
-                        var tempOffsetY = ((offsetHeight * i) + 10 + offsetHeight - (dataHeight / chart.MaxNum) * legend.StaticVal);
+                        var tempOffsetY = (offsetStartHeight + (offsetHeight * i) + 10 + offsetHeight - (dataHeight / chart.MaxNum) * legend.StaticVal);
 
                         g.DrawLine(pen2, 139, tempOffsetY, 139 + chartWidth, tempOffsetY);
                     }
@@ -1061,6 +1061,8 @@ namespace Melratix.BreathCare.WinForm
             if (FrmReportQuery.ShowDialog() == DialogResult.OK)
             {
                 ReportQuery = FrmReportQuery.ReportQuery;
+                EnsureTempPath();
+                DeleteTempImages();
                 InitReport();
                 // Reassigning the document makes the preview render the rebuilt page list.
                 printPreviewControl1.Document = printDocument1;
@@ -1191,7 +1193,10 @@ namespace Melratix.BreathCare.WinForm
                 return null;
             using (FileStream fs = new FileStream(LogoFileName, FileMode.Open))
             {
-                return Image.FromStream(fs);
+                using (Image img = Image.FromStream(fs))
+                {
+                    return new Bitmap(img);
+                }
             }
         }
 
