@@ -430,6 +430,11 @@ namespace Melratix.BreathCare.WinForm
 			// 1169-high page gives (1169 − 380) / 16 = 49 rows and a 735 px grid, matching the 49
 			// days per usage page.
 			int num4 = (int)((float)num2 / 16f);
+			if (num4 < 49)
+			{
+				num4 = 49;
+				num3 = num2 / 49;
+			}
 			num2 = num3 * num4;
 			int num5 = 250;
 			float width2 = g.MeasureString(new DateTime(2017, 10, 25).ToString(CommonUtil.DatePattern), font).Width;
@@ -625,10 +630,10 @@ namespace Melratix.BreathCare.WinForm
 							num15 -= (double)dataChart.MinNum;
 							if (num15 > 0.0)
 							{
-								// The scale is num10 pixels per MaxNum / IntervalNum units, in
-								// integer division. Example: MaxNum 20, IntervalNum 4 and num10 47
+								// The scale is num10 pixels per (MaxNum − MinNum) / IntervalNum
+								// units. Example: MinNum 0, MaxNum 20, IntervalNum 4 and num10 47
 								// put a value of 10 at 10 × 47 / 5 = 94 px above the baseline.
-								double num16 = num15 * (double)num10 / (double)(dataChart.MaxNum / dataChart.IntervalNum);
+								double num16 = num15 * (double)num10 / ((double)(dataChart.MaxNum - dataChart.MinNum) / (double)dataChart.IntervalNum);
 								g.FillEllipse(brush2, (float)(num13 + 6), (float)num7 - (float)num16 - 4f, 8f, 8f);
 								g.DrawEllipse(System.Drawing.Pens.Blue, (float)(num13 + 6), (float)num7 - (float)num16 - 4f, 8f, 8f);
 								System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Blue, 2f);
@@ -854,7 +859,7 @@ namespace Melratix.BreathCare.WinForm
                         continue;
                     }
                     // Any other LineMod draws a fixed horizontal reference line at StaticVal.
-                    float num23 = num8 * (float)i + 10f + num8 - num10 / (float)dataChart.MaxNum * (float)legendInfo.StaticVal;
+                    float num23 = (float)num6 + num8 * (float)i - 10f + num8 - num10 / (float)(dataChart.MaxNum - dataChart.MinNum) * ((float)legendInfo.StaticVal - dataChart.MinNum);
                     g.DrawLine(pen2, 139f, num23, (float)(139 + num9), num23);
                 }
                 for (int l = 1; l < dataChart.IntervalNum; l++)
@@ -923,6 +928,8 @@ namespace Melratix.BreathCare.WinForm
 			if (frmReportQueryOfSingle.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				this.ReportQuery = frmReportQueryOfSingle.ReportQuery;
+				this.EnsureTempPath();
+				this.DeleteTempImages();
 				this.InitReport();
 				this.printPreviewControl1.Document = this.printDocument1;
 				frmReportQueryOfSingle.Close();
@@ -1041,9 +1048,12 @@ namespace Melratix.BreathCare.WinForm
 				return null;
 			}
 			System.Drawing.Image result;
-			using (System.IO.FileStream fileStream = new System.IO.FileStream(this.LogoFileName, System.IO.FileMode.Open))
+			using (System.IO.FileStream fileStream = new System.IO.FileStream(this.LogoFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
 			{
-				result = System.Drawing.Image.FromStream(fileStream);
+				using (System.Drawing.Image image = System.Drawing.Image.FromStream(fileStream))
+				{
+					result = new System.Drawing.Bitmap(image);
+				}
 			}
 			return result;
 		}
