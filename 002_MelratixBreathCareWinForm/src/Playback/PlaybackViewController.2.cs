@@ -48,6 +48,8 @@ namespace Melratix.BreathCare.WinForm.Playback
             // HasData is cleared first so axis events raised while the axes are reset do not try
             // to reload points.
             HasData = false;
+            mPressureLineSeries.Points.Clear();
+            mFlowLineSeries.Points.Clear();
             mPressurePoints.Clear();
             mFlowPoints.Clear();
             mPressurePointsCache.Clear();
@@ -537,8 +539,8 @@ namespace Melratix.BreathCare.WinForm.Playback
         private int GetStep(DateTime from, DateTime to)
         {
             var range = to.Subtract(from);
-            // TotalDays is fractional, so it is above zero for any positive range.
-            if (range.TotalDays > 0)
+            // A whole day or more uses the largest step.
+            if (range.TotalDays >= 1)
             {
                 return MaxStep;
             }
