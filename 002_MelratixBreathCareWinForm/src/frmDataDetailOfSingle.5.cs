@@ -180,7 +180,7 @@ namespace Melratix.BreathCare.WinForm
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
             BufferedGraphics MyBuff;//定义双缓冲区。
-            MyBuff = BufferedGraphicsManager.Current.Allocate(e.Graphics, e.ClipRectangle);//创建缓冲。
+            MyBuff = BufferedGraphicsManager.Current.Allocate(e.Graphics, pictureBox1.ClientRectangle);//创建缓冲。
             Graphics g = MyBuff.Graphics;
             g.Clear(Color.White);
             Font mainFont = new System.Drawing.Font("宋体", 14, FontStyle.Regular, GraphicsUnit.Pixel, (byte)0);
@@ -189,8 +189,8 @@ namespace Melratix.BreathCare.WinForm
             Brush countBrush = new SolidBrush(Color.DarkBlue);
             Pen linePen = new Pen(Color.Gray);
             linePen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-            int width = e.ClipRectangle.Width;
-            int height = e.ClipRectangle.Height;
+            int width = pictureBox1.ClientRectangle.Width;
+            int height = pictureBox1.ClientRectangle.Height;
             int plotWidth = width - 120;
             int plotHeight = height - 50;
             int rowTotalHeight = 30;
@@ -411,7 +411,7 @@ namespace Melratix.BreathCare.WinForm
             }
 
             DateTime tempDate = DateTime.Parse(e.Node.Name);
-            int count = CurrentData.BreathDayListOfSingle.Where(m => m.StartDate == tempDate).FirstOrDefault().SingleBreathDetailList.Count;
+            int count = CurrentData.BreathDayListOfSingle.Where(m => m.StartDate == tempDate).Select(m => m.SingleBreathDetailList.Count).FirstOrDefault();
         }
 
         private void picBoxTop_Paint(object sender, PaintEventArgs e)
@@ -635,7 +635,7 @@ namespace Melratix.BreathCare.WinForm
 
                             // The 180 px drawing height sits 10 px below the row top, and y grows
                             // downward, so a higher value gives a smaller y.
-                            float fixPY = plotHeight * index + 10 + 180 - (180 / (item.MaxNum - item.MinNum) * fixY);
+                            float fixPY = plotHeight * index + 10 + 180 - (180f / (item.MaxNum - item.MinNum) * fixY);
                             float startX = (float)(chart.StartTime - startTime).TotalMinutes;
                             if (startX >= 0)
                             {
