@@ -77,7 +77,7 @@ namespace Melratix.BreathCare.WinForm
                             // Values above MaxNum are clamped so the line stays inside the box.
                             if ((float)item2.Val > item.MaxNum)
                             {
-                                num7 = item.MaxNum;
+                                num7 = item.MaxNum - item.MinNum;
                             }
                           
                             // Maps the value into this row's 180 px box, measured from the bottom

@@ -316,7 +316,7 @@ namespace Melratix.BreathCare.WinForm
                             float num = cd.Val - tlsTestChart.MinNum; //计算一条线离x轴的距离
                             // Values above MaxNum are clamped so the line stays inside the plot
                             // box.
-                            if (cd.Val > tlsTestChart.MaxNum) { num = tlsTestChart.MaxNum; }
+                            if (cd.Val > tlsTestChart.MaxNum) { num = tlsTestChart.MaxNum - tlsTestChart.MinNum; }
                             float tempY = (oneGraphHeigth * chartCount) + 10 + 180 - 180f / (tlsTestChart.MaxNum - tlsTestChart.MinNum) * num;
                             float val = (float)(cd.StartTime - beginTime).TotalMinutes;    //获取minute
                             // Samples before the visible start are skipped. Samples past the right

@@ -98,7 +98,7 @@ namespace Melratix.BreathCare.WinForm
                             float val = cd.Val - dataChart.MinNum;
                             if (cd.Val > dataChart.MaxNum)
                             {
-                                val = dataChart.MaxNum;
+                                val = dataChart.MaxNum - dataChart.MinNum;
                             }
                             // The band runs from top + 10 to top + 190. With Min 0 and Max 20, a
                             // value of 10 lands 90 px above the band's bottom.

@@ -438,7 +438,7 @@ namespace Melratix.BreathCare.WinForm
                             float dotVal = chartData.Val - dataChart.MinNum;
                             if (chartData.Val > dataChart.MaxNum)
                             {
-                                dotVal = dataChart.MaxNum;
+                                dotVal = dataChart.MaxNum - dataChart.MinNum;
                             }
                             // The y value maps onto the 180 px plot, whose top is 10 px into the
                             // slot. For example, with MinNum 0, MaxNum 20 and value 10, the point

@@ -1292,7 +1292,7 @@ namespace Melratix.BreathCare.WinForm
                             // MinNum) of the frame height, measured up from its bottom edge.
                             // Values above MaxNum are set to MaxNum.
                             float val = item2.Val - dataChart2.MinNum;
-                            if (item2.Val > dataChart2.MaxNum) val = dataChart2.MaxNum;
+                            if (item2.Val > dataChart2.MaxNum) val = dataChart2.MaxNum - dataChart2.MinNum;
                             float rectHeight = startDrawY + chartItemHeight * j - 10 + chartItemHeight - chartHeight * (val / (dataChart2.MaxNum - dataChart2.MinNum));
                             float minuts = (float)(item2.StartTime - eTimeStart).TotalMinutes;
 

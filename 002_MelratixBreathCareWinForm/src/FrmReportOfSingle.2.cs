@@ -1014,7 +1014,7 @@ namespace Melratix.BreathCare.WinForm
                             float y_each = cd.Val - mData.MinNum;
                             if (cd.Val > mData.MaxNum)
                             {
-                                y_each = mData.MaxNum;
+                                y_each = mData.MaxNum - mData.MinNum;
                             }
                             if (cd.Val < mData.MinNum)
                             {

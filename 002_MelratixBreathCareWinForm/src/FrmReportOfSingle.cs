@@ -1137,7 +1137,7 @@ namespace Melratix.BreathCare.WinForm
                             float dataInterval = item.Val - chart.MinNum;
                             if (item.Val > chart.MaxNum)
                             {
-                                dataInterval = chart.MaxNum;
+                                dataInterval = chart.MaxNum - chart.MinNum;
                             }
                             // Values below MinNum sit on the bottom line.
                             if (item.Val < chart.MinNum)

@@ -1138,7 +1138,7 @@ namespace Melratix.BreathCare.WinForm
                             float val = yitem.Val - item.MinNum;
                             if (yitem.Val > item.MaxNum)
                             {
-                                val = item.MaxNum;
+                                val = item.MaxNum - item.MinNum;
                             }
                             // Values below MinNum are drawn on the baseline.
                             if (yitem.Val < item.MinNum)

@@ -912,7 +912,7 @@ namespace Melratix.BreathCare.WinForm
 
                             if (chartData.Val > chart.MaxNum)
                             {
-                                fValue = chart.MaxNum;
+                                fValue = chart.MaxNum - chart.MinNum;
                             }
                             if (chartData.Val < chart.MinNum)
                             {

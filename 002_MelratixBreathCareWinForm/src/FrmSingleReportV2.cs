@@ -795,7 +795,7 @@ namespace Melratix.BreathCare.WinForm
                             float num14 = (float)current.Val - dataChart.MinNum;
                             if (current.Val > dataChart.MaxNum)
                             {
-                                num14 = dataChart.MaxNum;
+                                num14 = dataChart.MaxNum - dataChart.MinNum;
                             }
                             if (current.Val < dataChart.MinNum)
                             {

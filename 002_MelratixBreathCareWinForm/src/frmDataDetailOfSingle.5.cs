@@ -619,14 +619,13 @@ namespace Melratix.BreathCare.WinForm
                     {
                         foreach (var chart in legend.ChangeData)
                         {
-                            // Values are clamped to the chart range. Above MaxNum the raw MaxNum
-                            // is used rather than MaxNum - MinNum, so it only reaches the top when
-                            // MinNum is 0.
+                            // Values are clamped to the chart range, so a value above MaxNum
+                            // reaches the top.
                             float fixY = chart.Val - item.MinNum;
 
                             if (chart.Val > item.MaxNum)
                             {
-                                fixY = item.MaxNum;
+                                fixY = item.MaxNum - item.MinNum;
                             }
                             if (chart.Val < item.MinNum)
                             {
