@@ -173,9 +173,9 @@ namespace Melratix.BreathCare.WinForm
                 {
                     for (int l = 0; l <= item.IntervalNum; l++)
                     {
-                        // The step uses integer division, so the labels can fall short of MaxNum.
-                        // Example: MinNum 0, MaxNum 25 and 4 intervals give 24, 18, 12, 6, 0.
-                        int num18 = item.MinNum + (item.IntervalNum - l) * ((item.MaxNum - item.MinNum) / item.IntervalNum);
+                        // Each label is scaled before integer division, so the top label reads
+                        // MaxNum. Example: MinNum 0, MaxNum 25 and 4 intervals give 25, 18, 12, 6, 0.
+                        int num18 = item.MinNum + (item.IntervalNum - l) * (item.MaxNum - item.MinNum) / item.IntervalNum;
                         int num19 = num2 * num4 + 5 + 180 * l / item.IntervalNum;
                         System.Drawing.SizeF sizeF3 = graphics.MeasureString(num18.ToString(), font2);
                         graphics.DrawString(num18.ToString(), font2, brush, (float)num3 - sizeF3.Width, num19);

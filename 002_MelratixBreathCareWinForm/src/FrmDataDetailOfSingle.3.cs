@@ -193,11 +193,10 @@ namespace Melratix.BreathCare.WinForm
                 {
                     for (int i = 0; i <= chart.IntervalNum; i++)
                     {
-                        // Labels run from the top of the range down to MinNum. The step uses
-                        // integer division, so with a range of 20 and 3 intervals the step is 6
-                        // and the top label is 18, not 20. Y is 5 px above each grid line to
-                        // centre the text.
-                        int num = chart.MinNum + (chart.IntervalNum - i) * ((chart.MaxNum - chart.MinNum) / chart.IntervalNum);
+                        // Labels run from the top of the range down to MinNum. Each is scaled
+                        // before integer division, so with a range of 20 and 3 intervals they
+                        // read 20, 13, 6, 0. Y is 5 px above each grid line to centre the text.
+                        int num = chart.MinNum + (chart.IntervalNum - i) * (chart.MaxNum - chart.MinNum) / chart.IntervalNum;
                         int y   = heightChart * n + 5 + 180 * i / chart.IntervalNum;
                         SizeF size = bufGraphics.MeasureString(num.ToString(), ftAxisY);
                         bufGraphics.DrawString(num.ToString(), ftAxisY, brush, startTop - size.Width, y);

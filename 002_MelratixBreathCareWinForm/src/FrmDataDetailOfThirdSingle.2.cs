@@ -194,9 +194,9 @@ namespace Melratix.BreathCare.WinForm
                 {
                     for (int i = 0; i <= dataChart.IntervalNum; i++)
                     {
-                        // The step uses integer division. Min 0, Max 25 and 4 intervals give
-                        // labels 24, 18, 12, 6, 0.
-                        int val = dataChart.MinNum + (dataChart.IntervalNum - i) * ((dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum);
+                        // Each label is scaled before integer division. Min 0, Max 25 and 4
+                        // intervals give labels 25, 18, 12, 6, 0.
+                        int val = dataChart.MinNum + (dataChart.IntervalNum - i) * (dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum;
                         // The label sits 5 px above its grid line to line up roughly with the
                         // text.
                         int valY = areaHeight * currentLine + 5 + 180 * i / dataChart.IntervalNum;

@@ -533,9 +533,9 @@ namespace Melratix.BreathCare.WinForm
                 {
                     for (int i = 0; i <= dataChart.IntervalNum; i++)
                     {
-                        // The step uses integer division. For example, Min 0, Max 25 and 4
-                        // intervals give labels 24, 18, 12, 6, 0 from top to bottom.
-                        int legend = dataChart.MinNum + (dataChart.IntervalNum - i) * ((dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum);
+                        // Each label is scaled before integer division. For example, Min 0, Max 25
+                        // and 4 intervals give labels 25, 18, 12, 6, 0 from top to bottom.
+                        int legend = dataChart.MinNum + (dataChart.IntervalNum - i) * (dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum;
                         int hei = hChunk * flag + 5 + 180 * i / dataChart.IntervalNum;
                         SizeF s = g.MeasureString(legend.ToString(), font3);
                         g.DrawString(legend.ToString(), font3, brush, paddingLeft - s.Width, hei);

@@ -1379,10 +1379,9 @@ namespace Melratix.BreathCare.WinForm
                 {
                     for (int i = 0; i <= dataChart2.IntervalNum; i++)
                     {
-                        // The scale runs from MaxNum at the top down to MinNum. The step is
-                        // (MaxNum - MinNum) / IntervalNum with integer division: 0 to 20 in 4
-                        // steps gives 20, 15, 10, 5, 0.
-                        int num = dataChart2.MinNum + (dataChart2.IntervalNum - i) * ((dataChart2.MaxNum - dataChart2.MinNum) / dataChart2.IntervalNum);
+                        // The scale runs from MaxNum at the top down to MinNum. Each label is
+                        // scaled before integer division: 0 to 20 in 3 steps gives 20, 13, 6, 0.
+                        int num = dataChart2.MinNum + (dataChart2.IntervalNum - i) * (dataChart2.MaxNum - dataChart2.MinNum) / dataChart2.IntervalNum;
                         float numHeight = startDrawY + chartItemHeight * j + 25 + chartHeight * i / dataChart2.IntervalNum;
                         SizeF sizeNum = g.MeasureString(num.ToString(), context);
                         g.DrawString(num.ToString(), context, brush, startX - sizeNum.Width, numHeight);

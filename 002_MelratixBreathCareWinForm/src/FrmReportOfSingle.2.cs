@@ -1117,7 +1117,7 @@ namespace Melratix.BreathCare.WinForm
                     {
                         // Labels run from top to bottom. y = 0 gives MaxNum and y = IntervalNum
                         // gives MinNum.
-                        int tempInt = mData.MinNum + (mData.IntervalNum - y) * ((mData.MaxNum - mData.MinNum) / mData.IntervalNum);
+                        int tempInt = mData.MinNum + (mData.IntervalNum - y) * (mData.MaxNum - mData.MinNum) / mData.IntervalNum;
                         SizeF stringSize;
                         float y_string = tempYHeight + dHeight * m + 25 + yHeight * y / (float)mData.IntervalNum;
                         stringSize = g.MeasureString(tempInt.ToString(), cFont);
