@@ -626,7 +626,7 @@ namespace Melratix.BreathCare.WinForm
                     {
                         num1 = (currentTime - timeStart).TotalMinutes * 1 / 3;
                     }
-                    hBDetailPic.Value = (int)(timeStart.AddMinutes(num1) - currentDate.AddHours(12)).TotalMinutes;
+                    hBDetailPic.Value = Math.Max(0, (int)(timeStart.AddMinutes(num1) - currentDate.AddHours(12)).TotalMinutes);
                 }
 
             }

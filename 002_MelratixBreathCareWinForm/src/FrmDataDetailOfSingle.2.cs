@@ -636,7 +636,7 @@ namespace Melratix.BreathCare.WinForm
                         addTime = (currentTime - dtStart).TotalMinutes * 1 / 3;
                     }
                     var dt = dtStart.AddMinutes(addTime);
-                    hBDetailPic.Value = (int)(dt - currentDate.AddHours(12)).TotalMinutes;
+                    hBDetailPic.Value = Math.Max(0, (int)(dt - currentDate.AddHours(12)).TotalMinutes);
                 }
             }
             else

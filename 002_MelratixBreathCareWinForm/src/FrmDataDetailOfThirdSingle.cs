@@ -448,8 +448,9 @@ namespace Melratix.BreathCare.WinForm
                     {
                         tspanMin = (currentTime - selectedLastTime).TotalMinutes * 1.0 / 3;
                     }
-                    // The cast drops any fraction of a minute.
-                    this.hBDetailPic.Value = (int)(selectedLastTime.AddMinutes(tspanMin) - this.currentDate.AddHours(12)).TotalMinutes;
+                    // The cast drops any fraction of a minute, and a start before noon is clamped
+                    // to 0.
+                    this.hBDetailPic.Value = Math.Max(0, (int)(selectedLastTime.AddMinutes(tspanMin) - this.currentDate.AddHours(12)).TotalMinutes);
 
                 }
             }
