@@ -159,20 +159,19 @@ namespace Melratix.BreathCare.Domain
             // Per-minute averages are multiplied by 60 to give a per-hour rate.
             info.SI = (list.Average(m => m.SI) * 60).ToFloorStr();
             info.FL = (list.Average(m => m.FL) * 60).ToFloorStr();
-            // RERA is also divided by the number of details, so it differs in scale from SI, FL
-            // and CSR.
-            info.RERA = (list.Average(m => m.RERA) * 60 / (list.Count * 1f)).ToFloorStr();
+            info.RERA = (list.Average(m => m.RERA) * 60).ToFloorStr();
             info.CSR = (list.Average(m => m.CSR) * 60).ToFloorStr();
 
 
             // Session sums are multiplied by 600 and the index is later divided by 10, which keeps
-            // one decimal place. For example, a sum of 2.0 over a TCount of 120 gives floor(1260)
-            // / 120 / 10, which is 1.05. Only the AHI value gets the 0.5 rounding offset.
+            // one decimal place. For example, a sum of 2.0 over a TCount of 120 gives
+            // floor(1260 / 120) / 10, which is 1.0. Only the AHI value gets the 0.5 rounding
+            // offset.
             var OA = thirdSingleBreathEaches.Sum(m => m.AHI) * 600f;
             var CA = thirdSingleBreathEaches.Sum(m => m.HI) * 600f;
             var MA = thirdSingleBreathEaches.Sum(m => m.CAI) * 600f;
 
-            double AHINumber = (Math.Floor(OA + 0.5f * TotalCount) / TotalCount / 10);
+            double AHINumber = (Math.Floor((OA + 0.5f * TotalCount) / TotalCount) / 10);
             double HINumber = (Math.Floor(CA / TotalCount) / 10);
             double CAINumber = (Math.Floor(MA / TotalCount) / 10);
 
