@@ -217,7 +217,7 @@ namespace Melratix.BreathCare.Domain
                             ChangeData = breathDay.ThirdBreathDetailList.Where(m => m.ThirdBreathEachSet.Mod == 5).Select(m => new ChartData
                             {
                                 StartTime = m.StartTime,
-                                Val = m.VT
+                                Val = m.ThirdBreathEachSet.VT
                             }).ToList()
 
                         });
@@ -376,7 +376,7 @@ namespace Melratix.BreathCare.Domain
 
 
                     //设置吸气时间比
-                    if (mods.Count(m => m >= 2) > 0)
+                    if (mods.Count(m => m >= 3) > 0)
                     {
                         legendInfos.Add(new LegendInfo()
                         {
@@ -387,7 +387,7 @@ namespace Melratix.BreathCare.Domain
                                 Select(m => new ChartData
                                 {
                                     StartTime = m.StartTime,
-                                    Val = m.IE
+                                    Val = m.ThirdBreathEachSet.IE
                                 }).ToList()
 
                         });

@@ -115,7 +115,7 @@ namespace Melratix.BreathCare.Domain
                             Name = lh.GetVal("DChart_SetVT"),
                             LineColor = chartColor.D_SetVT.ColorVal,
                             LineMod = 1,
-                            ChangeData = breathDay.ThirdBreathDetailList.Where(m => m.ThirdBreathEachSet.Mod == 5).Select(m => new ChartData { StartTime = m.StartTime, Val = m.VT }).ToList()
+                            ChangeData = breathDay.ThirdBreathDetailList.Where(m => m.ThirdBreathEachSet.Mod == 5).Select(m => new ChartData { StartTime = m.StartTime, Val = m.ThirdBreathEachSet.VT }).ToList()
                         });
                     }
                 }
