@@ -825,7 +825,7 @@ namespace Melratix.BreathCare.WinForm
                 int valueButtom = offsetY + intervalY * i + intervalY - 30;//表格底部y坐标
                 g.DrawLine(Pens.Gray, offsetTop, valueTop, offsetTop, valueButtom);
                 g.DrawLine(Pens.Gray, offsetTop, valueButtom, width - 10, valueButtom);
-                if (CurrentData.BreathDayListOfSingle.Count > 0)
+                if (BreathDayList.Count > 0)
                 {
                     DateTime minBreathDate = BreathDayList.Min(m => m.StartDate);
                     DateTime maxBreathDate = BreathDayList.Max(m => m.StartDate);
@@ -1208,7 +1208,7 @@ namespace Melratix.BreathCare.WinForm
                     }
                     else
                     {
-                        float valueY = everyHeight * i + 10 + everyHeight - (heigth) / chart.MaxNum * info.StaticVal;
+                        float valueY = offset + everyHeight * i + 10 + everyHeight - (heigth) / chart.MaxNum * info.StaticVal;
                         g.DrawLine(lengendLinePan, 139, valueY, 139 + weight, valueY);
                     }
                 }
@@ -1258,6 +1258,8 @@ namespace Melratix.BreathCare.WinForm
                 }
                 this.tslCbxZoom.SelectedIndex = 0;
                 ReportQuery = frm.ReportQuery;
+                EnsureTempPath();
+                DeleteTempImages();
                 InitReport();
                 printPreviewControl1.Document = printDocument1;
                 frm.Close();
@@ -1371,9 +1373,10 @@ namespace Melratix.BreathCare.WinForm
             {
                 return null;
             }
-            using (var fs = new FileStream(LogoFileName, FileMode.Open))
+            using (var fs = new FileStream(LogoFileName, FileMode.Open, FileAccess.Read))
+            using (var image = System.Drawing.Image.FromStream(fs))
             {
-                return System.Drawing.Image.FromStream(fs);
+                return new Bitmap(image);
             }
         }
         /// <summary>
