@@ -78,6 +78,8 @@ namespace Melratix.BreathCare.WinForm.Playback
             // Clearing HasData first stops centering, glancing and axis-change refreshes from
             // reading stale points.
             HasData = false;
+            mPressureLineSeries.Points.Clear();
+            mFlowLineSeries.Points.Clear();
             mPressurePoints.Clear();
             mFlowPoints.Clear();
             mPressurePointsCache.Clear();
@@ -512,9 +514,8 @@ namespace Melratix.BreathCare.WinForm.Playback
         private int GetStep(DateTime from, DateTime to)
         {
             var totalSpan = to.Subtract(from);
-            // TotalDays is fractional, so any span longer than zero returns MaxStep here. Only a
-            // zero or negative span reaches the hour check.
-            if (totalSpan.TotalDays > 0)
+            // A whole day or more uses the largest step.
+            if (totalSpan.TotalDays >= 1)
             {
                 return MaxStep;
             }
