@@ -19,8 +19,8 @@ namespace Melratix.BreathCare.WinForm
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Gray);
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-            int width = e.ClipRectangle.Width;
-            int height = e.ClipRectangle.Height;
+            int width = picBoxDetail.ClientSize.Width;
+            int height = picBoxDetail.ClientSize.Height;
             // Plot width; 180 px of the visible width is kept for the name, legend and axis-label
             // column.
             int num = width - 180;
@@ -303,8 +303,8 @@ namespace Melratix.BreathCare.WinForm
 
         private void picBoxTop_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
-            int width = e.ClipRectangle.Width;
-            int height = e.ClipRectangle.Height;
+            int width = picBoxTop.ClientSize.Width;
+            int height = picBoxTop.ClientSize.Height;
             int num = width - 177;
             System.Drawing.Font font = new System.Drawing.Font("宋体", 13f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 0);
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
@@ -404,10 +404,10 @@ namespace Melratix.BreathCare.WinForm
             System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Gray);
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            int width = e.ClipRectangle.Width;
+            int width = picBoxstatistics.ClientSize.Width;
             // StatisticsChartList must not be empty, because its count divides the height into
             // equal rows.
-            int num = e.ClipRectangle.Height / StatisticsChartList.Count();
+            int num = picBoxstatistics.ClientSize.Height / StatisticsChartList.Count();
 
             for (int i = 0; i < StatisticsChartList.Count(); i++)
             {

@@ -36,8 +36,8 @@ namespace Melratix.BreathCare.WinForm
             // This is how many 30-pixel date rows fit in the drawing area.
             int numberOfScreen = (int)(heightLine / heightDate);//數量appropriate
 
-            // The grid height is snapped to a whole number of rows. For example, a clip height of
-            // 400 gives 350, then 11 rows, then a grid height of 330.
+            // The grid height is snapped to a whole number of rows. For example, a height of 400
+            // gives 350, then 11 rows, then a grid height of 330.
             heightLine = heightDate * numberOfScreen;
 
             if (CurrentData.BreathDayListOfDouble.Count - numberOfScreen > 0)

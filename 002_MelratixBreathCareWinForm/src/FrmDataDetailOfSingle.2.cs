@@ -534,8 +534,8 @@ namespace Melratix.BreathCare.WinForm
 
         private void picBoxTop_Paint(object sender, PaintEventArgs e)
         {
-            int width = e.ClipRectangle.Width;
-            int height = e.ClipRectangle.Height;
+            int width = picBoxTop.ClientSize.Width;
+            int height = picBoxTop.ClientSize.Height;
             int timeZoneLineLength = width - 177;
             Font stFont = new Font(FontName, 13, FontStyle.Regular, GraphicsUnit.Pixel, 0);
             Brush brush = new SolidBrush(Color.Black);

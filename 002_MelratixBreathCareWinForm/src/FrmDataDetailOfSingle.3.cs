@@ -302,10 +302,10 @@ namespace Melratix.BreathCare.WinForm
             Pen pen = new Pen(Color.Gray);
             pen.DashStyle = DashStyle.Dash;
             Brush brush = new SolidBrush(Color.Black);
-            int width = e.ClipRectangle.Width;
+            int width = picBoxstatistics.ClientSize.Width;
             // Each chart gets an equal share of the height. An empty StatisticsChartList makes
             // this integer division throw.
-            int height = e.ClipRectangle.Height / StatisticsChartList.Count();
+            int height = picBoxstatistics.ClientSize.Height / StatisticsChartList.Count();
             for (int n = 0; n < StatisticsChartList.Count(); n++)
             {
                 DataChart chart = StatisticsChartList[n];

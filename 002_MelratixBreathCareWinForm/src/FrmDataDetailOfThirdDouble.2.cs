@@ -235,8 +235,8 @@ namespace Melratix.BreathCare.WinForm
             Pen penDash = new Pen(Color.Gray);
             penDash.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
-            int width = e.ClipRectangle.Width;
-            int height = e.ClipRectangle.Height;
+            int width = picBoxDetail.ClientSize.Width;
+            int height = picBoxDetail.ClientSize.Height;
             // The plot spans pWidth pixels starting at orginX. At zoom scale s, one minute is
             // pWidth / 12 / s pixels. For example, pWidth 1200 at scale 120 gives 100 / 120 ≈ 0.83
             // px per minute.
@@ -585,8 +585,8 @@ namespace Melratix.BreathCare.WinForm
         /// </summary>
         private void picBoxTop_Paint(object sender, PaintEventArgs e)
         {
-            int width = e.ClipRectangle.Width;
-            int height = e.ClipRectangle.Height;
+            int width = picBoxTop.ClientSize.Width;
+            int height = picBoxTop.ClientSize.Height;
             int pWidth = width - 177;
             Font f = new Font("宋体", 13F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
             Brush brush = new SolidBrush(Color.Black);
@@ -690,9 +690,9 @@ namespace Melratix.BreathCare.WinForm
             penDash.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             Brush brush = new SolidBrush(Color.Black);
 
-            int width = e.ClipRectangle.Width;
-            int height = e.ClipRectangle.Height;
-            int chartHeight = e.ClipRectangle.Height / StatisticsChartList.Count();
+            int width = picBoxstatistics.ClientSize.Width;
+            int height = picBoxstatistics.ClientSize.Height;
+            int chartHeight = picBoxstatistics.ClientSize.Height / StatisticsChartList.Count();
             for (int chartCount = 0; chartCount < StatisticsChartList.Count(); chartCount++)
             {
                 var tlsTestChart = StatisticsChartList[chartCount];

@@ -332,8 +332,8 @@ namespace Melratix.BreathCare.WinForm
         public DateTime ViewEndTime { get; set; }
         private void picBoxTop_Paint(object sender, PaintEventArgs e)
         {
-            int clientWidth = e.ClipRectangle.Width;
-            int clientHeight = e.ClipRectangle.Height;
+            int clientWidth = picBoxTop.ClientSize.Width;
+            int clientHeight = picBoxTop.ClientSize.Height;
             int charWidth = clientWidth - 177;
             Font labelFont = new Font(FontName, 13, FontStyle.Regular, GraphicsUnit.Pixel);
             Brush brush = new SolidBrush(Color.Black);
@@ -435,10 +435,10 @@ namespace Melratix.BreathCare.WinForm
             Pen pen = new Pen(Color.Gray);
             pen.DashStyle = DashStyle.Dash;
             Brush brush = new SolidBrush(Color.Black);
-            int clientWidth = e.ClipRectangle.Width;
+            int clientWidth = picBoxstatistics.ClientSize.Width;
             // The height is split evenly between the charts. This needs at least one chart; an
             // empty list divides by zero.
-            int pictureHeight = e.ClipRectangle.Height / StatisticsChartList.Count();
+            int pictureHeight = picBoxstatistics.ClientSize.Height / StatisticsChartList.Count();
 
             for (int t = 0; t < StatisticsChartList.Count(); t++)
             {
