@@ -617,9 +617,14 @@ namespace Melratix.BreathCare.WinForm
             int hourSpace = 15;
             // Rows are 16 units tall for sizing, but drawn 15 apart. On an A4 page of 827×1169,
             // tableHeight is 789, length is 49 and the table becomes 15×49 = 735. That matches the
-            // 49 days per page set in InitReport. A shorter page gives fewer rows, and the loop
-            // below stops there.
+            // 49 days per page set in InitReport. On a shorter page the rows are made narrower,
+            // so all 49 still fit.
             int length = (int)(tableHeight / 16.0);
+            if (length < 49)
+            {
+                length = 49;
+                hourSpace = tableHeight / 49;
+            }
             tableHeight = hourSpace * length;
             //绘制曲线
             int seriPointY = 250 + (int)this.LogoYOffset;

@@ -676,8 +676,14 @@ namespace Melratix.BreathCare.WinForm
             int dateh = (int)(height - 380);//绘制在打印机图宽度，根据高度计算实际有效宽度
             int interval = 15;//宽度间隔
             // datecount caps the rows drawn. For a page height of 1169, (1169 - 380) / 16 = 49,
-            // which matches the 49 days InitReport puts on each page.
+            // which matches the 49 days InitReport puts on each page. On shorter paper the rows
+            // are made narrower, so all 49 still fit.
             int datecount = (int)(dateh / 16);//绘制在打印机图宽度，根据高度计算实际有效宽度
+            if (datecount < 49)
+            {
+                datecount = 49;
+                interval = dateh / 49;
+            }
             int linegd = 250 + (int)LogoYOffset;
             //打印时间轴
             DateTime datetime = new DateTime(2017, 10, 25);
@@ -717,9 +723,9 @@ namespace Melratix.BreathCare.WinForm
                 int row = i;
                 datetime = tempdata[row].StartDate;
                 string brushdate = datetime.ToString(CommonUtil.DatePattern);
-                // Rows are 15 units apart. Text and bars start 5 units above nodeH, which centres
-                // them in the row.
-                int nodeH = linegd + 8 + (15) * i;
+                // Rows are interval units apart. Text and bars start 5 units above nodeH, which
+                // centres them in the row.
+                int nodeH = linegd + 8 + interval * i;
                 g.DrawString(brushdate, fontLegend, brush, 30, nodeH - 5);
                 // These column offsets must match the header rectangles drawn after the loop.
                 g.DrawString(tempdata[row].PInit.ToString("#0.0"), fontLegend, brush, rowedge + 1, nodeH - 5);

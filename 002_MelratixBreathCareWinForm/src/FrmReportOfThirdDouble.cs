@@ -670,6 +670,12 @@ namespace Melratix.BreathCare.WinForm
             int chartHeight = height - 380;
             int rowHeight = 15;
             int cowWidth = (int)(chartHeight / 16.0f);
+            // On shorter paper the rows are made narrower, so all 49 days still fit.
+            if (cowWidth < 49)
+            {
+                cowWidth = 49;
+                rowHeight = chartHeight / 49;
+            }
 
             int top = 250 + (int)this.LogoYOffset;
             // The sample date is only measured, so the left label column is as wide as one date in
@@ -712,8 +718,7 @@ namespace Melratix.BreathCare.WinForm
             for (int i = 0; i < showBreathDays.Count; i++)
             {
                 #region 刻度
-                // Rows beyond cowWidth are not drawn, so on shorter paper a page shows fewer than
-                // its 49 days.
+                // Rows beyond cowWidth are not drawn.
                 if (i > cowWidth - 1)
                 {
                     break;

@@ -457,9 +457,14 @@ namespace Melratix.BreathCare.WinForm
             int intervalY = 15; // 每行高度
             // Row count uses 16 px per row, but rows are drawn 15 px apart, and the height is then
             // snapped to rows * 15. For example, height 1169 gives (1169 - 380) / 16 = 49 rows and
-            // a 735 px grid. That matches the 49 days per usage page. On shorter paper, fewer rows
-            // fit and the loop below drops the extra days.
+            // a 735 px grid. That matches the 49 days per usage page. On shorter paper the rows
+            // are made narrower, so all 49 still fit.
             int vSplitNum = (int)(chartHeight / 16f); // 可显示的行数
+            if (vSplitNum < 49)
+            {
+                vSplitNum = 49;
+                intervalY = chartHeight / 49;
+            }
             chartHeight = vSplitNum * intervalY;
 
             int initOffsetY = 250; // 下面是嵌套的第一个表
@@ -513,8 +518,7 @@ namespace Melratix.BreathCare.WinForm
 
             for (int i = 0; i < datasPost.Count; i++)
             {
-                // Days beyond the rows that fit on the page are not drawn and do not carry over to
-                // another page.
+                // Days beyond the rows that fit on the page are not drawn.
                 if (i > vSplitNum - 1)
                 {
                     // 超出可显示行数时不再绘制
