@@ -194,9 +194,9 @@ namespace Melratix.BreathCare.Domain
             // "--" is set again there.
             if (countSpo2 > 0)
             {
-                // Flooring after the times 0.1 step leaves a whole number, so 95.6 shows as
-                // "95.0". The pulse average is likewise a whole number.
-                info.AvegSpo = (Math.Floor(sumSpo2 / countSpo2 * 0.1) * 10 / 10.0).ToString("F1");
+                // The SpO2 average keeps one decimal, so 95.6 shows as "95.6". The pulse average
+                // is a whole number.
+                info.AvegSpo = (Math.Floor(sumSpo2 / countSpo2) / 10.0).ToString("F1");
                 info.AvegPR = ((int)(Math.Floor(sumPr / countSpo2 * 0.1) * 10) / 10).ToString();
             }
 
