@@ -20,7 +20,7 @@ namespace Melratix.BreathCare.WinForm
         // 当前选择的周期列表
         private List<SingleBreathDay> BreathDayList;
         private LanguageHelper lgHelper;
-        protected BaseFont BF_Light = BaseFont.CreateFont(@"C:\Windows\Fonts\simsun.ttc,0", BaseFont.IDENTITY_H, true);
+        protected BaseFont BF_Light = File.Exists(@"C:\Windows\Fonts\simsun.ttc") ? BaseFont.CreateFont(@"C:\Windows\Fonts\simsun.ttc,0", BaseFont.IDENTITY_H, true) : null;
         string FontName;
         // 字体大小
         float FontSize = 0;

@@ -22,7 +22,7 @@ namespace Melratix.BreathCare.WinForm
 		/// The field initializer loads this font file when the form is constructed, so the file
 		/// must exist at that path.
 		/// </summary>
-		private iTextSharp.text.pdf.BaseFont BF_Light = iTextSharp.text.pdf.BaseFont.CreateFont("C:\\Windows\\Fonts\\simsun.ttc,0", "Identity-H", true);
+		private iTextSharp.text.pdf.BaseFont BF_Light = File.Exists("C:\\Windows\\Fonts\\simsun.ttc") ? iTextSharp.text.pdf.BaseFont.CreateFont("C:\\Windows\\Fonts\\simsun.ttc,0", "Identity-H", true) : null;
 
 		private int PrintPageNum;
 
