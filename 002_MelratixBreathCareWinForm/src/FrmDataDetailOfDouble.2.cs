@@ -118,9 +118,9 @@ namespace Melratix.BreathCare.WinForm
                     }
                     else if (legendInfo.LineMod == 0)
                     {
-                        // The fixed reference line is scaled against MaxNum alone and spans the
-                        // full plot width.
-                        float num12 = (float)num2 * (float)num4 + 10f + 180f - 180f / (float)item.MaxNum * (float)legendInfo.StaticVal;
+                        // The fixed reference line is scaled from MinNum like the curves and spans
+                        // the full plot width.
+                        float num12 = (float)num2 * (float)num4 + 10f + 180f - 180f / (float)(item.MaxNum - item.MinNum) * (float)(legendInfo.StaticVal - item.MinNum);
                         graphics.DrawLine(pen2, num3, num12, num3 + num, num12);
                     }
                     else if (legendInfo.LineMod == 2 || legendInfo.LineMod == 3)

@@ -138,9 +138,8 @@ namespace Melratix.BreathCare.WinForm
                     }
                     else if (li.LineMod == 0)
                     {
-                        // Static reference lines are scaled from zero over MaxNum, not from
-                        // MinNum.
-                        float x = heightChart * n + 10 + 180 - (180f / chart.MaxNum * li.StaticVal);
+                        // Static reference lines are scaled from MinNum, like the curves.
+                        float x = heightChart * n + 10 + 180 - (180f / (chart.MaxNum - chart.MinNum) * (li.StaticVal - chart.MinNum));
                         bufGraphics.DrawLine(lipen, startTop, x, startTop + widthChart, x);//y大的在底部，y小的在顶部
                     }
                     else if (li.LineMod == 2 || li.LineMod == 3)

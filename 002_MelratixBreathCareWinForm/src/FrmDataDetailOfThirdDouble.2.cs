@@ -349,9 +349,9 @@ namespace Melratix.BreathCare.WinForm
                     }
                     else if (li.LineMod == 0) //绘制直线 （红线）
                     {
-                        // The level line scales StaticVal against MaxNum alone, from the bottom of
-                        // the plot box.
-                        float tempY = (oneGraphHeigth * chartCount) + 10 + 180 - (180f / tlsTestChart.MaxNum) * (float)li.StaticVal;
+                        // The level line scales StaticVal from MinNum, like the curves, from the
+                        // bottom of the plot box.
+                        float tempY = (oneGraphHeigth * chartCount) + 10 + 180 - (180f / (tlsTestChart.MaxNum - tlsTestChart.MinNum)) * (float)(li.StaticVal - tlsTestChart.MinNum);
                         graph.DrawLine(pen, orginX, tempY, orginX + pWidth, tempY);
                     }
                     else if (li.LineMod == 2 || li.LineMod == 3) //绘制卡片  黑点是事件 2、强制事件 3

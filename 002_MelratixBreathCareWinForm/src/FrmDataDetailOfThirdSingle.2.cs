@@ -140,7 +140,7 @@ namespace Melratix.BreathCare.WinForm
                     }
                     else if (li.LineMod == 0)
                     {
-                        float valY = areaHeight * currentLine + 10 + 180 - 180f / dataChart.MaxNum * (float)li.StaticVal;
+                        float valY = areaHeight * currentLine + 10 + 180 - 180f / (dataChart.MaxNum - dataChart.MinNum) * (float)(li.StaticVal - dataChart.MinNum);
                         g.DrawLine(p, axisX, valY, axisX + charWidth, valY);
                     }
                     else if (li.LineMod == 2 || li.LineMod == 3)

@@ -1331,7 +1331,7 @@ namespace Melratix.BreathCare.WinForm
                     }
                     else if (item.LineMod == 0)
                     {
-                        float rectHeightStatic = startDrawY + chartItemHeight * j + 10 + chartItemHeight - chartHeight * ((float)item.StaticVal / dataChart2.MaxNum);
+                        float rectHeightStatic = startDrawY + chartItemHeight * j + 10 + chartItemHeight - chartHeight * ((float)(item.StaticVal - dataChart2.MinNum) / (dataChart2.MaxNum - dataChart2.MinNum));
                         g.DrawLine(graphicPen, startX - 61, rectHeightStatic, startX + chartWidth - 61, rectHeightStatic);
                     }
                     else if (item.LineMod == 2 || item.LineMod == 3)

@@ -1092,7 +1092,7 @@ namespace Melratix.BreathCare.WinForm
                     else
                     {
                         // A fixed reference value is drawn as a horizontal line across the frame.
-                        float y_point = tempYHeight + dHeight * m + 10 + dHeight - yHeight / (float)mData.MaxNum * lInfo.StaticVal;
+                        float y_point = tempYHeight + dHeight * m + 10 + dHeight - yHeight / (float)(mData.MaxNum - mData.MinNum) * (lInfo.StaticVal - mData.MinNum);
                         g.DrawLine(mLinePen, (float)139, y_point, (float)(139 + dwidth), y_point);
                     }
                 }

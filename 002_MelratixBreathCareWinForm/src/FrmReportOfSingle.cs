@@ -1214,7 +1214,7 @@ namespace Melratix.BreathCare.WinForm
                     }
                     else
                     {
-                        float valueY = offset + everyHeight * i + 10 + everyHeight - (heigth) / chart.MaxNum * info.StaticVal;
+                        float valueY = offset + everyHeight * i + 10 + everyHeight - (heigth) / (chart.MaxNum - chart.MinNum) * (info.StaticVal - chart.MinNum);
                         g.DrawLine(lengendLinePan, 139, valueY, 139 + weight, valueY);
                     }
                 }

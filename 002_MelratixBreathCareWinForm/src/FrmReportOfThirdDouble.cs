@@ -1212,7 +1212,7 @@ namespace Melratix.BreathCare.WinForm
                     else
                     {
                         // Any other line mode draws one horizontal reference line at StaticVal.
-                        var YAis = AxisTop + blockBottom * index + 10 + blockBottom - chart_height / item.MaxNum * legend.StaticVal;
+                        var YAis = AxisTop + blockBottom * index + 10 + blockBottom - chart_height / (item.MaxNum - item.MinNum) * (legend.StaticVal - item.MinNum);
                         g.DrawLine(brushes, 139, YAis, 139 + chart_width, YAis);
                     }
                 }

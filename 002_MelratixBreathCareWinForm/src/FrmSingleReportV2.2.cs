@@ -989,7 +989,7 @@ namespace Melratix.BreathCare.WinForm
                     else
                     {
                         // 绘制固定值水平线
-                        var tempOffsetY = (offsetStartHeight + (offsetHeight * i) + 10 + offsetHeight - (dataHeight / chart.MaxNum) * legend.StaticVal);
+                        var tempOffsetY = (offsetStartHeight + (offsetHeight * i) + 10 + offsetHeight - (dataHeight / (chart.MaxNum - chart.MinNum)) * (legend.StaticVal - chart.MinNum));
 
                         g.DrawLine(pen2, 139, tempOffsetY, 139 + chartWidth, tempOffsetY);
                     }

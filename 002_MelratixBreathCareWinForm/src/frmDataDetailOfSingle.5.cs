@@ -668,8 +668,8 @@ namespace Melratix.BreathCare.WinForm
                     }
                     else if (legend.LineMod == 0)
                     {
-                        // Static reference lines are scaled from zero to MaxNum, without MinNum.
-                        float fixPY = plotHeight * index + 10 + 180 - (180 / item.MaxNum * legend.StaticVal);
+                        // Static reference lines are scaled from MinNum, like the curves.
+                        float fixPY = plotHeight * index + 10 + 180 - (180f / (item.MaxNum - item.MinNum) * (legend.StaticVal - item.MinNum));
                         g.DrawLine(pen, valWidth, fixPY, valWidth + plotWidth, fixPY);
                     }
                     else if (legend.LineMod == 2 || legend.LineMod == 3)
