@@ -81,17 +81,19 @@ namespace Melratix.BreathCare.Tests
             Assert.Equal(order.Split(',')[0], result[1]);
         }
 
-        [Fact]
-        public void SavedOpinionGoesToThePatientAndTheReport()
+        [Theory]
+        [InlineData("btnSave", "Mild sleep apnea")]
+        [InlineData("btnClose", "")]   // Cancel keeps no edit and blanks the opinion
+        public void SavedOpinionGoesToThePatientAndTheReport(string button, string diagnostic)
         {
             WriteTemplates();
             InOpinion((report, opinion) =>
             {
                 Views.Find<TextBox>(opinion, "rtxDiagnostic").Text = "Mild sleep apnea";
-                Views.Find<Button>(opinion, "btnSave").PerformClick();
+                Views.Find<Button>(opinion, button).PerformClick();
                 return 0;
             });
-            Assert.Equal("Mild sleep apnea", CurrentData.PatientInfo.Diagnostic);
+            Assert.Equal(diagnostic, CurrentData.PatientInfo.Diagnostic);
         }
     }
 }

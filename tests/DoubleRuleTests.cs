@@ -30,6 +30,16 @@ namespace Melratix.BreathCare.Tests
             Assert.Equal(counted, info.AHI != "--");
         }
 
+        [Fact]
+        public void SessionStatisticsGiveTheRangeOfTheMeasuredIE()
+        {
+            var each = Session(2, 1);
+            var info = new DoubleBreathBLL().GetMultipleStatisticsInfo(new DoubleBreathItem(null, each));
+
+            Assert.Equal(each.BreathDetailList.Max(d => d.CurIE) + " %", info.MaxIE);
+            Assert.Equal(each.BreathDetailList.Min(d => d.CurIE) + " %", info.MinIE);
+        }
+
         [Theory]
         [InlineData(1, true, false)]  // S: indices, no volume-guarantee range
         [InlineData(2, false, false)] // T (GPS): no indices

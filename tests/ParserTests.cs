@@ -87,6 +87,21 @@ namespace Melratix.BreathCare.Tests
             Assert.Equal(780, days.Single(d => d.StartDate.Date == T("2024-03-02")).BreathDetailList.Count);
         }
 
+        [Fact]
+        public void DoubleFileWithSerialSkipsAMarkerlessBlockAsOneWholeRecord()
+        {
+            // 0001.bys has a serial number, so its header is 60 bytes and its records 40; a block
+            // of 40 zero bytes goes after the tenth record and another at the end.
+            var bytes = File.ReadAllBytes(Path.Combine(Samples.Folder("dbl"), "0001.bys")).ToList();
+            bytes.AddRange(new byte[40]);
+            bytes.InsertRange(60 + 10 * 40, new byte[40]);
+            var file = Path.GetTempFileName();
+            File.WriteAllBytes(file, bytes.ToArray());
+
+            var each = new DoubleBreathBLL().AnalysisFile(file, out _);
+            Assert.Equal(474, each.BreathDetailList.Count);
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]

@@ -56,12 +56,34 @@ namespace Melratix.BreathCare.Tests
                 Views.Find<Button>(view, "btnQuery").PerformClick();
                 Assert.Equal("2", Views.Find<Label>(view, "lblTotalDays_V").Text);
                 Assert.NotEqual("-", Views.Find<Label>(view, "lblAHI_V").Text);
+                // HI is the hypopnea count per hour of use, cut to one decimal.
+                var eaches = CurrentData.BreathDayListOfSingle.Where(d => d.StartDate < new DateTime(2024, 3, 3)).SelectMany(d => d.SingleBreathEachList).ToList();
+                Assert.Equal(((int)(eaches.Sum(e => e.HI) * 600.0 / eaches.Sum(e => e.m_TimeLength)) / 10f).ToString(), Views.Find<Label>(view, "lblHI_V").Text);
 
                 // Nothing was recorded in the last seven days.
                 Views.Find<Button>(view, "btn7Day").PerformClick();
                 Assert.Equal("-", Views.Find<Label>(view, "lblTotalDays_V").Text);
                 Assert.Equal(DateTime.Today.AddDays(-6), Views.Find<DateTimePicker>(view, "dtpStart").Value.Date);
                 Assert.Equal(DateTime.Today, Views.Find<DateTimePicker>(view, "dtpEnd").Value.Date);
+            }
+        }
+
+        [Theory]
+        [InlineData(BreathTypeEnum.SingleBreath)]
+        [InlineData(BreathTypeEnum.DoubleBreath)]
+        [InlineData(BreathTypeEnum.ThirdSingleBreath)]
+        [InlineData(BreathTypeEnum.ThirdDoubleBreath)]
+        public void ZoomingInLeftOfThePlotKeepsTheDaysStart(BreathTypeEnum kind)
+        {
+            using (var views = new Views())
+            {
+                var view = views.Open(kind);
+                var detail = Views.Find<PictureBox>(view, "picBoxDetail");
+                // x 150 lies right of the 140-pixel label column but left of the plot's first minute.
+                Views.Raise(detail, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 150, 50, 0));
+                Views.Paint(detail);
+                Views.Raise(detail, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 150, 50, 120));
+                Assert.Equal(0, Views.Find<HScrollBar>(view, "hBDetailPic").Value);
             }
         }
 
