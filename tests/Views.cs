@@ -57,7 +57,7 @@ namespace Melratix.BreathCare.Tests
                     CurrentData.BreathEachListOfSingle = new SingleBreathBLL().AnalysisFile(Path.Combine(Samples.Folder("sd"), "YHSD-NEW.BYS"), out _, out _);
                     break;
                 case BreathTypeEnum.ThirdSingleBreath:
-                    // The session statistics need minute rows (ThirdSingleBreathBLL.3.cs,
+                    // The session statistics need minute rows (ThirdSingleBreathBLL.StatisticsOfOneItem.cs,
                     // ThirdDoubleBreathBLL), so the session of 4 March, which has none, is left out.
                     CurrentData.BreathEachListOfThirdSingle = new ThirdSingleBreathBLL().AnalysisFolder(Samples.Folder("ts"))
                         .Where(each => each.ThirdBreathDetailList.Count > 0).ToList();
