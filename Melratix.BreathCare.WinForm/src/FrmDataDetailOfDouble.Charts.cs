@@ -23,13 +23,13 @@ namespace Melratix.BreathCare.WinForm
             int height = picBoxDetail.ClientSize.Height;
             // Plot width; 180 px of the visible width is kept for the name, legend and axis-label
             // column.
-            int num = width - 180;
-            int num2 = 200;
+            int chartWidth = width - 180;
+            int rowHeight = 200;
             // Left edge of the plot box, pushed 16 px further right under the pt-PT culture.
-            int num3 = 159;
+            int plotLeft = 159;
 
             if (System.Threading.Thread.CurrentThread.CurrentCulture.Name == "pt-PT") {
-                num3 = 175;
+                plotLeft = 175;
             }
 
             int zoomScale = GetZoomScale();
@@ -39,26 +39,26 @@ namespace Melratix.BreathCare.WinForm
             Melratix.BreathCare.Domain.DoubleBreathDay breathDay = CurrentData.BreathDayListOfDouble.Where((Melratix.BreathCare.Domain.DoubleBreathDay m) => m.StartDate == this.currentDate).FirstOrDefault();
             List<Melratix.BreathCare.Domain.DataChart> list = bllBreath.GetDataChartUseMod5(breathDay, CurrentData.ChartColor, CurrentData.CustomVersion);
             list = list.Where((Melratix.BreathCare.Domain.DataChart m) => m.ID != 10).ToList();
-            int num4 = 0;
+            int row = 0;
             // Each chart row takes 200 px, plus a 50 px margin, so the panel scrolls vertically
             // once the rows exceed it.
-            panelPicBox.AutoScrollMinSize = new System.Drawing.Size(num + 160, list.Count * 200 + 50);
+            panelPicBox.AutoScrollMinSize = new System.Drawing.Size(chartWidth + 160, list.Count * 200 + 50);
             foreach (Melratix.BreathCare.Domain.DataChart item in list)
             {
                 // Bottom line of this row. The plot box starts 10 px below the row's top and is
                 // 180 px high.
-                int num5 = num2 * (num4 + 1);
-                graphics.DrawString(item.ParameterName, font, brush, 1f, num5 - 190);
-                graphics.DrawString(item.ParameterUnit, font2, brush, 1f, num5 - 173);
-                graphics.DrawString(this.lgHelper.GetVal("DChart_Legend") + "：", font2, brush, 1f, num5 - 145);
+                int rowBottom = rowHeight * (row + 1);
+                graphics.DrawString(item.ParameterName, font, brush, 1f, rowBottom - 190);
+                graphics.DrawString(item.ParameterUnit, font2, brush, 1f, rowBottom - 173);
+                graphics.DrawString(this.lgHelper.GetVal("DChart_Legend") + "：", font2, brush, 1f, rowBottom - 145);
 
                 for (int i = 0; i < item.LegendInfoList.Count; i++)
                 {
                     Melratix.BreathCare.Domain.LegendInfo legendInfo = item.LegendInfoList[i];
-                    int num6 = num5 - 120 + i * 40;
-                    graphics.DrawLine(new System.Drawing.Pen(legendInfo.LineColor, 2f), 0, num6, 25, num6);
+                    int legendY = rowBottom - 120 + i * 40;
+                    graphics.DrawLine(new System.Drawing.Pen(legendInfo.LineColor, 2f), 0, legendY, 25, legendY);
                     System.Drawing.SizeF sizeF = graphics.MeasureString(legendInfo.Name, font2);
-                    var rect = new System.Drawing.RectangleF(30f, num6 - 5, 115f, sizeF.Height * 3f);
+                    var rect = new System.Drawing.RectangleF(30f, legendY - 5, 115f, sizeF.Height * 3f);
                     graphics.DrawString(legendInfo.Name, font2, brush, rect);
                     // The legend text for entry i uses entry i, but the series plotted in this
                     // pass is the mirror entry Count-1-i. The first legend entry is therefore
@@ -73,46 +73,46 @@ namespace Melratix.BreathCare.WinForm
                     {
                         foreach (Melratix.BreathCare.Domain.ChartData item2 in legendInfo.ChangeData)
                         {
-                            float num7 = (float)item2.Val - item.MinNum;
+                            float value = (float)item2.Val - item.MinNum;
                             // Values above MaxNum are clamped so the line stays inside the box.
                             if ((float)item2.Val > item.MaxNum)
                             {
-                                num7 = item.MaxNum - item.MinNum;
+                                value = item.MaxNum - item.MinNum;
                             }
                           
                             // Maps the value into this row's 180 px box, measured from the bottom
                             // up. Example: MinNum 0, MaxNum 30 and a value of 15 land 90 px above
                             // the bottom, at the middle of the box.
-                            float num8 = num2 * num4 + 10 + 180 - ((float)180f / (float)(item.MaxNum - item.MinNum) * (float)num7);
-                            float num9 = (float)((item2.StartTime - startTime).TotalMinutes);
-                            if (num9 >= 0f)
+                            float valueY = rowHeight * row + 10 + 180 - (180f / (item.MaxNum - item.MinNum) * value);
+                            float minutes = (float)((item2.StartTime - startTime).TotalMinutes);
+                            if (minutes >= 0f)
                             {
-                                // Pixels per minute are num / 12 / zoomScale, since the plot has
-                                // 12 columns of zoomScale minutes each. Example: num 1200 at zoom
-                                // 120 gives about 0.83 px per minute for a 24-hour window; at zoom
-                                // 5 it gives 20 px per minute for one hour.
-                                float num10 = (float)num / 12f / (float)zoomScale * num9;
-                                num10 += num3;
-                                float num11 = (float)num / 12f / (float)zoomScale * ((float)num9 + 1f);
-                                num11 += num3;
+                                // Pixels per minute are chartWidth / 12 / zoomScale, since the plot
+                                // has 12 columns of zoomScale minutes each. Example: chartWidth 1200
+                                // at zoom 120 gives about 0.83 px per minute for a 24-hour window;
+                                // at zoom 5 it gives 20 px per minute for one hour.
+                                float x1 = (float)chartWidth / 12f / (float)zoomScale * minutes;
+                                x1 += plotLeft;
+                                float x2 = (float)chartWidth / 12f / (float)zoomScale * ((float)minutes + 1f);
+                                x2 += plotLeft;
                                 // A segment whose right end would pass the right edge of the box
                                 // is left out.
-                                if (num11 < (float)num + (float)num3 + 1f)
+                                if (x2 < (float)chartWidth + (float)plotLeft + 1f)
                                 {
-                                    graphics.DrawLine(pen2, new System.Drawing.PointF(num10, num8), new System.Drawing.PointF(num11, num8));
+                                    graphics.DrawLine(pen2, new System.Drawing.PointF(x1, valueY), new System.Drawing.PointF(x2, valueY));
                                 }
 
                                 // A connector joins the previous segment only when this sample is
                                 // exactly one minute after the previous one, so gaps in the record
                                 // stay open. pointF.X is still zero before the first drawn sample,
                                 // which keeps dateTime.Value from being read while null.
-                                if (pointF.X > 0f && (item2.StartTime - dateTime.Value).TotalMinutes == (double)1 && num10 <= (float)num + (float)num3 + 1f)
+                                if (pointF.X > 0f && (item2.StartTime - dateTime.Value).TotalMinutes == 1 && x1 <= (float)chartWidth + (float)plotLeft + 1f)
                                 {
-                                    graphics.DrawLine(pen2, pointF, new System.Drawing.PointF(num10, num8));
+                                    graphics.DrawLine(pen2, pointF, new System.Drawing.PointF(x1, valueY));
                                 }
 
                                 dateTime = item2.StartTime;
-                                pointF = new System.Drawing.PointF(num11, num8);
+                                pointF = new System.Drawing.PointF(x2, valueY);
                             }
                         }
                     }
@@ -120,8 +120,8 @@ namespace Melratix.BreathCare.WinForm
                     {
                         // The fixed reference line is scaled from MinNum like the curves and spans
                         // the full plot width.
-                        float num12 = (float)num2 * (float)num4 + 10f + 180f - 180f / (float)(item.MaxNum - item.MinNum) * (float)(legendInfo.StaticVal - item.MinNum);
-                        graphics.DrawLine(pen2, num3, num12, num3 + num, num12);
+                        float staticY = (float)rowHeight * (float)row + 10f + 180f - 180f / (float)(item.MaxNum - item.MinNum) * (float)(legendInfo.StaticVal - item.MinNum);
+                        graphics.DrawLine(pen2, plotLeft, staticY, plotLeft + chartWidth, staticY);
                     }
                     else if (legendInfo.LineMod == 2 || legendInfo.LineMod == 3)
                     {
@@ -130,29 +130,29 @@ namespace Melratix.BreathCare.WinForm
                             // Event marks are 55 px vertical ticks. LineMod 3 sits in the lower
                             // half of the box, and LineMod 2 is lifted 90 px into the upper half.
                             // Only samples with a value above zero get a mark.
-                            int num13 = num2 * num4 + 10 + 180;
+                            int tickBottom = rowHeight * row + 10 + 180;
                             if (legendInfo.LineMod == 2)
                             {
-                                num13 -= 90;
+                                tickBottom -= 90;
                             }
 
-                            float num14 = (float)(item3.StartTime - startTime).TotalMinutes;
-                            if (num14 >= 0f && (float)item3.Val > 0f)
+                            float eventMinutes = (float)(item3.StartTime - startTime).TotalMinutes;
+                            if (eventMinutes >= 0f && (float)item3.Val > 0f)
                             {
-                                float num15 = ((float)num / 12f / (float)zoomScale) * num14;
-                                num15 += num3;
-                                graphics.DrawLine(pen2, new System.Drawing.PointF(num15, num13 - 15), new System.Drawing.PointF(num15, num13 - 70));
+                                float eventX = ((float)chartWidth / 12f / (float)zoomScale) * eventMinutes;
+                                eventX += plotLeft;
+                                graphics.DrawLine(pen2, new System.Drawing.PointF(eventX, tickBottom - 15), new System.Drawing.PointF(eventX, tickBottom - 70));
                             }
                         }
                     }
                 }
 
-                graphics.DrawLine(System.Drawing.Pens.Black, 0, num5, num + 160, num5);
-                graphics.DrawRectangle(System.Drawing.Pens.Gray, num3, num2 * num4 + 10, num, 180);
+                graphics.DrawLine(System.Drawing.Pens.Black, 0, rowBottom, chartWidth + 160, rowBottom);
+                graphics.DrawRectangle(System.Drawing.Pens.Gray, plotLeft, rowHeight * row + 10, chartWidth, 180);
                 for (int j = 1; j < item.IntervalNum; j++)
                 {
-                    float num16 = (float)num2 * (float)num4 + 10f + 180f * (float)j / (float)item.IntervalNum;
-                    graphics.DrawLine(pen, num3, num16, num3 + num, num16);
+                    float gridY = (float)rowHeight * (float)row + 10f + 180f * (float)j / (float)item.IntervalNum;
+                    graphics.DrawLine(pen, plotLeft, gridY, plotLeft + chartWidth, gridY);
                 }
 
                 if (item.LegendMod == 1)
@@ -162,11 +162,11 @@ namespace Melratix.BreathCare.WinForm
                         string text = "AI";
                         // "AI" and "HI" sit level with the upper-half LineMod 2 ticks and the
                         // lower-half LineMod 3 ticks.
-                        int num17 = num2 * num4 + 5 + 45;
-                        System.Drawing.SizeF sizeF2 = graphics.MeasureString(text.ToString(), font2);
-                        graphics.DrawString(text.ToString(), font2, brush, (float)num3 - sizeF2.Width, num17);
-                        num17 = num2 * num4 + 5 + 135;
-                        graphics.DrawString("HI", font2, brush, (float)num3 - sizeF2.Width, num17);
+                        int labelY = rowHeight * row + 5 + 45;
+                        System.Drawing.SizeF sizeF2 = graphics.MeasureString(text, font2);
+                        graphics.DrawString(text, font2, brush, (float)plotLeft - sizeF2.Width, labelY);
+                        labelY = rowHeight * row + 5 + 135;
+                        graphics.DrawString("HI", font2, brush, (float)plotLeft - sizeF2.Width, labelY);
                     }
                 }
                 else
@@ -175,26 +175,26 @@ namespace Melratix.BreathCare.WinForm
                     {
                         // Each label is scaled before integer division, so the top label reads
                         // MaxNum. Example: MinNum 0, MaxNum 25 and 4 intervals give 25, 18, 12, 6, 0.
-                        int num18 = item.MinNum + (item.IntervalNum - l) * (item.MaxNum - item.MinNum) / item.IntervalNum;
-                        int num19 = num2 * num4 + 5 + 180 * l / item.IntervalNum;
-                        System.Drawing.SizeF sizeF3 = graphics.MeasureString(num18.ToString(), font2);
-                        graphics.DrawString(num18.ToString(), font2, brush, (float)num3 - sizeF3.Width, num19);
+                        int label = item.MinNum + (item.IntervalNum - l) * (item.MaxNum - item.MinNum) / item.IntervalNum;
+                        int labelY = rowHeight * row + 5 + 180 * l / item.IntervalNum;
+                        System.Drawing.SizeF sizeF3 = graphics.MeasureString(label.ToString(), font2);
+                        graphics.DrawString(label.ToString(), font2, brush, (float)plotLeft - sizeF3.Width, labelY);
                     }
                 }
 
-                num4++;
+                row++;
             }
 
             // Reset on each paint so the time reads "--" while the pointer is outside the plot
             // band.
             labelDateTime.Text = this.lgHelper.GetVal("DChart_Time") + "： -- ";
-            if (this.mousePoint.X > 140 && this.mousePoint.X < num + 140 && this.mousePoint.Y > 0)
+            if (this.mousePoint.X > 140 && this.mousePoint.X < chartWidth + 140 && this.mousePoint.Y > 0)
             {
                 graphics.DrawLine(System.Drawing.Pens.Black, this.mousePoint.X, 0, this.mousePoint.X, list.Count * 200);
-                // This is the inverse of the x mapping used for the series. Example: num 1200 and
-                // zoom 120 give 0.1 minute per pixel, so a pointer at x = 759 is 60 minutes after
-                // the window start.
-                float amount = (float)zoomScale / ((float)num / 12f) * (float)(this.mousePoint.X - num3);
+                // This is the inverse of the x mapping used for the series. Example: chartWidth
+                // 1200 and zoom 120 give 0.1 minute per pixel, so a pointer at x = 759 is 60
+                // minutes after the window start.
+                float amount = (float)zoomScale / ((float)chartWidth / 12f) * (float)(this.mousePoint.X - plotLeft);
                 startTime = startTime.AddMinutes(amount);
                 // Seconds and smaller parts are dropped so the pointer time matches the StartTime
                 // of the detail records, which the lookup below compares for exact equality.
@@ -305,31 +305,31 @@ namespace Melratix.BreathCare.WinForm
         {
             int width = picBoxTop.ClientSize.Width;
             int height = picBoxTop.ClientSize.Height;
-            int num = width - 177;
+            int chartWidth = width - 177;
             System.Drawing.Font font = new System.Drawing.Font("宋体", 13f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 0);
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             System.Drawing.BufferedGraphics bufferedGraphics = System.Drawing.BufferedGraphicsManager.Current.Allocate(e.Graphics, e.ClipRectangle);
             System.Drawing.Graphics graphics = bufferedGraphics.Graphics;
             graphics.Clear(System.Drawing.Color.White);
-            panelPicTop.AutoScrollMinSize = new System.Drawing.Size(num + 177, 16);
+            panelPicTop.AutoScrollMinSize = new System.Drawing.Size(chartWidth + 177, 16);
             int zoomScale = GetZoomScale();
             // Only HH:mm is shown, so today's date serves as the base. The labels stay aligned
             // with the detail chart because both add the same scrollbar minutes to noon.
             DateTime dateTime = DateTime.Now;
             dateTime = dateTime.Date;
             dateTime = dateTime.AddHours(12.0);
-            DateTime dateTime2 = dateTime.AddMinutes(this.hBDetailPic.Value);
+            DateTime windowStart = dateTime.AddMinutes(this.hBDetailPic.Value);
             for (int i = 0; i <= 12; i++)
             {
-                dateTime = dateTime2.AddMinutes(zoomScale * i);
+                dateTime = windowStart.AddMinutes(zoomScale * i);
                 string s = dateTime.ToString("HH:mm");
                 // Thirteen labels mark the 12 column boundaries. Example: zoom 120 with no scroll
                 // gives 12:00, 14:00, … up to 12:00.
-                float x = 120f + (float)num / 12f * (float)i;
+                float x = 120f + (float)chartWidth / 12f * (float)i;
                 graphics.DrawString(s, font, brush, x, 0f);
             }
 
-            graphics.DrawLine(System.Drawing.Pens.Black, 0, 15, num + 177, 15);
+            graphics.DrawLine(System.Drawing.Pens.Black, 0, 15, chartWidth + 177, 15);
             bufferedGraphics.Render(e.Graphics);
             bufferedGraphics.Dispose();
             graphics.Dispose();
@@ -407,49 +407,49 @@ namespace Melratix.BreathCare.WinForm
             int width = picBoxstatistics.ClientSize.Width;
             // StatisticsChartList must not be empty, because its count divides the height into
             // equal rows.
-            int num = picBoxstatistics.ClientSize.Height / StatisticsChartList.Count();
+            int rowHeight = picBoxstatistics.ClientSize.Height / StatisticsChartList.Count();
 
             for (int i = 0; i < StatisticsChartList.Count(); i++)
             {
                 Melratix.BreathCare.Domain.DataChart dataChart = StatisticsChartList[i];
-                int num2 = num * (i + 1);
-                graphics.DrawLine(System.Drawing.Pens.Black, 0, num2, width, num2);
-                graphics.DrawString(dataChart.ParameterName, font, brush, 5f, 20 + num * i);
-                graphics.DrawString(dataChart.ParameterUnit, font2, brush, 5f, 40 + num * i);
-                graphics.FillEllipse(new System.Drawing.SolidBrush(System.Drawing.Color.Red), 5, 69 + num * i, 8, 8);
-                graphics.DrawEllipse(new System.Drawing.Pen(System.Drawing.Color.Blue), 5, 69 + num * i, 8, 8);
+                int lineY = rowHeight * (i + 1);
+                graphics.DrawLine(System.Drawing.Pens.Black, 0, lineY, width, lineY);
+                graphics.DrawString(dataChart.ParameterName, font, brush, 5f, 20 + rowHeight * i);
+                graphics.DrawString(dataChart.ParameterUnit, font2, brush, 5f, 40 + rowHeight * i);
+                graphics.FillEllipse(new System.Drawing.SolidBrush(System.Drawing.Color.Red), 5, 69 + rowHeight * i, 8, 8);
+                graphics.DrawEllipse(new System.Drawing.Pen(System.Drawing.Color.Blue), 5, 69 + rowHeight * i, 8, 8);
                 System.Drawing.SizeF sizeF = graphics.MeasureString(dataChart.LegendName, font2);
-                var rect = new System.Drawing.RectangleF(20f, 65 + num * i, 130f, sizeF.Height * 3f);
+                var rect = new System.Drawing.RectangleF(20f, 65 + rowHeight * i, 130f, sizeF.Height * 3f);
                 graphics.DrawString(dataChart.LegendName, font2, brush, rect);
-                int num3 = 160;
-                num2 = 20 + num * i;
+                int plotLeft = 160;
+                lineY = 20 + rowHeight * i;
                 // This is the row's baseline, 30 px above the row's bottom line, which leaves room
                 // for the date labels.
-                int num4 = num * i + num - 30;
-                graphics.DrawLine(System.Drawing.Pens.Gray, num3, num2, num3, num4);
-                graphics.DrawLine(System.Drawing.Pens.Gray, num3, num4, width - 10, num4);
+                int axisY = rowHeight * i + rowHeight - 30;
+                graphics.DrawLine(System.Drawing.Pens.Gray, plotLeft, lineY, plotLeft, axisY);
+                graphics.DrawLine(System.Drawing.Pens.Gray, plotLeft, axisY, width - 10, axisY);
                 DateTime final_date = DateTime.Now;
 
                 if (CurrentData.BreathDayListOfDouble.Count > 0)
                 {
-                    DateTime dateTime = CurrentData.BreathDayListOfDouble.Min((Melratix.BreathCare.Domain.DoubleBreathDay m) => m.StartDate);
-                    DateTime dateTime2 = CurrentData.BreathDayListOfDouble.Max((Melratix.BreathCare.Domain.DoubleBreathDay m) => m.StartDate);
+                    DateTime firstDay = CurrentData.BreathDayListOfDouble.Min((Melratix.BreathCare.Domain.DoubleBreathDay m) => m.StartDate);
+                    DateTime lastDay = CurrentData.BreathDayListOfDouble.Max((Melratix.BreathCare.Domain.DoubleBreathDay m) => m.StartDate);
                     // Each day takes a 25 px slot. Example: width 1420 gives (1420 - 160 - 10) /
                     // 25 = 50 visible days.
-                    int num5 = (width - num3 - 10) / 25;
+                    int dayCount = (width - plotLeft - 10) / 25;
                     // When all days fit, scrolling is disabled and the window starts at the
                     // earliest day. Otherwise Maximum is derived from the latest day, and the bar
                     // snaps there unless the user moved it. Example: 100 days with 50 slots give
                     // Maximum 99 - 48 = 51.
-                    if ((int)(dateTime2 - dateTime).TotalDays + 1 < num5)
+                    if ((int)(lastDay - firstDay).TotalDays + 1 < dayCount)
                     {
                         hbarstatistics.Maximum = 0;
-                        final_date = dateTime;
+                        final_date = firstDay;
                     }
                     else
                     {
-                        final_date = dateTime2.AddDays(0 - num5 + 2);
-                        hbarstatistics.Maximum = (int)(final_date - dateTime).TotalDays;
+                        final_date = lastDay.AddDays(0 - dayCount + 2);
+                        hbarstatistics.Maximum = (int)(final_date - firstDay).TotalDays;
                         if (!hbManualChange)
                         {
                             hbarstatistics.Value = hbarstatistics.Maximum;
@@ -457,29 +457,29 @@ namespace Melratix.BreathCare.WinForm
                     } 
   
                     // Integer pixels per grid interval; the plot height is the row height less 50.
-                    int num6 = (num - 50) / dataChart.IntervalNum;
+                    int gridStep = (rowHeight - 50) / dataChart.IntervalNum;
                     for (int j = 1; j <= dataChart.IntervalNum; j++)
                     {
-                        int num7 = num4 - j * num6;
-                        graphics.DrawLine(pen, num3, num7, width - 10, num7);
+                        int gridY = axisY - j * gridStep;
+                        graphics.DrawLine(pen, plotLeft, gridY, width - 10, gridY);
                     }
 
                     // The visible window always starts at the earliest day plus the scrollbar
                     // value; the final_date set above only feeds Maximum.
-                    final_date = dateTime.AddDays(hbarstatistics.Value);
+                    final_date = firstDay.AddDays(hbarstatistics.Value);
                     var lasPoint = new System.Drawing.PointF();
 
-                    for (int k = 0; k < num5; k++)
+                    for (int k = 0; k < dayCount; k++)
                     {
-                        int num8 = num3 + k * 25;
-                        graphics.DrawLine(System.Drawing.Pens.Gray, num8, num4 - 5, num8, num4);
+                        int dayX = plotLeft + k * 25;
+                        graphics.DrawLine(System.Drawing.Pens.Gray, dayX, axisY - 5, dayX, axisY);
                         string text = final_date.AddDays(k).Date.ToShortDateString();
                         // Every fifth slot gets a longer tick and a date label.
                         if (k % 5 == 0)
                         {
-                            float num9 = graphics.MeasureString(text, font2).Width / 2f;
-                            graphics.DrawLine(System.Drawing.Pens.Gray, num8, num4 - 5, num8, num4 + 5);
-                            graphics.DrawString(text, font2, brush, num8 - num9, num4 + 5);
+                            float halfLabelWidth = graphics.MeasureString(text, font2).Width / 2f;
+                            graphics.DrawLine(System.Drawing.Pens.Gray, dayX, axisY - 5, dayX, axisY + 5);
+                            graphics.DrawString(text, font2, brush, dayX - halfLabelWidth, axisY + 5);
                         }
 
                         var tempDate = final_date.AddDays(k);
@@ -489,42 +489,42 @@ namespace Melratix.BreathCare.WinForm
                         if (CurrentData.BreathDayListOfDouble.Where((Melratix.BreathCare.Domain.DoubleBreathDay m) => m.StartDate == tempDate).Count() == 1)
                         {
                             System.Drawing.Brush brush2 = new System.Drawing.SolidBrush(System.Drawing.Color.Red);
-                            double num10 = 0.0;
+                            double value = 0.0;
                             // The row index fixes the metric: 0 is AvePreCPAP, 1 is AveLV and 2 is
                             // AveSPO2. Rows past index 2 keep the value 0.
                             if (i == 0)
                             {
-                                num10 = breathDay.AvePreCPAP;
+                                value = breathDay.AvePreCPAP;
                             }
                             else if (i == 1)
                             {
-                                num10 = breathDay.AveLV;
+                                value = breathDay.AveLV;
                             }
                             else if (i == 2)
                             {
-                                num10 = breathDay.AveSPO2;
+                                value = breathDay.AveSPO2;
                             }
 
-                            if (num10 > dataChart.MaxNum)
+                            if (value > dataChart.MaxNum)
                             {
-                                num10 = dataChart.MaxNum;
+                                value = dataChart.MaxNum;
                             }
 
                             // The value is offset by MinNum, and only values above MinNum get a
                             // dot.
-                            num10 -= dataChart.MinNum;
-                            if (num10 > 0.0)
+                            value -= dataChart.MinNum;
+                            if (value > 0.0)
                             {
                                 // Converts the offset value into pixels above the baseline: the
                                 // offset is divided by the value per interval and multiplied by
-                                // num6. Example: MinNum 80, MaxNum 100, 4 intervals, num6 of 30
+                                // gridStep. Example: MinNum 80, MaxNum 100, 4 intervals, gridStep of 30
                                 // and a value of 95 give 15 / 5 * 30 = 90 px.
-                                double num11 = num10 * num6 / ((dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum);
+                                double valueHeight = value * gridStep / ((dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum);
                                 // The 8 px dot starts 8.5 px into the slot, which centres it 12.5
                                 // px in, the middle of the 25 px slot and the same x as the line
                                 // point.
-                                graphics.FillEllipse(brush2, num8 + 8.5f, num4 - (float)num11 - 4f, 8f, 8f);
-                                graphics.DrawEllipse(System.Drawing.Pens.Blue, (float)num8 + 8.5f, (float)num4 - (float)num11 - 4f, 8f, 8f);
+                                graphics.FillEllipse(brush2, dayX + 8.5f, axisY - (float)valueHeight - 4f, 8f, 8f);
+                                graphics.DrawEllipse(System.Drawing.Pens.Blue, (float)dayX + 8.5f, (float)axisY - (float)valueHeight - 4f, 8f, 8f);
                                 
                                 var line = new System.Drawing.Pen(System.Drawing.Color.Blue, 2f);
                                 line.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
@@ -534,24 +534,24 @@ namespace Melratix.BreathCare.WinForm
                                 // point.
                                 if (lasPoint.X > 0f)
                                 {
-                                    graphics.DrawLine(line, lasPoint, new System.Drawing.PointF((float)num8 + 12.5f, num4 - (float)num11));
+                                    graphics.DrawLine(line, lasPoint, new System.Drawing.PointF((float)dayX + 12.5f, axisY - (float)valueHeight));
                                 }
 
-                                lasPoint = new System.Drawing.PointF((float)num8 + 12.5f, num4 - (float)num11);
+                                lasPoint = new System.Drawing.PointF((float)dayX + 12.5f, axisY - (float)valueHeight);
                             }
                         }
                     }
 
                     for (int l = 0; l <= dataChart.IntervalNum; l++)
                     {
-                        int num12 = num4 - l * num6;
-                        graphics.DrawLine(System.Drawing.Pens.Gray, num3 - 3, num12, num3 + 3, num12);
+                        int tickY = axisY - l * gridStep;
+                        graphics.DrawLine(System.Drawing.Pens.Gray, plotLeft - 3, tickY, plotLeft + 3, tickY);
                         // Here the product is taken before dividing, so each label truncates on
                         // its own and the top label equals MaxNum. Example: 0 to 25 in 4 intervals
                         // gives 0, 6, 12, 18, 25.
-                        string text2 = (dataChart.MinNum + l * (dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum).ToString();
-                        System.Drawing.SizeF sizeF2 = graphics.MeasureString(text2, font2);
-                        graphics.DrawString(text2, font2, brush, num3 - 5 - sizeF2.Width, (float)num12 - sizeF2.Height / 2f);
+                        string tickLabel = (dataChart.MinNum + l * (dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum).ToString();
+                        System.Drawing.SizeF sizeF2 = graphics.MeasureString(tickLabel, font2);
+                        graphics.DrawString(tickLabel, font2, brush, plotLeft - 5 - sizeF2.Width, (float)tickY - sizeF2.Height / 2f);
                     }
                 }
             }
@@ -590,11 +590,9 @@ namespace Melratix.BreathCare.WinForm
         /// </summary>
         private void AutoSizeColumn(System.Windows.Forms.DataGridView dgViewFiles)
         {
-            int num = 0;
             for (int i = 0; i < dgViewFiles.Columns.Count; i++)
             {
                 dgViewFiles.AutoResizeColumn(i, System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells);
-                num += dgViewFiles.Columns[i].Width;
             }
 
             dgViewFiles.RowsDefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
