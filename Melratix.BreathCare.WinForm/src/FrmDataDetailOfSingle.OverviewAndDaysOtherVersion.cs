@@ -733,9 +733,9 @@ namespace Melratix.BreathCare.WinForm
                 {
                     for (int i = 0; i <= item.IntervalNum; i++)
                     {
-                        // Axis labels use integer division, so a range not divisible by
-                        // IntervalNum gives rounded-down steps.
-                        int val = item.MinNum + (item.IntervalNum - i) * ((item.MaxNum - item.MinNum) / item.IntervalNum);
+                        // Each axis label is scaled before integer division, so the top label
+                        // reads MaxNum.
+                        int val = item.MinNum + (item.IntervalNum - i) * (item.MaxNum - item.MinNum) / item.IntervalNum;
                         int objY = plotHeight * index + 5 + (plotHeight - 20) * i / item.IntervalNum;
                         var sizeLe = g.MeasureString(val.ToString(), textFont);
                         g.DrawString(val.ToString(), textFont, mainBrush, valWidth - sizeLe.Width, objY);

@@ -1105,7 +1105,7 @@ namespace Melratix.BreathCare.WinForm
                     {
                         // Labels run top-down, so j = 0 gives the top value. With MinNum 0, MaxNum
                         // 20 and IntervalNum 4 they read 20, 15, 10, 5, 0.
-                        int intervalNum = chart.MinNum + (chart.IntervalNum - j) * ((chart.MaxNum - chart.MinNum) / chart.IntervalNum);//计算刻度的数值
+                        int intervalNum = chart.MinNum + (chart.IntervalNum - j) * (chart.MaxNum - chart.MinNum) / chart.IntervalNum;//计算刻度的数值
                         float y = offset + everyHeight * i + 25f + (heigth * j / chart.IntervalNum);//计算刻度绘制起始X坐标
                         SizeF numberSize = g.MeasureString(intervalNum.ToString(), fontLegend);
                         g.DrawString(intervalNum.ToString(), fontLegend, brush, startX - numberSize.Width, y);//起始x

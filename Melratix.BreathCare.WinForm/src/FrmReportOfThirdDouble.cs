@@ -1104,9 +1104,9 @@ namespace Melratix.BreathCare.WinForm
                 {
                     for (int i = 0; i <= item.IntervalNum; i++)
                     {
-                        // Axis labels run from MaxNum at the top to MinNum at the bottom, in steps
-                        // of (MaxNum - MinNum) / IntervalNum.
-                        var MaxMinNumVal = item.MinNum + (item.IntervalNum - i) * ((item.MaxNum - item.MinNum) / item.IntervalNum);
+                        // Axis labels run from MaxNum at the top to MinNum at the bottom; each is
+                        // scaled before integer division.
+                        var MaxMinNumVal = item.MinNum + (item.IntervalNum - i) * (item.MaxNum - item.MinNum) / item.IntervalNum;
                         var Yaxis = AxisTop + blockBottom * index + 25 + chart_height * i / item.IntervalNum;
                         var MaxMinNumValSize = g.MeasureString(MaxMinNumVal.ToString(), lableFont);
                         g.DrawString(MaxMinNumVal.ToString(), lableFont, blackBrush, pageLeftBlank - MaxMinNumValSize.Width, Yaxis);

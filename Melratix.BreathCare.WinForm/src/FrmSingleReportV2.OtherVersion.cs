@@ -1029,7 +1029,7 @@ namespace Melratix.BreathCare.WinForm
                     {
                         // Labels run top-down, so k = 0 shows MaxNum and k = IntervalNum shows
                         // MinNum.
-                        var text = (chart.MinNum + (chart.IntervalNum - k) * ((chart.MaxNum - chart.MinNum) / chart.IntervalNum)).ToString();
+                        var text = (chart.MinNum + (chart.IntervalNum - k) * (chart.MaxNum - chart.MinNum) / chart.IntervalNum).ToString();
                         var offsetY = (offsetStartHeight + (offsetHeight * i) + 25 + (dataHeight * k / chart.IntervalNum));
                         var size = g.MeasureString(text, fontXT);
                         g.DrawString(text, fontXT, brushT, 149 - size.Width, offsetY);

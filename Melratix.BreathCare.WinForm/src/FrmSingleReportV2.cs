@@ -883,11 +883,11 @@ namespace Melratix.BreathCare.WinForm
                 }
                 else
                 {
-                    // Labels run top to bottom from MaxNum down to MinNum, in integer steps of
-                    // (MaxNum − MinNum) / IntervalNum.
+                    // Labels run top to bottom from MaxNum down to MinNum; each is scaled before
+                    // integer division.
                     for (int n = 0; n <= dataChart.IntervalNum; n++)
                     {
-                        int num26 = dataChart.MinNum + (dataChart.IntervalNum - n) * ((dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum);
+                        int num26 = dataChart.MinNum + (dataChart.IntervalNum - n) * (dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum;
                         float num27 = (float)num6 + num8 * (float)i + 25f + num10 * (float)n / (float)dataChart.IntervalNum;
                         System.Drawing.SizeF sizeF3 = g.MeasureString(num26.ToString(), font3);
                         g.DrawString(num26.ToString(), font3, brush, 149f - sizeF3.Width, num27);
