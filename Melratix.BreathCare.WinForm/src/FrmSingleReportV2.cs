@@ -171,45 +171,45 @@ namespace Melratix.BreathCare.WinForm
             this.BreathDayList = (from item in this.ReportQuery.SelectedBreathItems
                                     select item.BreathDay as SingleBreathDay).Distinct<SingleBreathDay>().ToList<SingleBreathDay>();
             this.ModStr = this.BreathDayList.FirstOrDefault<SingleBreathDay>().ModeStr;
-            PrintPageInfo item2 = new PrintPageInfo();
+            PrintPageInfo pageInfo = new PrintPageInfo();
             // Page order is fixed here: summary, usage pages, the statistics page, then one detail
             // page per day with detail data. PrintPage walks this list by position.
             if (this.ReportQuery.IsDigestCheck)
             {
-                item2 = new PrintPageInfo
+                pageInfo = new PrintPageInfo
                 {
                     Name = "摘要信息页面"
                 };
-                item2.Print += new PrintHandler(this.PrintPatientInfo);
-                this.PrintPageInfoList.Add(item2);
+                pageInfo.Print += new PrintHandler(this.PrintPatientInfo);
+                this.PrintPageInfoList.Add(pageInfo);
             }
             if (this.ReportQuery.IsLongDataCheck)
             {
-                int num = 0;
+                int usagePage = 0;
                 while (true)
                 {
-                    item2 = new PrintPageInfo
+                    pageInfo = new PrintPageInfo
                     {
                         Name = "使用信息",
-                        StartIndex = num
+                        StartIndex = usagePage
                     };
-                    item2.Print += new PrintHandler(this.PrintUseInfo);
-                    this.PrintPageInfoList.Add(item2);
+                    pageInfo.Print += new PrintHandler(this.PrintUseInfo);
+                    this.PrintPageInfoList.Add(pageInfo);
                     // Each usage page holds 49 days and carries its page index in StartIndex.
                     // Example: 100 days gives pages 0, 1 and 2, since 100 ≤ 3 × 49.
-                    if (this.BreathDayList.Count <= (num + 1) * 49)
+                    if (this.BreathDayList.Count <= (usagePage + 1) * 49)
                     {
                         break;
                     }
-                    num++;
+                    usagePage++;
                 }
-                item2 = new PrintPageInfo
+                pageInfo = new PrintPageInfo
                 {
                     Name = "统计信息",
                     StartDate = DateTime.Now
                 };
-                item2.Print += new PrintHandler(this.PrintStatisticsInfo);
-                this.PrintPageInfoList.Add(item2);
+                pageInfo.Print += new PrintHandler(this.PrintStatisticsInfo);
+                this.PrintPageInfoList.Add(pageInfo);
             }
             if (this.ReportQuery.IsDetailDataCheck)
             {
@@ -218,14 +218,14 @@ namespace Melratix.BreathCare.WinForm
                 {
                     if (current.bDetailinfo)
                     {
-                        item2 = new PrintPageInfo
+                        pageInfo = new PrintPageInfo
                         {
                             Name = "明细信息",
                             StartDate = current.StartDate,
                             StartIndex = 0
                         };
-                        item2.Print += new PrintHandler(this.PrintDetailInfo);
-                        this.PrintPageInfoList.Add(item2);
+                        pageInfo.Print += new PrintHandler(this.PrintDetailInfo);
+                        this.PrintPageInfoList.Add(pageInfo);
                     }
                 }
             }
@@ -287,12 +287,12 @@ namespace Melratix.BreathCare.WinForm
 		/// </summary>
 		private void PrintPatientHead(System.Drawing.Graphics g, int width, int height)
 		{
-			string text = "Melratix " + this.ModStr + " " + this.lgHelper.GetVal("Report_CheckReport");
+			string title = "Melratix " + this.ModStr + " " + this.lgHelper.GetVal("Report_CheckReport");
 			PatientInfo patientInfo = CurrentData.PatientInfo;
 			// A non-empty ReportName replaces the default title built from the mode string.
 			if (CurrentData.ReportName != "")
 			{
-				text = CurrentData.ReportName;
+				title = CurrentData.ReportName;
 			}
 			this.TryDrawLogoImage(g);
 			// With no current patient, an empty PatientInfo is used so the labels still print.
@@ -300,117 +300,117 @@ namespace Melratix.BreathCare.WinForm
 			{
 				patientInfo = new PatientInfo();
 			}
-			int num = 20;
-			int num2 = width - 40;
+			int left = 20;
+			int boxWidth = width - 40;
 			System.Drawing.Font font = new System.Drawing.Font(this.FontName, 14f);
 			System.Drawing.Font font2 = new System.Drawing.Font(this.FontName, this.FontSize);
 			System.Drawing.Font font3 = new System.Drawing.Font(this.FontName, this.FontSize);
 			SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(209, 209, 211));
 			// Example: a width of 827 gives three columns of (787 − 20) / 3 ≈ 255.7 px.
-			float num3 = (float)(num2 - 20) / 3f;
-			float num5 = 0f;
-			float num6 = 0f;
-			SizeF sizeF = g.MeasureString(text, font);
+			float columnWidth = (float)(boxWidth - 20) / 3f;
+			float x = 0f;
+			float y = 0f;
+			SizeF sizeF = g.MeasureString(title, font);
 			SizeF sizeF2 = g.MeasureString(this.lgHelper.GetVal("Patient_BasicInfo"), font3);
 			SizeF sizeF3 = g.MeasureString(this.lgHelper.GetVal("Patient_BasicInfo"), font2);
-			num5 = (float)(num2 / 2 + num) - sizeF.Width / 2f;
-			num6 = 50f;
-			g.DrawString(text, font, System.Drawing.Brushes.Black, num5, num6);
-			num5 = (float)num;
-			num6 += sizeF.Height + 10f;
-			g.FillRectangle(brush, num5, num6, (float)num2, sizeF3.Height);
-			g.DrawString(this.lgHelper.GetVal("Patient_BasicInfo"), font2, System.Drawing.Brushes.Black, num5 + 10f, num6);
-			num5 += 10f;
-			num6 += sizeF2.Height + 10f;
-			g.DrawString(this.lgHelper.GetVal("Patient_Name") + "：" + patientInfo.Name, font3, System.Drawing.Brushes.Black, num5, num6);
-			g.DrawString(this.lgHelper.GetVal("Patient_Birthday") + "：" + (patientInfo.BirthdayVal.HasValue ? patientInfo.BirthdayVal.Value.ToString(CommonUtil.DatePattern, null) : ""), font3, System.Drawing.Brushes.Black, num5 + num3, num6);
-			g.DrawString(this.lgHelper.GetVal("Patient_Sex") + "：" + patientInfo.Sex, font3, System.Drawing.Brushes.Black, num5 + num3 * 2f, num6);
-			num6 += sizeF2.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("Patient_Height") + "：" + patientInfo.Height.ToString() + " cm", font3, System.Drawing.Brushes.Black, num5, num6);
-			g.DrawString(this.lgHelper.GetVal("Patient_Weight") + "：" + patientInfo.Weight.ToString() + " kg", font3, System.Drawing.Brushes.Black, num5 + num3, num6);
-			g.DrawString("BMI：" + patientInfo.BMI, font3, System.Drawing.Brushes.Black, num5 + num3 * 2f, num6);
-			num6 += sizeF2.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("Patient_Tel") + "：" + patientInfo.Tel, font3, System.Drawing.Brushes.Black, num5, num6);
-			g.DrawString(this.lgHelper.GetVal("Patient_Email") + "：" + patientInfo.Email, font3, System.Drawing.Brushes.Black, num5 + num3 * 1f, num6);
-			g.DrawString("SN：" + patientInfo.SN, font3, System.Drawing.Brushes.Black, num5 + num3 * 2f, num6);
-			num6 += sizeF2.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("Patient_Address") + "：" + patientInfo.Address, font3, System.Drawing.Brushes.Black, num5, num6);
+			x = (float)(boxWidth / 2 + left) - sizeF.Width / 2f;
+			y = 50f;
+			g.DrawString(title, font, System.Drawing.Brushes.Black, x, y);
+			x = (float)left;
+			y += sizeF.Height + 10f;
+			g.FillRectangle(brush, x, y, (float)boxWidth, sizeF3.Height);
+			g.DrawString(this.lgHelper.GetVal("Patient_BasicInfo"), font2, System.Drawing.Brushes.Black, x + 10f, y);
+			x += 10f;
+			y += sizeF2.Height + 10f;
+			g.DrawString(this.lgHelper.GetVal("Patient_Name") + "：" + patientInfo.Name, font3, System.Drawing.Brushes.Black, x, y);
+			g.DrawString(this.lgHelper.GetVal("Patient_Birthday") + "：" + (patientInfo.BirthdayVal.HasValue ? patientInfo.BirthdayVal.Value.ToString(CommonUtil.DatePattern, null) : ""), font3, System.Drawing.Brushes.Black, x + columnWidth, y);
+			g.DrawString(this.lgHelper.GetVal("Patient_Sex") + "：" + patientInfo.Sex, font3, System.Drawing.Brushes.Black, x + columnWidth * 2f, y);
+			y += sizeF2.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("Patient_Height") + "：" + patientInfo.Height.ToString() + " cm", font3, System.Drawing.Brushes.Black, x, y);
+			g.DrawString(this.lgHelper.GetVal("Patient_Weight") + "：" + patientInfo.Weight.ToString() + " kg", font3, System.Drawing.Brushes.Black, x + columnWidth, y);
+			g.DrawString("BMI：" + patientInfo.BMI, font3, System.Drawing.Brushes.Black, x + columnWidth * 2f, y);
+			y += sizeF2.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("Patient_Tel") + "：" + patientInfo.Tel, font3, System.Drawing.Brushes.Black, x, y);
+			g.DrawString(this.lgHelper.GetVal("Patient_Email") + "：" + patientInfo.Email, font3, System.Drawing.Brushes.Black, x + columnWidth * 1f, y);
+			g.DrawString("SN：" + patientInfo.SN, font3, System.Drawing.Brushes.Black, x + columnWidth * 2f, y);
+			y += sizeF2.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("Patient_Address") + "：" + patientInfo.Address, font3, System.Drawing.Brushes.Black, x, y);
 		}
 
 		private void PrintPatientInfo(System.Drawing.Graphics g, int width, int height, System.DateTime startDate, int startIndex, int pageN)
 		{
-			int num = 20;
-			int num2 = width - 40;
+			int left = 20;
+			int boxWidth = width - 40;
 			System.Drawing.Font font = new System.Drawing.Font(this.FontName, this.FontSize);
 			System.Drawing.Font font2 = new System.Drawing.Font(this.FontName, this.FontSize);
 			SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(209, 209, 211));
-			float num4 = (float)(num2 - 20) / 2f;
-			float num5 = 0f;
-			float num6 = 0f;
+			float columnWidth = (float)(boxWidth - 20) / 2f;
+			float x = 0f;
+			float y = 0f;
 			SizeF sizeF = g.MeasureString(this.lgHelper.GetVal("Patient_BasicInfo"), font2);
-			num5 = (float)num;
+			x = (float)left;
 			// Only breaths that both start and end inside the range are counted; one crossing
 			// either end is left out.
 			List<SingleBreathEach> eachList = (from item in CurrentData.BreathEachListOfSingle
 											   where item.m_StartTime >= ReportQuery.StartDate && item.m_EndTime <= ReportQuery.EndDate
 											   select item).ToList();
 			StatisticsInfo statisticsInfo = bllBreath.GetStatisticsInfo(eachList);
-			string text = ReportQuery.StartDate.ToString(CommonUtil.DatePatternOfReport);
-			string text2 = ReportQuery.EndDate.ToString(CommonUtil.DatePatternOfReport);
-			num6 = num6 + sizeF.Height + 30f;
-			g.FillRectangle(brush, num5 - 10f, num6, (float)num2, sizeF.Height);
-			g.DrawString(this.lgHelper.GetVal("SChart_UseCondition"), font, System.Drawing.Brushes.Black, num5, num6);
-			num6 = num6 + sizeF.Height + 10f;
-			g.DrawString(this.lgHelper.GetVal("Report_DateRange") + "：" + text + " ~ " + text2, font2, System.Drawing.Brushes.Black, num5, num6);
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("SChart_TotalDays") + "：" + statisticsInfo.UseDays, font2, System.Drawing.Brushes.Black, num5, num6);
-			g.DrawString(this.lgHelper.GetVal("Report_AveTime") + "：" + statisticsInfo.UseAvegTime, font2, System.Drawing.Brushes.Black, num5 + num4, num6);
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("SChart_More4TotalDays") + "：" + statisticsInfo.UseGE4HourDays, font2, System.Drawing.Brushes.Black, num5, num6);
-			g.DrawString(this.lgHelper.GetVal("Report_ShortTime") + "：" + statisticsInfo.UseShortTime, font2, System.Drawing.Brushes.Black, num5 + num4, num6);
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("SChart_More4TotalDaysP") + "：" + statisticsInfo.UseGE4HourDaysPercent, font2, System.Drawing.Brushes.Black, num5, num6);
-			g.DrawString(this.lgHelper.GetVal("Report_LongTime") + "：" + statisticsInfo.UseLongTime, font2, System.Drawing.Brushes.Black, num5 + num4, num6);
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("SChart_Less4TotalDaysP") + "：" + statisticsInfo.UseLE4HourDaysPercent, font2, System.Drawing.Brushes.Black, num5, num6);
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("SChart_AveP") + "：" + statisticsInfo.AvegP + " cmH2O", font2, System.Drawing.Brushes.Black, num5, num6);
-			g.DrawString(this.lgHelper.GetVal("SChart_MaxAveP") + "：" + statisticsInfo.RealMaxP + " cmH2O", font2, System.Drawing.Brushes.Black, num5 + num4, num6);
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("SChart_MinAveP") + "：" + statisticsInfo.RealMinP + " cmH2O", font2, System.Drawing.Brushes.Black, num5, num6);
+			string startText = ReportQuery.StartDate.ToString(CommonUtil.DatePatternOfReport);
+			string endText = ReportQuery.EndDate.ToString(CommonUtil.DatePatternOfReport);
+			y = y + sizeF.Height + 30f;
+			g.FillRectangle(brush, x - 10f, y, (float)boxWidth, sizeF.Height);
+			g.DrawString(this.lgHelper.GetVal("SChart_UseCondition"), font, System.Drawing.Brushes.Black, x, y);
+			y = y + sizeF.Height + 10f;
+			g.DrawString(this.lgHelper.GetVal("Report_DateRange") + "：" + startText + " ~ " + endText, font2, System.Drawing.Brushes.Black, x, y);
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("SChart_TotalDays") + "：" + statisticsInfo.UseDays, font2, System.Drawing.Brushes.Black, x, y);
+			g.DrawString(this.lgHelper.GetVal("Report_AveTime") + "：" + statisticsInfo.UseAvegTime, font2, System.Drawing.Brushes.Black, x + columnWidth, y);
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("SChart_More4TotalDays") + "：" + statisticsInfo.UseGE4HourDays, font2, System.Drawing.Brushes.Black, x, y);
+			g.DrawString(this.lgHelper.GetVal("Report_ShortTime") + "：" + statisticsInfo.UseShortTime, font2, System.Drawing.Brushes.Black, x + columnWidth, y);
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("SChart_More4TotalDaysP") + "：" + statisticsInfo.UseGE4HourDaysPercent, font2, System.Drawing.Brushes.Black, x, y);
+			g.DrawString(this.lgHelper.GetVal("Report_LongTime") + "：" + statisticsInfo.UseLongTime, font2, System.Drawing.Brushes.Black, x + columnWidth, y);
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("SChart_Less4TotalDaysP") + "：" + statisticsInfo.UseLE4HourDaysPercent, font2, System.Drawing.Brushes.Black, x, y);
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("SChart_AveP") + "：" + statisticsInfo.AvegP + " cmH2O", font2, System.Drawing.Brushes.Black, x, y);
+			g.DrawString(this.lgHelper.GetVal("SChart_MaxAveP") + "：" + statisticsInfo.RealMaxP + " cmH2O", font2, System.Drawing.Brushes.Black, x + columnWidth, y);
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("SChart_MinAveP") + "：" + statisticsInfo.RealMinP + " cmH2O", font2, System.Drawing.Brushes.Black, x, y);
 			// The 90th percentile is omitted when the statistics give no value for it.
 			if (!string.IsNullOrEmpty(statisticsInfo.P90P))
 			{
-				g.DrawString(this.lgHelper.GetVal("SChart_90P") + "：" + statisticsInfo.P90P + " cmH2O", font2, System.Drawing.Brushes.Black, num5 + num4, num6);
+				g.DrawString(this.lgHelper.GetVal("SChart_90P") + "：" + statisticsInfo.P90P + " cmH2O", font2, System.Drawing.Brushes.Black, x + columnWidth, y);
 			}
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("SChart_AveLV") + "：" + statisticsInfo.AvegLV + " Lpm", font2, System.Drawing.Brushes.Black, num5, num6);
-			g.DrawString(this.lgHelper.GetVal("SChart_MinAveLV") + "：" + statisticsInfo.MinLV + " Lpm", font2, System.Drawing.Brushes.Black, num5 + num4, num6);
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("SChart_MaxAveLV") + "：" + statisticsInfo.MaxLV + " Lpm", font2, System.Drawing.Brushes.Black, num5, num6);
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("Report_AHI") + "：" + statisticsInfo.AHI, font2, System.Drawing.Brushes.Black, num5, num6);
-			g.DrawString("OAI：" + statisticsInfo.OAI, font2, System.Drawing.Brushes.Black, num5 + num4, num6);
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString("HI：" + statisticsInfo.HI, font2, System.Drawing.Brushes.Black, num5, num6);
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("SChart_AveLV") + "：" + statisticsInfo.AvegLV + " Lpm", font2, System.Drawing.Brushes.Black, x, y);
+			g.DrawString(this.lgHelper.GetVal("SChart_MinAveLV") + "：" + statisticsInfo.MinLV + " Lpm", font2, System.Drawing.Brushes.Black, x + columnWidth, y);
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("SChart_MaxAveLV") + "：" + statisticsInfo.MaxLV + " Lpm", font2, System.Drawing.Brushes.Black, x, y);
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("Report_AHI") + "：" + statisticsInfo.AHI, font2, System.Drawing.Brushes.Black, x, y);
+			g.DrawString("OAI：" + statisticsInfo.OAI, font2, System.Drawing.Brushes.Black, x + columnWidth, y);
+			y = y + sizeF.Height + 5f;
+			g.DrawString("HI：" + statisticsInfo.HI, font2, System.Drawing.Brushes.Black, x, y);
 			// CAI prints only when SingleVersion is 1, on a row of its own.
 			if (CurrentData.SingleVersion == 1)
 			{
-				num6 = num6 + sizeF.Height + 5f;
-				g.DrawString("CAI：" + statisticsInfo.CI, font2, System.Drawing.Brushes.Black, num5 + num4, num6);
+				y = y + sizeF.Height + 5f;
+				g.DrawString("CAI：" + statisticsInfo.CI, font2, System.Drawing.Brushes.Black, x + columnWidth, y);
 			}
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("SChart_MaxSpo") + "：" + statisticsInfo.MaxSpo, font2, System.Drawing.Brushes.Black, num5, num6);
-			g.DrawString(this.lgHelper.GetVal("SChart_MinSpo") + "：" + statisticsInfo.MinSpo, font2, System.Drawing.Brushes.Black, num5 + num4, num6);
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("GChart_AveSPO2") + "：" + statisticsInfo.AvegSpo, font2, System.Drawing.Brushes.Black, num5, num6);
-			g.DrawString("ODI：" + statisticsInfo.ODI, font2, System.Drawing.Brushes.Black, num5 + num4, num6);
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("SChart_MaxPR") + "：" + statisticsInfo.MaxPR, font2, System.Drawing.Brushes.Black, num5, num6);
-			g.DrawString(this.lgHelper.GetVal("SChart_MinPR") + "：" + statisticsInfo.MinPR, font2, System.Drawing.Brushes.Black, num5 + num4, num6);
-			num6 = num6 + sizeF.Height + 5f;
-			g.DrawString(this.lgHelper.GetVal("SChart_AvePR") + "：" + statisticsInfo.AvegPR, font2, System.Drawing.Brushes.Black, num5, num6);
-			num6 = num6 + sizeF.Height + 30f;
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("SChart_MaxSpo") + "：" + statisticsInfo.MaxSpo, font2, System.Drawing.Brushes.Black, x, y);
+			g.DrawString(this.lgHelper.GetVal("SChart_MinSpo") + "：" + statisticsInfo.MinSpo, font2, System.Drawing.Brushes.Black, x + columnWidth, y);
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("GChart_AveSPO2") + "：" + statisticsInfo.AvegSpo, font2, System.Drawing.Brushes.Black, x, y);
+			g.DrawString("ODI：" + statisticsInfo.ODI, font2, System.Drawing.Brushes.Black, x + columnWidth, y);
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("SChart_MaxPR") + "：" + statisticsInfo.MaxPR, font2, System.Drawing.Brushes.Black, x, y);
+			g.DrawString(this.lgHelper.GetVal("SChart_MinPR") + "：" + statisticsInfo.MinPR, font2, System.Drawing.Brushes.Black, x + columnWidth, y);
+			y = y + sizeF.Height + 5f;
+			g.DrawString(this.lgHelper.GetVal("SChart_AvePR") + "：" + statisticsInfo.AvegPR, font2, System.Drawing.Brushes.Black, x, y);
+			y = y + sizeF.Height + 30f;
 		}
 
 		public void PrintUseInfo(System.Drawing.Graphics g, int width, int height, System.DateTime startDate, int startIndex, int pageN)
@@ -422,28 +422,28 @@ namespace Melratix.BreathCare.WinForm
 			System.Drawing.Brush brush2 = new System.Drawing.SolidBrush(System.Drawing.Color.Blue);
 			System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Gray);
 			pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-			int num = width - 120;
-			num = (int)((double)num * 0.6);
-			int num2 = height - 380;
-			int num3 = 15;
+			int gridWidth = width - 120;
+			gridWidth = (int)((double)gridWidth * 0.6);
+			int gridHeight = height - 380;
+			int rowHeight = 15;
 			// Rows are 15 px tall but take 16 px of the available height each. Example: a
 			// 1169-high page gives (1169 − 380) / 16 = 49 rows and a 735 px grid, matching the 49
 			// days per usage page.
-			int num4 = (int)((float)num2 / 16f);
-			if (num4 < 49)
+			int rows = (int)((float)gridHeight / 16f);
+			if (rows < 49)
 			{
-				num4 = 49;
-				num3 = num2 / 49;
+				rows = 49;
+				rowHeight = gridHeight / 49;
 			}
-			num2 = num3 * num4;
-			int num5 = 250;
+			gridHeight = rowHeight * rows;
+			int gridTop = 250;
 			float width2 = g.MeasureString(new DateTime(2017, 10, 25).ToString(CommonUtil.DatePattern), font).Width;
-			float num6 = 30f + width2;
-			g.DrawRectangle(System.Drawing.Pens.Black, num6, (float)num5, (float)num, (float)num2);
-			for (int i = 1; i < num4; i++)
+			float gridLeft = 30f + width2;
+			g.DrawRectangle(System.Drawing.Pens.Black, gridLeft, (float)gridTop, (float)gridWidth, (float)gridHeight);
+			for (int i = 1; i < rows; i++)
 			{
-				int num7 = num5 + num3 * i;
-				g.DrawLine(pen, num6, (float)num7, num6 + (float)num, (float)num7);
+				int lineY = gridTop + rowHeight * i;
+				g.DrawLine(pen, gridLeft, (float)lineY, gridLeft + (float)gridWidth, (float)lineY);
 			}
 			for (int j = 0; j <= 24; j += 2)
 			{
@@ -452,9 +452,9 @@ namespace Melratix.BreathCare.WinForm
 				// Labels run noon to noon to match the shifted bars. For example, j = 14 gives 12
 				// + 14 = 26 hours, shown as "02".
 				dateTime = dateTime.AddHours((double)(12 + j));
-				string text = dateTime.Hour.ToString().PadLeft(2, '0');
-				float num8 = num6 + (float)num / 24f * (float)j;
-				g.DrawString(text, font, brush, num8 - 6f, (float)(num5 - 25));
+				string hourText = dateTime.Hour.ToString().PadLeft(2, '0');
+				float hourX = gridLeft + (float)gridWidth / 24f * (float)j;
+				g.DrawString(hourText, font, brush, hourX - 6f, (float)(gridTop - 25));
                 switch (j)
                 {
                     case 0:
@@ -463,53 +463,53 @@ namespace Melratix.BreathCare.WinForm
                         continue;
                 }
                 // Only inner hour lines are drawn, since 0 and 24 lie on the frame.
-                g.DrawLine(pen, num8, (float)num5, num8, (float)(num2 + num5));
+                g.DrawLine(pen, hourX, (float)gridTop, hourX, (float)(gridHeight + gridTop));
 			}
 			// Value columns start 20 px right of the grid, at fixed offsets that match the header
 			// labels.
-			float num9 = num6 + (float)num + 20f;
-			int num10 = num5 - 30;
-			List<SingleBreathDay> list = BreathDayList.Skip(startIndex * 49).Take(49).ToList<SingleBreathDay>();
-			for (int k = 0; k < list.Count; k++)
+			float valueLeft = gridLeft + (float)gridWidth + 20f;
+			int headerY = gridTop - 30;
+			List<SingleBreathDay> days = BreathDayList.Skip(startIndex * 49).Take(49).ToList<SingleBreathDay>();
+			for (int k = 0; k < days.Count; k++)
 			{
-				// Rows stop at num4, the number the grid can hold, even when the 49-day slice is
+				// Rows stop after rows, the number the grid can hold, even when the 49-day slice is
 				// longer.
-				if (k > num4 - 1)
+				if (k > rows - 1)
 				{
 					break;
 				}
 				int index = k;
-				DateTime startDate2 = list[index].StartDate;
-				string text2 = startDate2.ToString(CommonUtil.DatePattern);
-				int num11 = num5 + 8 + num3 * k;
-				g.DrawString(text2, font, brush, 30f, num11 - 5);
-				g.DrawString(list[index].PInit.ToString("#0.0"), font, brush, num9 + 1f, num11 - 5);
-				g.DrawString(list[index].d_avgP.ToString("#0.0"), font, brush, num9 + 56f, num11 - 5);
-				g.DrawString(list[index].d_avgLeak.ToString("#0.0"), font, brush, num9 + 110f, num11 - 5);
-				g.DrawString(list[index].UseTimeStr.ToString(), font, brush, num9 + 155f, num11 - 5);
-				g.DrawString(list[index].d_avgAHI.ToString("#0.0"), font, brush, num9 + 220f, num11 - 5);
-				g.DrawString(list[index].d_avgSI.ToString("#0.0"), font, brush, num9 + 260f, num11 - 5);
-				foreach (SingleBreathEach current in list[index].SingleBreathEachList)
+				DateTime startDate2 = days[index].StartDate;
+				string dateText = startDate2.ToString(CommonUtil.DatePattern);
+				int rowY = gridTop + 8 + rowHeight * k;
+				g.DrawString(dateText, font, brush, 30f, rowY - 5);
+				g.DrawString(days[index].PInit.ToString("#0.0"), font, brush, valueLeft + 1f, rowY - 5);
+				g.DrawString(days[index].d_avgP.ToString("#0.0"), font, brush, valueLeft + 56f, rowY - 5);
+				g.DrawString(days[index].d_avgLeak.ToString("#0.0"), font, brush, valueLeft + 110f, rowY - 5);
+				g.DrawString(days[index].UseTimeStr.ToString(), font, brush, valueLeft + 155f, rowY - 5);
+				g.DrawString(days[index].d_avgAHI.ToString("#0.0"), font, brush, valueLeft + 220f, rowY - 5);
+				g.DrawString(days[index].d_avgSI.ToString("#0.0"), font, brush, valueLeft + 260f, rowY - 5);
+				foreach (SingleBreathEach current in days[index].SingleBreathEachList)
 				{
 					// Both ends are shifted back 12 hours and measured from the shifted start's
 					// date. Each row therefore runs noon to noon, and a night that crosses
 					// midnight stays one bar. Example: 22:00–06:00 becomes 10:00–18:00, spanning
 					// 10/24 to 18/24 of the grid width.
-					int num12 = (int)((current.m_StartTime.AddHours(-12.0) - current.m_StartTime.AddHours(-12.0).Date).TotalHours * (double)num / 24.0);
-					int num13 = (int)((current.m_EndTime.AddHours(-12.0) - current.m_StartTime.AddHours(-12.0).Date).TotalHours * (double)num / 24.0);
-					g.FillRectangle(brush2, num6 + (float)num12, (float)(num11 - 5), (float)(num13 - num12), 10f);
+					int barStart = (int)((current.m_StartTime.AddHours(-12.0) - current.m_StartTime.AddHours(-12.0).Date).TotalHours * (double)gridWidth / 24.0);
+					int barEnd = (int)((current.m_EndTime.AddHours(-12.0) - current.m_StartTime.AddHours(-12.0).Date).TotalHours * (double)gridWidth / 24.0);
+					g.FillRectangle(brush2, gridLeft + (float)barStart, (float)(rowY - 5), (float)(barEnd - barStart), 10f);
 				}
 			}
-			g.DrawString("Init", font, brush, num9, (float)num10);
-			g.DrawString("(cmH2O)", font, brush, num9 - 5f, (float)(num10 + 15));
-			g.DrawString("MEAN", font, brush, num9 + 55f, (float)num10);
-			g.DrawString("(cmH2O)", font, brush, num9 + 55f, (float)(num10 + 15));
-			g.DrawString("LEAK", font, brush, num9 + 110f, (float)num10);
-			g.DrawString("(L/min)", font, brush, num9 + 110f, (float)(num10 + 15));
-			g.DrawString("Compl", font, brush, num9 + 155f, (float)num10);
-			g.DrawString("(hh:mm)", font, brush, num9 + 155f, (float)(num10 + 15));
-			g.DrawString(this.lgHelper.GetVal("Report_AHI"), font, brush, num9 + 220f, (float)num10);
-			g.DrawString("SI", font, brush, num9 + 260f, (float)num10);
+			g.DrawString("Init", font, brush, valueLeft, (float)headerY);
+			g.DrawString("(cmH2O)", font, brush, valueLeft - 5f, (float)(headerY + 15));
+			g.DrawString("MEAN", font, brush, valueLeft + 55f, (float)headerY);
+			g.DrawString("(cmH2O)", font, brush, valueLeft + 55f, (float)(headerY + 15));
+			g.DrawString("LEAK", font, brush, valueLeft + 110f, (float)headerY);
+			g.DrawString("(L/min)", font, brush, valueLeft + 110f, (float)(headerY + 15));
+			g.DrawString("Compl", font, brush, valueLeft + 155f, (float)headerY);
+			g.DrawString("(hh:mm)", font, brush, valueLeft + 155f, (float)(headerY + 15));
+			g.DrawString(this.lgHelper.GetVal("Report_AHI"), font, brush, valueLeft + 220f, (float)headerY);
+			g.DrawString("SI", font, brush, valueLeft + 260f, (float)headerY);
 			g.DrawString(string.Concat(new string[]
 			{
 				"Page:",
@@ -521,7 +521,7 @@ namespace Melratix.BreathCare.WinForm
 
 		private void PrintStatisticsInfo(System.Drawing.Graphics g, int width, int height, System.DateTime startDate, int startIndex, int pageN)
 		{
-			int num = height;
+			int pageHeight = height;
 			this.PrintPatientHead(g, width, height);
 			List<DataChart> statisticsChart = FrmSingleReportV2.bllBreath.GetStatisticsChart();
 			System.Drawing.Font font = new System.Drawing.Font(this.FontName, this.FontSize, System.Drawing.FontStyle.Regular);
@@ -529,113 +529,113 @@ namespace Melratix.BreathCare.WinForm
 			System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
 			System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Gainsboro);
 			pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-			string text = this.ReportQuery.StartDate.ToString(CommonUtil.DatePatternOfReport);
-			string text2 = this.ReportQuery.EndDate.ToString(CommonUtil.DatePatternOfReport);
-			g.DrawString(this.lgHelper.GetVal("Report_DateRange") + "：" + text + " ~ " + text2, font2, System.Drawing.Brushes.Black, 25f, 210f);
+			string startText = this.ReportQuery.StartDate.ToString(CommonUtil.DatePatternOfReport);
+			string endText = this.ReportQuery.EndDate.ToString(CommonUtil.DatePatternOfReport);
+			g.DrawString(this.lgHelper.GetVal("Report_DateRange") + "：" + startText + " ~ " + endText, font2, System.Drawing.Brushes.Black, 25f, 210f);
 			height -= 450;
-			int num2 = 220;
-			int num3 = 50;
+			int top = 220;
+			int left = 50;
 			width -= 50;
 			// Each chart gets an equal band of the height left after the header. Example: a
 			// 1169-high page with three charts gives (1169 − 450) / 3 = 239 px per band.
 			// GetStatisticsChart must return at least one chart, or this division throws.
-			int num4 = height / statisticsChart.Count<DataChart>();
+			int bandHeight = height / statisticsChart.Count<DataChart>();
 			for (int i = 0; i < statisticsChart.Count<DataChart>(); i++)
 			{
 				DataChart dataChart = statisticsChart[i];
-				int num5 = num2 + num4 * (i + 1);
-				g.DrawLine(System.Drawing.Pens.Black, num3, num5, width, num5);
-				g.DrawString(dataChart.ParameterName, font2, brush, (float)num3, (float)(num2 + 20 + num4 * i));
-				g.DrawString(dataChart.ParameterUnit, font2, brush, (float)num3, (float)(num2 + 40 + num4 * i));
-				g.FillEllipse(new System.Drawing.SolidBrush(System.Drawing.Color.Red), (float)num3, (float)(num2 + 69 + num4 * i), 8f, 8f);
-				g.DrawEllipse(new System.Drawing.Pen(System.Drawing.Color.Blue), (float)num3, (float)(num2 + 69 + num4 * i), 8f, 8f);
+				int lineY = top + bandHeight * (i + 1);
+				g.DrawLine(System.Drawing.Pens.Black, left, lineY, width, lineY);
+				g.DrawString(dataChart.ParameterName, font2, brush, (float)left, (float)(top + 20 + bandHeight * i));
+				g.DrawString(dataChart.ParameterUnit, font2, brush, (float)left, (float)(top + 40 + bandHeight * i));
+				g.FillEllipse(new System.Drawing.SolidBrush(System.Drawing.Color.Red), (float)left, (float)(top + 69 + bandHeight * i), 8f, 8f);
+				g.DrawEllipse(new System.Drawing.Pen(System.Drawing.Color.Blue), (float)left, (float)(top + 69 + bandHeight * i), 8f, 8f);
 				System.Drawing.SizeF sizeF = g.MeasureString(dataChart.LegendName, font2);
-				System.Drawing.RectangleF layoutRectangle = new System.Drawing.RectangleF((float)(num3 + 15), (float)(num2 + 65 + num4 * i), 100f, sizeF.Height * 3f);
+				System.Drawing.RectangleF layoutRectangle = new System.Drawing.RectangleF((float)(left + 15), (float)(top + 65 + bandHeight * i), 100f, sizeF.Height * 3f);
 				g.DrawString(dataChart.LegendName, font2, brush, layoutRectangle);
-				int num6 = 190;
-				num5 = num2 + 20 + num4 * i;
-				int num7 = num2 + num4 * i + num4 - 30;
-				g.DrawLine(System.Drawing.Pens.Gray, num6, num5, num6, num7);
-				g.DrawLine(System.Drawing.Pens.Gray, num6, num7, width - 10, num7);
+				int axisX = 190;
+				lineY = top + 20 + bandHeight * i;
+				int axisY = top + bandHeight * i + bandHeight - 30;
+				g.DrawLine(System.Drawing.Pens.Gray, axisX, lineY, axisX, axisY);
+				g.DrawLine(System.Drawing.Pens.Gray, axisX, axisY, width - 10, axisY);
 				// With no loaded days only the frame, legend and axis lines are drawn.
 				if (CurrentData.BreathDayListOfSingle.Count > 0)
 				{
 					// This is the pixel height of one interval, in integer division. Example: a
 					// 239 px band with IntervalNum 4 gives (239 − 50) / 4 = 47 px.
-					int num10 = (num4 - 50) / dataChart.IntervalNum;
+					int gridStep = (bandHeight - 50) / dataChart.IntervalNum;
 					for (int j = 1; j <= dataChart.IntervalNum; j++)
 					{
-						int num11 = num7 - j * num10;
-						g.DrawLine(pen, (float)num6, (float)num11, (float)(width - 10), (float)num11);
+						int gridY = axisY - j * gridStep;
+						g.DrawLine(pen, (float)axisX, (float)gridY, (float)(width - 10), (float)gridY);
 					}
 					startDate = ReportQuery.StartDate;
-					// The range is split into 30 buckets of num12 whole days, at least one each.
+					// The range is split into 30 buckets of bucketDays whole days, at least one each.
 					// Example: 90 days gives 3-day buckets; 10 days gives 1-day buckets, and only
 					// the first ten hold data.
-					int num12 = (int)Math.Ceiling((ReportQuery.EndDate - ReportQuery.StartDate).TotalDays / 30.0);
-					if (num12 == 0)
+					int bucketDays = (int)Math.Ceiling((ReportQuery.EndDate - ReportQuery.StartDate).TotalDays / 30.0);
+					if (bucketDays == 0)
 					{
-						num12 = 1;
+						bucketDays = 1;
 					}
 					System.Drawing.PointF pointF = default(System.Drawing.PointF);
 					for (int k = 0; k < 30; k++)
 					{
 						// Buckets sit 19 px apart from x = 190, so the axis spans 551 px whatever
 						// the page width. Every fifth bucket gets a date label.
-						int num13 = num6 + k * 19;
-						g.DrawLine(System.Drawing.Pens.Gray, num13, num7 - 5, num13, num7);
-						DateTime dateTime = startDate.AddDays((double)(k * num12));
-						dateTime = dateTime.Date;
-						string text3 = dateTime.ToString(CommonUtil.DatePattern);
+						int tickX = axisX + k * 19;
+						g.DrawLine(System.Drawing.Pens.Gray, tickX, axisY - 5, tickX, axisY);
+						DateTime bucketDate = startDate.AddDays((double)(k * bucketDays));
+						bucketDate = bucketDate.Date;
+						string dateText = bucketDate.ToString(CommonUtil.DatePattern);
 						if (k % 5 == 0)
 						{
-							float num14 = g.MeasureString(text3, font2).Width / 2f;
-							g.DrawLine(System.Drawing.Pens.Gray, num13, num7 - 5, num13, num7 + 5);
-							g.DrawString(text3, font2, brush, (float)num13 - num14, (float)(num7 + 5));
+							float halfLabelWidth = g.MeasureString(dateText, font2).Width / 2f;
+							g.DrawLine(System.Drawing.Pens.Gray, tickX, axisY - 5, tickX, axisY + 5);
+							g.DrawString(dateText, font2, brush, (float)tickX - halfLabelWidth, (float)(axisY + 5));
 						}
-						DateTime tempDate = startDate.AddDays((double)(k * num12));
-						DateTime tempEndDate = tempDate.AddDays((double)num12);
+						DateTime tempDate = startDate.AddDays((double)(k * bucketDays));
+						DateTime tempEndDate = tempDate.AddDays((double)bucketDays);
 						List<SingleBreathDay> list = (from m in BreathDayList
 						where m.StartDate >= tempDate && m.StartDate < tempEndDate
 						select m).ToList<SingleBreathDay>();
 						if (list.Count > 0)
 						{
 							System.Drawing.Brush brush2 = new System.Drawing.SolidBrush(System.Drawing.Color.Red);
-							double num15 = 0.0;
+							double value = 0.0;
 							// The chart's position decides its series: first is mean pressure,
 							// second mean leak, third mean AHI. A chart at any other position
 							// keeps 0 and is not plotted.
 							if (i == 0)
 							{
-								num15 = (double)(from m in list
+								value = (double)(from m in list
 								select m.d_avgP).Average();
 							}
 							else if (i == 1)
 							{
-								num15 = (double)(from m in list
+								value = (double)(from m in list
 								select m.d_avgLeak).Average();
 							}
 							else if (i == 2)
 							{
-								num15 = (from m in list
+								value = (from m in list
 								select m.d_avgAHI).Average();
 							}
 							// Values are capped at MaxNum and shifted by MinNum. A result at or
 							// below zero is skipped without resetting pointF, so the line joins
 							// the points on either side.
-							if (num15 > (double)dataChart.MaxNum)
+							if (value > (double)dataChart.MaxNum)
 							{
-								num15 = (double)dataChart.MaxNum;
+								value = (double)dataChart.MaxNum;
 							}
-							num15 -= (double)dataChart.MinNum;
-							if (num15 > 0.0)
+							value -= (double)dataChart.MinNum;
+							if (value > 0.0)
 							{
-								// The scale is num10 pixels per (MaxNum − MinNum) / IntervalNum
-								// units. Example: MinNum 0, MaxNum 20, IntervalNum 4 and num10 47
+								// The scale is gridStep pixels per (MaxNum − MinNum) / IntervalNum
+								// units. Example: MinNum 0, MaxNum 20, IntervalNum 4 and gridStep 47
 								// put a value of 10 at 10 × 47 / 5 = 94 px above the baseline.
-								double num16 = num15 * (double)num10 / ((double)(dataChart.MaxNum - dataChart.MinNum) / (double)dataChart.IntervalNum);
-								g.FillEllipse(brush2, (float)(num13 + 6), (float)num7 - (float)num16 - 4f, 8f, 8f);
-								g.DrawEllipse(System.Drawing.Pens.Blue, (float)(num13 + 6), (float)num7 - (float)num16 - 4f, 8f, 8f);
+								double valueHeight = value * (double)gridStep / ((double)(dataChart.MaxNum - dataChart.MinNum) / (double)dataChart.IntervalNum);
+								g.FillEllipse(brush2, (float)(tickX + 6), (float)axisY - (float)valueHeight - 4f, 8f, 8f);
+								g.DrawEllipse(System.Drawing.Pens.Blue, (float)(tickX + 6), (float)axisY - (float)valueHeight - 4f, 8f, 8f);
 								System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Blue, 2f);
 								pen2.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 								pen2.Width = 1f;
@@ -643,21 +643,21 @@ namespace Melratix.BreathCare.WinForm
 								// so that point gets no connecting line.
 								if (pointF.X > 0f)
 								{
-									g.DrawLine(pen2, pointF, new System.Drawing.PointF((float)(num13 + 10), (float)((double)num7 - num16)));
+									g.DrawLine(pen2, pointF, new System.Drawing.PointF((float)(tickX + 10), (float)((double)axisY - valueHeight)));
 								}
-								pointF = new System.Drawing.PointF((float)(num13 + 10), (float)((double)num7 - num16));
+								pointF = new System.Drawing.PointF((float)(tickX + 10), (float)((double)axisY - valueHeight));
 							}
 						}
 					}
 					for (int l = 0; l <= dataChart.IntervalNum; l++)
 					{
-						int num17 = num7 - l * num10;
-						g.DrawLine(System.Drawing.Pens.Gray, (float)(num6 - 3), (float)num17, (float)(num6 + 3), (float)num17);
+						int tickY = axisY - l * gridStep;
+						g.DrawLine(System.Drawing.Pens.Gray, (float)(axisX - 3), (float)tickY, (float)(axisX + 3), (float)tickY);
 						// Example: MinNum 0, MaxNum 20 and IntervalNum 4 give labels 0, 5, 10, 15,
 						// 20.
-						string text4 = (dataChart.MinNum + l * (dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum).ToString();
-						System.Drawing.SizeF sizeF2 = g.MeasureString(text4, font2);
-						g.DrawString(text4, font2, brush, (float)num6 - 5f - sizeF2.Width, (float)num17 - sizeF2.Height / 2f);
+						string tickLabel = (dataChart.MinNum + l * (dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum).ToString();
+						System.Drawing.SizeF sizeF2 = g.MeasureString(tickLabel, font2);
+						g.DrawString(tickLabel, font2, brush, (float)axisX - 5f - sizeF2.Width, (float)tickY - sizeF2.Height / 2f);
 					}
 				}
 			}
@@ -667,12 +667,12 @@ namespace Melratix.BreathCare.WinForm
 				pageN.ToString(),
 				"/",
 				this.pageSize.ToString()
-			}), font, System.Drawing.Brushes.Black, 50f, (float)(num - 100));
+			}), font, System.Drawing.Brushes.Black, 50f, (float)(pageHeight - 100));
 		}
 
         private void PrintDetailInfo(System.Drawing.Graphics g, int width, int height, System.DateTime startDate, int startIndex, int pageN)
         {
-            int num = height;
+            int pageHeight = height;
             this.PrintPatientHead(g, width, height);
             FrmSingleReportV2.bllBreath.GetStatisticsChart();
             System.Drawing.Font font = new System.Drawing.Font(this.FontName, this.FontSize, System.Drawing.FontStyle.Regular);
@@ -689,29 +689,29 @@ namespace Melratix.BreathCare.WinForm
                 return;
             }
             DateTime minDateTime = singleBreathDay.MinDateTime;
-            DateTime dateTime = minDateTime.AddMinutes((double)(0 - singleBreathDay.MinDateTime.Minute));
+            DateTime axisStart = minDateTime.AddMinutes((double)(0 - singleBreathDay.MinDateTime.Minute));
             minDateTime = singleBreathDay.MaxDateTime;
-            DateTime dateTime2 = minDateTime.AddMinutes((double)(0 - singleBreathDay.MaxDateTime.Minute));
+            DateTime axisEnd = minDateTime.AddMinutes((double)(0 - singleBreathDay.MaxDateTime.Minute));
             // The axis runs from the first sample's hour to the last sample's hour, plus one.
-            // Example: samples from 22:35 to 06:10 give 22:00 to 06:00, so num2 = 9.
-            int num2 = (int)((dateTime2 - dateTime).TotalHours + 1.0);
-            int num3 = 0;
-            int num4 = 0;
-            // Past 12 hours the ticks switch to 2-hour steps. Example: 20:10 to 10:50 gives num2 =
-            // 15, so num3 = 8 steps from 20:00 to 12:00.
-            if (num2 > 12)
+            // Example: samples from 22:35 to 06:10 give 22:00 to 06:00, so hours = 9.
+            int hours = (int)((axisEnd - axisStart).TotalHours + 1.0);
+            int ticks = 0;
+            int hoursPerTick = 0;
+            // Past 12 hours the ticks switch to 2-hour steps. Example: 20:10 to 10:50 gives hours =
+            // 15, so ticks = 8 steps from 20:00 to 12:00.
+            if (hours > 12)
             {
-                num3 = num2 / 2 + 1;
-                num4 = 2;
+                ticks = hours / 2 + 1;
+                hoursPerTick = 2;
             }
             else
             {
-                num3 = num2;
-                num4 = 1;
+                ticks = hours;
+                hoursPerTick = 1;
             }
-            // Minutes per tick. A sample's x is num9 / num3 / num5 pixels per minute after the
-            // axis start, plus the 149 px left edge.
-            int num5 = num4 * 60;
+            // Minutes per tick. A sample's x is plotWidth / ticks / minutesPerTick pixels per
+            // minute after the axis start, plus the 149 px left edge.
+            int minutesPerTick = hoursPerTick * 60;
             List<DataChart> list = FrmSingleReportV2.bllBreath.GetDataChart(singleBreathDay, CurrentData.ChartColor, CurrentData.CustomVersion);
             // Only charts with IDs 0, 1, 2 and 5 print here, and 5 is dropped for the "tr_ebc"
             // custom version.
@@ -729,11 +729,11 @@ namespace Melratix.BreathCare.WinForm
                 return;
             }
             height -= 230;
-            int num6 = 200;
-            int num7 = 50;
+            int top = 200;
+            int left = 50;
             // Height is split into five bands whatever the number of charts. Example: 1169 − 230 =
             // 939 gives 187.8 px per band.
-            float num8 = (float)height / 5f;
+            float bandHeight = (float)height / 5f;
             for (int i = 0; i < list.Count; i++)
             {
                 // startIndex shifts which chart is drawn first. InitReport always passes 0.
@@ -743,39 +743,39 @@ namespace Melratix.BreathCare.WinForm
                 }
                 DataChart dataChart = list[i + startIndex];
                 // Example: a width of 827 gives a 617 px plot.
-                int num9 = width - 31 - 149 - 30;
-                float num10 = num8 - 40f;
-                g.DrawRectangle(System.Drawing.Pens.Gray, 149f, (float)num6 + 30f + num8 * (float)i, (float)num9, num8 - 40f);
-                dateTime = dateTime.Date.AddHours((double)dateTime.Hour);
-                for (int j = 0; j <= num3; j++)
+                int plotWidth = width - 31 - 149 - 30;
+                float plotHeight = bandHeight - 40f;
+                g.DrawRectangle(System.Drawing.Pens.Gray, 149f, (float)top + 30f + bandHeight * (float)i, (float)plotWidth, bandHeight - 40f);
+                axisStart = axisStart.Date.AddHours((double)axisStart.Hour);
+                for (int j = 0; j <= ticks; j++)
                 {
-                    DateTime dateTime3 = dateTime.AddHours((double)(j * num4));
-                    string text = dateTime3.ToString("HH:mm");
-                    float num11 = 129f + (float)num9 * 1f / (float)num3 * (float)j;
-                    g.DrawString(text, font3, brush, num11, (float)num6 + 10f + num8 * (float)i);
+                    DateTime tickTime = axisStart.AddHours((double)(j * hoursPerTick));
+                    string tickText = tickTime.ToString("HH:mm");
+                    float tickX = 129f + (float)plotWidth * 1f / (float)ticks * (float)j;
+                    g.DrawString(tickText, font3, brush, tickX, (float)top + 10f + bandHeight * (float)i);
                 }
-                float num12 = (float)(num6 + 40) + num8 * (float)i;
-                g.DrawString(dataChart.ParameterName, font, brush, (float)num7, num12);
-                g.DrawString(dataChart.ParameterUnit, font3, brush, (float)num7, num12 + 20f);
+                float titleY = (float)(top + 40) + bandHeight * (float)i;
+                g.DrawString(dataChart.ParameterName, font, brush, (float)left, titleY);
+                g.DrawString(dataChart.ParameterUnit, font3, brush, (float)left, titleY + 20f);
                 if (dataChart.LegendMod == 1)
                 {
-                    g.DrawString(this.lgHelper.GetVal("DChart_Legend") + "：", font3, brush, (float)num7, num12 + 20f);
+                    g.DrawString(this.lgHelper.GetVal("DChart_Legend") + "：", font3, brush, (float)left, titleY + 20f);
                 }
                 else
                 {
-                    g.DrawString(this.lgHelper.GetVal("DChart_Legend") + "：", font3, brush, (float)num7, num12 + 40f);
+                    g.DrawString(this.lgHelper.GetVal("DChart_Legend") + "：", font3, brush, (float)left, titleY + 40f);
                 }
                 for (int k = 0; k < dataChart.LegendInfoList.Count; k++)
                 {
                     LegendInfo legendInfo = dataChart.LegendInfoList[k];
-                    float num13 = num12 + 65f + (float)(k * 30);
+                    float legendY = titleY + 65f + (float)(k * 30);
                     if (dataChart.LegendMod == 1)
                     {
-                        num13 -= 20f;
+                        legendY -= 20f;
                     }
-                    g.DrawLine(new System.Drawing.Pen(legendInfo.LineColor), num7, (int)num13, 100, (int)num13);
+                    g.DrawLine(new System.Drawing.Pen(legendInfo.LineColor), left, (int)legendY, 100, (int)legendY);
                     System.Drawing.SizeF sizeF = g.MeasureString(legendInfo.Name, font3);
-                    System.Drawing.RectangleF layoutRectangle = new System.Drawing.RectangleF((float)num7, num13 + 4f, 110f, sizeF.Height * 3f);
+                    System.Drawing.RectangleF layoutRectangle = new System.Drawing.RectangleF((float)left, legendY + 4f, 110f, sizeF.Height * 3f);
                     g.DrawString(legendInfo.Name, font3, brush, layoutRectangle);
                     // The legend text is laid out in list order, but the series is taken from the
                     // opposite end. The first legend entry's data is therefore drawn last and
@@ -792,38 +792,38 @@ namespace Melratix.BreathCare.WinForm
                     {
                         foreach (ChartData current in legendInfo.ChangeData)
                         {
-                            float num14 = (float)current.Val - dataChart.MinNum;
+                            float value = (float)current.Val - dataChart.MinNum;
                             if (current.Val > dataChart.MaxNum)
                             {
-                                num14 = dataChart.MaxNum - dataChart.MinNum;
+                                value = dataChart.MaxNum - dataChart.MinNum;
                             }
                             if (current.Val < dataChart.MinNum)
                             {
-                                num14 = 0f;
+                                value = 0f;
                             }
-                            float num15 = (float)num6 + num8 * (float)i - 10f + num8 - num10 / (float)(dataChart.MaxNum - dataChart.MinNum) * num14;
-                            float num16 = (float)(current.StartTime - dateTime).TotalMinutes;
-                            if (num16 >= 0f)
+                            float valueY = (float)top + bandHeight * (float)i - 10f + bandHeight - plotHeight / (float)(dataChart.MaxNum - dataChart.MinNum) * value;
+                            float minutes = (float)(current.StartTime - axisStart).TotalMinutes;
+                            if (minutes >= 0f)
                             {
-                                float num17 = num9 * 1f / (float)num3 / (float)num5 * num16;
-                                num17 += 149f;
-                                float num18 = num9 * 1f / (float)num3 / (float)num5 * (num16 + 1f);
-                                num18 += 149f;
-                                if (num18 < (float)(num9 + 149 + 1))
+                                float x1 = plotWidth * 1f / (float)ticks / (float)minutesPerTick * minutes;
+                                x1 += 149f;
+                                float x2 = plotWidth * 1f / (float)ticks / (float)minutesPerTick * (minutes + 1f);
+                                x2 += 149f;
+                                if (x2 < (float)(plotWidth + 149 + 1))
                                 {
-                                    g.DrawLine(pen2, new System.Drawing.PointF(num17, num15), new System.Drawing.PointF(num18, num15));
+                                    g.DrawLine(pen2, new System.Drawing.PointF(x1, valueY), new System.Drawing.PointF(x2, valueY));
                                 }
                                 // pointF is only assigned together with lineDate, and &&
                                 // short-circuits, so lineDate.Value is never read while null. A
                                 // connector is drawn only when this sample starts exactly one
                                 // minute after the previous one, so any gap leaves the line
                                 // broken.
-                                if (pointF.X > 0f && ((current.StartTime - lineDate.Value).TotalMinutes == 1.0 && num17 <= (float)(num9 + 149 + 1)))
+                                if (pointF.X > 0f && ((current.StartTime - lineDate.Value).TotalMinutes == 1.0 && x1 <= (float)(plotWidth + 149 + 1)))
                                 {
-                                    g.DrawLine(pen2, pointF, new System.Drawing.PointF(num17, (float)((int)num15)));
+                                    g.DrawLine(pen2, pointF, new System.Drawing.PointF(x1, (float)((int)valueY)));
                                 }
                                 lineDate = new DateTime?(current.StartTime);
-                                pointF = new System.Drawing.PointF(num18, (float)((int)num15));
+                                pointF = new System.Drawing.PointF(x2, (float)((int)valueY));
                             }
                         }
                         continue;
@@ -836,36 +836,36 @@ namespace Melratix.BreathCare.WinForm
                     {
                         foreach (ChartData current2 in legendInfo.ChangeData)
                         {
-                            float num19 = (float)num6 + num8 * (float)i - 10f + num8;
+                            float tickBottom = (float)top + bandHeight * (float)i - 10f + bandHeight;
                             if (legendInfo.LineMod == 2)
                             {
-                                num19 = num19 - num8 / 2f + 20f;
+                                tickBottom = tickBottom - bandHeight / 2f + 20f;
                             }
-                            float num20 = (float)(current2.StartTime - dateTime).TotalMinutes;
-                            if (num20 >= 0f && (double)current2.Val > 0.0 && (double)current2.CAI == 0.0)
+                            float eventMinutes = (float)(current2.StartTime - axisStart).TotalMinutes;
+                            if (eventMinutes >= 0f && (double)current2.Val > 0.0 && (double)current2.CAI == 0.0)
                             {
-                                float num21 = num9 * 1f / (float)num3 / (float)num5 * num20;
-                                num21 += 149f;
-                                g.DrawLine(pen2, new System.Drawing.PointF(num21, num19 - 10f), new System.Drawing.PointF(num21, num19 - 60f));
+                                float eventX = plotWidth * 1f / (float)ticks / (float)minutesPerTick * eventMinutes;
+                                eventX += 149f;
+                                g.DrawLine(pen2, new System.Drawing.PointF(eventX, tickBottom - 10f), new System.Drawing.PointF(eventX, tickBottom - 60f));
                             }
-                            else if (num20 >= 0f && (double)current2.CAI > 0.0)
+                            else if (eventMinutes >= 0f && (double)current2.CAI > 0.0)
                             {
                                 System.Drawing.Pen pen3 = new System.Drawing.Pen(System.Drawing.Color.Red, (float)legendInfo.LineWidth);
-                                float num22 = num9 * 1f / (float)num3 / (float)num5 * num20;
-                                num22 += 149f;
-                                g.DrawLine(pen3, new System.Drawing.PointF(num22, num19 - 10f), new System.Drawing.PointF(num22, num19 - 60f));
+                                float caiX = plotWidth * 1f / (float)ticks / (float)minutesPerTick * eventMinutes;
+                                caiX += 149f;
+                                g.DrawLine(pen3, new System.Drawing.PointF(caiX, tickBottom - 10f), new System.Drawing.PointF(caiX, tickBottom - 60f));
                             }
                         }
                         continue;
                     }
                     // Any other LineMod draws a fixed horizontal reference line at StaticVal.
-                    float num23 = (float)num6 + num8 * (float)i - 10f + num8 - num10 / (float)(dataChart.MaxNum - dataChart.MinNum) * ((float)legendInfo.StaticVal - dataChart.MinNum);
-                    g.DrawLine(pen2, 139f, num23, (float)(139 + num9), num23);
+                    float staticY = (float)top + bandHeight * (float)i - 10f + bandHeight - plotHeight / (float)(dataChart.MaxNum - dataChart.MinNum) * ((float)legendInfo.StaticVal - dataChart.MinNum);
+                    g.DrawLine(pen2, 139f, staticY, (float)(139 + plotWidth), staticY);
                 }
                 for (int l = 1; l < dataChart.IntervalNum; l++)
                 {
-                    float num24 = (float)num6 + num8 * (float)i + 30f + num10 * (float)l / (float)dataChart.IntervalNum;
-                    g.DrawLine(pen, 149f, num24, (float)(149 + num9), num24);
+                    float gridY = (float)top + bandHeight * (float)i + 30f + plotHeight * (float)l / (float)dataChart.IntervalNum;
+                    g.DrawLine(pen, 149f, gridY, (float)(149 + plotWidth), gridY);
                 }
                 // LegendMod 1 charts label their halves "AI" and "HI" instead of using a numeric
                 // scale.
@@ -874,11 +874,11 @@ namespace Melratix.BreathCare.WinForm
                     for (int m = 0; m <= 1; m++)
                     {
                         string s = "AI";
-                        float num25 = (float)num6 + num8 * (float)i + 5f + num10 / 4f;
+                        float labelY = (float)top + bandHeight * (float)i + 5f + plotHeight / 4f;
                         System.Drawing.SizeF sizeF2 = g.MeasureString(s.ToString(), font3);
-                        g.DrawString(s.ToString(), font3, brush, 138f - sizeF2.Width, num25);
-                        num25 = (float)num6 + num8 * (float)i + 5f + num10 * 3f / 4f;
-                        g.DrawString("HI", font3, brush, 138f - sizeF2.Width, num25);
+                        g.DrawString(s.ToString(), font3, brush, 138f - sizeF2.Width, labelY);
+                        labelY = (float)top + bandHeight * (float)i + 5f + plotHeight * 3f / 4f;
+                        g.DrawString("HI", font3, brush, 138f - sizeF2.Width, labelY);
                     }
                 }
                 else
@@ -887,10 +887,10 @@ namespace Melratix.BreathCare.WinForm
                     // integer division.
                     for (int n = 0; n <= dataChart.IntervalNum; n++)
                     {
-                        int num26 = dataChart.MinNum + (dataChart.IntervalNum - n) * (dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum;
-                        float num27 = (float)num6 + num8 * (float)i + 25f + num10 * (float)n / (float)dataChart.IntervalNum;
-                        System.Drawing.SizeF sizeF3 = g.MeasureString(num26.ToString(), font3);
-                        g.DrawString(num26.ToString(), font3, brush, 149f - sizeF3.Width, num27);
+                        int label = dataChart.MinNum + (dataChart.IntervalNum - n) * (dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum;
+                        float labelY = (float)top + bandHeight * (float)i + 25f + plotHeight * (float)n / (float)dataChart.IntervalNum;
+                        System.Drawing.SizeF sizeF3 = g.MeasureString(label.ToString(), font3);
+                        g.DrawString(label.ToString(), font3, brush, 149f - sizeF3.Width, labelY);
                     }
                 }
             }
@@ -900,7 +900,7 @@ namespace Melratix.BreathCare.WinForm
 				pageN.ToString(),
 				"/",
 				this.pageSize.ToString()
-			}), font, System.Drawing.Brushes.Black, 50f, (float)(num - 100));
+			}), font, System.Drawing.Brushes.Black, 50f, (float)(pageHeight - 100));
         }
 
         private void toolStripComboBox1_TextChanged(object sender, System.EventArgs e)
@@ -987,8 +987,8 @@ namespace Melratix.BreathCare.WinForm
 		private void tslCbxZoom_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// For example, "125%" becomes 1.25.
-			float num = (float)int.Parse(this.tslCbxZoom.Text.Replace("%", "")) / 100f;
-			this.printPreviewControl1.Zoom = (double)num;
+			float zoom = int.Parse(this.tslCbxZoom.Text.Replace("%", "")) / 100f;
+			this.printPreviewControl1.Zoom = zoom;
 		}
 
 		public string EnsureTempPath()
