@@ -467,7 +467,7 @@ namespace Melratix.BreathCare.WinForm
                     // The visible window always starts at the earliest day plus the scrollbar
                     // value; the final_date set above only feeds Maximum.
                     final_date = firstDay.AddDays(hbarstatistics.Value);
-                    var lasPoint = new System.Drawing.PointF();
+                    var lastPoint = new System.Drawing.PointF();
 
                     for (int k = 0; k < dayCount; k++)
                     {
@@ -529,15 +529,15 @@ namespace Melratix.BreathCare.WinForm
                                 var line = new System.Drawing.Pen(System.Drawing.Color.Blue, 2f);
                                 line.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                                 line.Width = 1f;
-                                // lasPoint is not reset when a day is skipped, so the trend line
+                                // lastPoint is not reset when a day is skipped, so the trend line
                                 // bridges missing or duplicate days straight to the next plotted
                                 // point.
-                                if (lasPoint.X > 0f)
+                                if (lastPoint.X > 0f)
                                 {
-                                    graphics.DrawLine(line, lasPoint, new System.Drawing.PointF((float)dayX + 12.5f, axisY - (float)valueHeight));
+                                    graphics.DrawLine(line, lastPoint, new System.Drawing.PointF((float)dayX + 12.5f, axisY - (float)valueHeight));
                                 }
 
-                                lasPoint = new System.Drawing.PointF((float)dayX + 12.5f, axisY - (float)valueHeight);
+                                lastPoint = new System.Drawing.PointF((float)dayX + 12.5f, axisY - (float)valueHeight);
                             }
                         }
                     }

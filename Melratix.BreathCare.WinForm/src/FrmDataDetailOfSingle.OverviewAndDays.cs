@@ -309,9 +309,9 @@ namespace Melratix.BreathCare.WinForm
             Brush brush3 = new SolidBrush(Color.DarkBlue);
             Pen dashPen = new Pen(Color.Gray);
             dashPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-            int wdith = pictureBox1.ClientSize.Width;
+            int width = pictureBox1.ClientSize.Width;
             int height = pictureBox1.ClientSize.Height;
-            int timeZoneLineLength = wdith - 120;
+            int timeZoneLineLength = width - 120;
             int allDateHeight = height - 50;
             int cellHeight = 30;
             // Rows are whole 30-pixel cells below a 45-pixel header, with 50 pixels reserved. For
@@ -434,11 +434,9 @@ namespace Melratix.BreathCare.WinForm
 
         private void AutoSizeColumn(DataGridView dgViewFiles)
         {
-            var width = 0;
             for (var i = 0; i < dgViewFiles.Columns.Count; i++)
             {
                 dgViewFiles.AutoResizeColumn(i, DataGridViewAutoSizeColumnMode.AllCells);
-                width += dgViewFiles.Columns[i].Width;
             }
             dgViewFiles.RowsDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }

@@ -125,16 +125,16 @@ namespace Melratix.BreathCare.WinForm
             if (t != null)
                 t.Handled = true;
 
-            // avlue turns false when the zoom level was already at its limit, so the view is not
+            // shiftView turns false when the zoom level was already at its limit, so the view is not
             // shifted.
-            bool avlue = true;
+            bool shiftView = true;
             if (e.Delta > 0)
             {
                 zoomInNum++;
                 if (zoomInNum > 6)
                 {
                     zoomInNum = 6;
-                    avlue = false;
+                    shiftView = false;
                 }
 
             }
@@ -146,7 +146,7 @@ namespace Melratix.BreathCare.WinForm
                 if (zoomInNum <= 1)
                 {
                     zoomInNum = 1;
-                    avlue = false;
+                    shiftView = false;
                     hBDetailPic.Value = 0;
                 }
             }
@@ -159,7 +159,7 @@ namespace Melratix.BreathCare.WinForm
 
             if (e.Delta > 0)
             {
-                if (avlue)
+                if (shiftView)
                 {
                     // Zooming in shrinks the window, so the start moves toward the cursor time by
                     // the share that keeps it in place. Each step halves the window (half the
@@ -174,7 +174,7 @@ namespace Melratix.BreathCare.WinForm
             }
             else
             {
-                if (avlue)
+                if (shiftView)
                 {
                     DateTime tempTime = currentDate.AddHours(12).AddMinutes(hBDetailPic.Value);
 
@@ -275,15 +275,15 @@ namespace Melratix.BreathCare.WinForm
             for (int k = 0; k < allCharList.Count; k++)
             {
                 var adjustMentIndex = (int)ChartIndexAdjustmentController.IndexMap[k];
-                var tlsTestChart = allCharList[adjustMentIndex];
+                var dataChart = allCharList[adjustMentIndex];
 
                 // Each chart owns a 200 px band. Its plot box starts 10 px into the band and is
                 // 180 px tall, and starty is the band's bottom edge.
                 int starty = oneGraphHeigth * (chartCount + 1);
                 //绘制不同坐标系y轴上标题左边的标题，如：EPAP  (cmH2O)
                 #region y轴标题文本
-                graph.DrawString(tlsTestChart.ParameterName, titleFont, brush, 1, starty - 190);
-                graph.DrawString(tlsTestChart.ParameterUnit, fy, brush, 1, starty - 173); //坐标名
+                graph.DrawString(dataChart.ParameterName, titleFont, brush, 1, starty - 190);
+                graph.DrawString(dataChart.ParameterUnit, fy, brush, 1, starty - 173); //坐标名
                 #endregion
 
                 //绘制不同坐标系的右边图例
@@ -291,9 +291,9 @@ namespace Melratix.BreathCare.WinForm
 
                 //绘制图例标题
                 graph.DrawString(lg.GetVal("DChart_Legend") + "：", fy, brush, 1, starty - 145); //图例
-                for (int legendNum = 0; legendNum < tlsTestChart.LegendInfoList.Count; legendNum++) //y轴上的坐标名  如:EPAP (cmH2O) [SensAwake,RemPressure,InspPress,ExspPress] 一个元素
+                for (int legendNum = 0; legendNum < dataChart.LegendInfoList.Count; legendNum++) //y轴上的坐标名  如:EPAP (cmH2O) [SensAwake,RemPressure,InspPress,ExspPress] 一个元素
                 {
-                    LegendInfo li = tlsTestChart.LegendInfoList[legendNum];
+                    LegendInfo li = dataChart.LegendInfoList[legendNum];
                     int ynum = starty - 120 + legendNum * 40;
                     graph.DrawLine(new Pen(li.LineColor, 2), 0, ynum, 25, ynum);
                     SizeF sfTemp = graph.MeasureString(li.Name, fy);
@@ -301,7 +301,7 @@ namespace Melratix.BreathCare.WinForm
                     graph.DrawString(li.Name, fy, brush, rec1); //图例名
 
                     //画值图形
-                    li = tlsTestChart.LegendInfoList[(tlsTestChart.LegendInfoList.Count - legendNum - 1)];
+                    li = dataChart.LegendInfoList[(dataChart.LegendInfoList.Count - legendNum - 1)];
                     PointF pf;
                     pf = new PointF();
                     Pen pen = new Pen(li.LineColor, li.LineWidth);
@@ -313,11 +313,11 @@ namespace Melratix.BreathCare.WinForm
                     {
                         foreach (ChartData cd in li.ChangeData)
                         {
-                            float num = cd.Val - tlsTestChart.MinNum; //计算一条线离x轴的距离
+                            float num = cd.Val - dataChart.MinNum; //计算一条线离x轴的距离
                             // Values above MaxNum are clamped so the line stays inside the plot
                             // box.
-                            if (cd.Val > tlsTestChart.MaxNum) { num = tlsTestChart.MaxNum - tlsTestChart.MinNum; }
-                            float tempY = (oneGraphHeigth * chartCount) + 10 + 180 - 180f / (tlsTestChart.MaxNum - tlsTestChart.MinNum) * num;
+                            if (cd.Val > dataChart.MaxNum) { num = dataChart.MaxNum - dataChart.MinNum; }
+                            float tempY = (oneGraphHeigth * chartCount) + 10 + 180 - 180f / (dataChart.MaxNum - dataChart.MinNum) * num;
                             float val = (float)(cd.StartTime - beginTime).TotalMinutes;    //获取minute
                             // Samples before the visible start are skipped. Samples past the right
                             // edge are not drawn but still advance the previous-point tracking.
@@ -351,7 +351,7 @@ namespace Melratix.BreathCare.WinForm
                     {
                         // The level line scales StaticVal from MinNum, like the curves, from the
                         // bottom of the plot box.
-                        float tempY = (oneGraphHeigth * chartCount) + 10 + 180 - (180f / (tlsTestChart.MaxNum - tlsTestChart.MinNum)) * (float)(li.StaticVal - tlsTestChart.MinNum);
+                        float tempY = (oneGraphHeigth * chartCount) + 10 + 180 - (180f / (dataChart.MaxNum - dataChart.MinNum)) * (float)(li.StaticVal - dataChart.MinNum);
                         graph.DrawLine(pen, orginX, tempY, orginX + pWidth, tempY);
                     }
                     else if (li.LineMod == 2 || li.LineMod == 3) //绘制卡片  黑点是事件 2、强制事件 3
@@ -399,17 +399,17 @@ namespace Melratix.BreathCare.WinForm
 
                 //绘制不同坐标系的背景格
                 #region 绘制背景网格
-                for (int a = 1; a < tlsTestChart.IntervalNum; a++) //平均分割的横线
+                for (int a = 1; a < dataChart.IntervalNum; a++) //平均分割的横线
                 {
                     // The IntervalNum - 1 dashed lines split the 180 px box evenly.
-                    float tempy = (float)(oneGraphHeigth * chartCount) + 10 + ((180 * (float)a) / (float)tlsTestChart.IntervalNum); //每一行的高度
+                    float tempy = (float)(oneGraphHeigth * chartCount) + 10 + ((180 * (float)a) / (float)dataChart.IntervalNum); //每一行的高度
                     graph.DrawLine(penDash, orginX, tempy, orginX + pWidth, tempy); //不同颜色的线条
                 }
                 #endregion
 
                 //绘制不同坐标系背景区格内左侧刻度值 如：55   0
                 #region 绘制不同坐标系的背景区格内左侧标刻度值
-                if (tlsTestChart.LegendMod == 1)
+                if (dataChart.LegendMod == 1)
                 {
                     // Charts with LegendMod 1 show only the AI (upper) and HI (lower) row labels
                     // instead of numeric ticks.
@@ -426,13 +426,13 @@ namespace Melratix.BreathCare.WinForm
                 }
                 else
                 {
-                    for (int i = 0; i <= tlsTestChart.IntervalNum; i++) //7行 绘制刻度值
+                    for (int i = 0; i <= dataChart.IntervalNum; i++) //7行 绘制刻度值
                     {
                         // Each label is scaled before integer division, so labels are whole
                         // numbers and the top label reads MaxNum. For example, Min 0, Max 20 and
                         // 7 intervals give a top label of 20.
-                        int val = tlsTestChart.MinNum + (tlsTestChart.IntervalNum - i) * (tlsTestChart.MaxNum - tlsTestChart.MinNum) / tlsTestChart.IntervalNum;
-                        int starty1 = (oneGraphHeigth * chartCount) + 5 + 180 * i / tlsTestChart.IntervalNum; //每一行的高度
+                        int val = dataChart.MinNum + (dataChart.IntervalNum - i) * (dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum;
+                        int starty1 = (oneGraphHeigth * chartCount) + 5 + 180 * i / dataChart.IntervalNum; //每一行的高度
                         SizeF sfTemp = graph.MeasureString(val.ToString(), fy);
                         graph.DrawString(val.ToString(), fy, brush, orginX - sfTemp.Width, starty1);
                     }
@@ -452,8 +452,8 @@ namespace Melratix.BreathCare.WinForm
                 // The pixel offset from orginX is turned into minutes. For example, pWidth 1200,
                 // scale 60 and 300 px right of the origin give 60 / 100 * 300 = 180 minutes after
                 // the view start.
-                float timiglTmep = ((float)zoomScaleNum) / ((float)pWidth / 12) * (float)(mousePoint.X - orginX);
-                beginTime = beginTime.AddMinutes(timiglTmep);
+                float offsetMinutes = ((float)zoomScaleNum) / ((float)pWidth / 12) * (float)(mousePoint.X - orginX);
+                beginTime = beginTime.AddMinutes(offsetMinutes);
                 // Seconds are dropped so the time can match a per-minute detail record by
                 // StartTime.
                 DateTime tempTime = beginTime.Date;
@@ -695,19 +695,19 @@ namespace Melratix.BreathCare.WinForm
             int chartHeight = picBoxstatistics.ClientSize.Height / StatisticsChartList.Count();
             for (int chartCount = 0; chartCount < StatisticsChartList.Count(); chartCount++)
             {
-                var tlsTestChart = StatisticsChartList[chartCount];
+                var dataChart = StatisticsChartList[chartCount];
                 int starty = chartHeight * (chartCount + 1);
                 graph.DrawLine(Pens.Black, 0, starty, width, starty);
                 #region 绘制图标标题
-                graph.DrawString(tlsTestChart.ParameterName, titleFont, brush, 5, 20 + (chartHeight * chartCount));
-                graph.DrawString(tlsTestChart.ParameterUnit, fy, brush, 5, 40 + (chartHeight * chartCount));  //坐标名 
+                graph.DrawString(dataChart.ParameterName, titleFont, brush, 5, 20 + (chartHeight * chartCount));
+                graph.DrawString(dataChart.ParameterUnit, fy, brush, 5, 40 + (chartHeight * chartCount));  //坐标名 
                 #endregion
                 #region 绘制图例
                 graph.FillEllipse(new SolidBrush(Color.Red), 5, 69 + chartHeight * chartCount, 8, 8);
                 graph.DrawEllipse(new Pen(Color.Blue), 5, 69 + chartHeight * chartCount, 8, 8);
-                SizeF size2 = graph.MeasureString(tlsTestChart.LegendName, fy);
+                SizeF size2 = graph.MeasureString(dataChart.LegendName, fy);
                 RectangleF rec2 = new RectangleF(20, 65 + chartHeight * chartCount, 130, size2.Height * 3);
-                graph.DrawString(tlsTestChart.LegendName, fy, brush, rec2); //绘制图例 
+                graph.DrawString(dataChart.LegendName, fy, brush, rec2); //绘制图例 
                 #endregion
                 #region 绘制曲线图
                 int tempNum = 160;
@@ -749,8 +749,8 @@ namespace Melratix.BreathCare.WinForm
                             hbarstatistics.Value = hbarstatistics.Maximum;
                         }
                     }
-                    int verticalNum = (chartHeight - 50) / tlsTestChart.IntervalNum;
-                    for (int num = 1; num <= tlsTestChart.IntervalNum; num++)
+                    int verticalNum = (chartHeight - 50) / dataChart.IntervalNum;
+                    for (int num = 1; num <= dataChart.IntervalNum; num++)
                     {
                         int yverticalNum = yStartNum - num * verticalNum;
                         graph.DrawLine(penDash, tempNum, yverticalNum, width - 10, yverticalNum);
@@ -773,33 +773,32 @@ namespace Melratix.BreathCare.WinForm
                         // A day is plotted only when exactly one record has that StartDate.
                         if (CurrentData.BreathDayListOfThirdDouble.Where(m => m.StartDate == tempDateDy).Count() == 1)
                         {
-                            var tlsTestResult = sd;
                             Brush b = new SolidBrush(Color.Red);
                             double value = 0;
                             // The chart position chooses the value: 0 is average pressure, 1 is
                             // average leak, 2 is average SPO2 and 3 is AHI.
                             if (chartCount == 0)             //指标
                             {
-                                value = tlsTestResult.AvePreCPAP;
+                                value = sd.AvePreCPAP;
                             }
                             else if (chartCount == 1)
                             {
-                                value = tlsTestResult.AveLV;
+                                value = sd.AveLV;
                             }
                             else if (chartCount == 2)
                             {
-                                value = tlsTestResult.AveSPO2;
+                                value = sd.AveSPO2;
                             }
                             else if (chartCount == 3)
                             {
-                                value = tlsTestResult.AHIDouble;
+                                value = sd.AHIDouble;
                             }
 
-                            if (value > tlsTestChart.MaxNum)
+                            if (value > dataChart.MaxNum)
                             {
-                                value = tlsTestChart.MaxNum;
+                                value = dataChart.MaxNum;
                             }
-                            double num = value - tlsTestChart.MinNum;
+                            double num = value - dataChart.MinNum;
                             // Zero values and values below MinNum leave no dot and do not break
                             // the connecting line.
                             if (num >= 0 && value > 0)
@@ -807,7 +806,7 @@ namespace Melratix.BreathCare.WinForm
                                 // The value is scaled by pixels per interval over the units per
                                 // interval. For example, Min 0, Max 30, 6 intervals and 40 px each
                                 // put a value of 15 at 15 * 40 / 5 = 120 px above the axis.
-                                double tempHeight = num * verticalNum / ((tlsTestChart.MaxNum - tlsTestChart.MinNum) / tlsTestChart.IntervalNum);
+                                double tempHeight = num * verticalNum / ((dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum);
                                 graph.FillEllipse(b, tempDateX + 8.5F, yStartNum - (float)tempHeight - 4, 8, 8);
                                 graph.DrawEllipse(Pens.Blue, tempDateX + 8.5F, yStartNum - (float)tempHeight - 4, 8, 8);
                                 Pen pen = new Pen(Color.Blue, 2);
@@ -825,11 +824,11 @@ namespace Melratix.BreathCare.WinForm
                     }
 
                     #region 相应行绘制Y轴上的刻度值
-                    for (int i = 0; i <= tlsTestChart.IntervalNum; i++) //7行 绘制刻度值
+                    for (int i = 0; i <= dataChart.IntervalNum; i++) //7行 绘制刻度值
                     {
                         int valueHeightY = yStartNum - i * verticalNum;
                         graph.DrawLine(Pens.Gray, tempNum - 3, valueHeightY, tempNum + 3, valueHeightY);
-                        string val = (tlsTestChart.MinNum + i * (tlsTestChart.MaxNum - tlsTestChart.MinNum) / tlsTestChart.IntervalNum).ToString();
+                        string val = (dataChart.MinNum + i * (dataChart.MaxNum - dataChart.MinNum) / dataChart.IntervalNum).ToString();
                         SizeF size = graph.MeasureString(val, fy);
                         graph.DrawString(val, fy, brush, tempNum - 5 - size.Width, valueHeightY - size.Height / 2); //设置x轴的值
                     }

@@ -666,14 +666,14 @@ namespace Melratix.BreathCare.WinForm
             // On A4 the chart width is (827 - 200) * 0.6 = 376.
             chartWidth = (int)((double)chartWidth * 0.6);
             // On A4 (page bounds 827 x 1169 in hundredths of an inch), chartHeight is 1169 - 380 =
-            // 789. cowWidth is then 789 / 16 = 49 after truncation, the same as the days per page.
+            // 789. rowsOnPage is then 789 / 16 = 49 after truncation, the same as the days per page.
             int chartHeight = height - 380;
             int rowHeight = 15;
-            int cowWidth = (int)(chartHeight / 16.0f);
+            int rowsOnPage = (int)(chartHeight / 16.0f);
             // On shorter paper the rows are made narrower, so all 49 days still fit.
-            if (cowWidth < 49)
+            if (rowsOnPage < 49)
             {
-                cowWidth = 49;
+                rowsOnPage = 49;
                 rowHeight = chartHeight / 49;
             }
 
@@ -718,8 +718,8 @@ namespace Melratix.BreathCare.WinForm
             for (int i = 0; i < showBreathDays.Count; i++)
             {
                 #region 刻度
-                // Rows beyond cowWidth are not drawn.
-                if (i > cowWidth - 1)
+                // Rows beyond rowsOnPage are not drawn.
+                if (i > rowsOnPage - 1)
                 {
                     break;
                 }
@@ -1106,10 +1106,10 @@ namespace Melratix.BreathCare.WinForm
                     {
                         // Axis labels run from MaxNum at the top to MinNum at the bottom; each is
                         // scaled before integer division.
-                        var MaxMinNumVal = item.MinNum + (item.IntervalNum - i) * (item.MaxNum - item.MinNum) / item.IntervalNum;
+                        var tickLabel = item.MinNum + (item.IntervalNum - i) * (item.MaxNum - item.MinNum) / item.IntervalNum;
                         var Yaxis = AxisTop + blockBottom * index + 25 + chart_height * i / item.IntervalNum;
-                        var MaxMinNumValSize = g.MeasureString(MaxMinNumVal.ToString(), lableFont);
-                        g.DrawString(MaxMinNumVal.ToString(), lableFont, blackBrush, pageLeftBlank - MaxMinNumValSize.Width, Yaxis);
+                        var MaxMinNumValSize = g.MeasureString(tickLabel.ToString(), lableFont);
+                        g.DrawString(tickLabel.ToString(), lableFont, blackBrush, pageLeftBlank - MaxMinNumValSize.Width, Yaxis);
                     }
                 }
                 for (int i = 0; i < item.LegendInfoList.Count; i++)
