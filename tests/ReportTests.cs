@@ -106,6 +106,47 @@ namespace Melratix.BreathCare.Tests
         }
 
         [Fact]
+        public void DoubleUsagePageDrawsEachOfItsSixtyFiveDays()
+        {
+            using (var views = new Views())
+            {
+                // Seventy nights, each the 474-minute session of 0001.bys a day later.
+                var bll = new Melratix.BreathCare.Domain.DoubleBreathBLL();
+                CurrentData.BreathEachListOfDouble = Enumerable.Range(0, 70).Select(day =>
+                {
+                    var each = bll.AnalysisFile(Path.Combine(Samples.Folder("dbl"), "0001.bys"), out _);
+                    each.StartTime = each.StartTime.AddDays(day);
+                    each.EndTime = each.EndTime.AddDays(day);
+                    each.BreathDetailList.ForEach(d => d.StartTime = d.StartTime.AddDays(day));
+                    return each;
+                }).ToList();
+                views.OpenLoaded(BreathTypeEnum.DoubleBreath);
+                views.Main.Controls.Find("toolStrip1", true).OfType<ToolStrip>().Single().Items["tsbReport"].PerformClick();
+                var report = views.Shown;
+                // Every session picked, as Customize does for a range over all of them.
+                var query = (ReportQueryBase)report.GetType().GetField("ReportQuery", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
+                query.SelectedBreathItems.AddRange(query.AllBreathItems.Skip(1));
+                report.GetType().GetMethod("InitReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(report, null);
+
+                using (var page = new System.Drawing.Bitmap(827, 1169))
+                {
+                    using (var g = System.Drawing.Graphics.FromImage(page))
+                        report.GetType().GetMethod("PrintUseInfo").Invoke(report, new object[] { g, 827, 1169, DateTime.Now, 0, 2 });
+                    // Each day is one blue session bar on its own row.
+                    int bars = 0;
+                    bool inBar = false;
+                    for (int y = 0; y < page.Height; y++)
+                    {
+                        bool blue = Enumerable.Range(0, page.Width).Any(x => page.GetPixel(x, y).ToArgb() == System.Drawing.Color.Blue.ToArgb());
+                        if (blue && !inBar) bars++;
+                        inBar = blue;
+                    }
+                    Assert.Equal(65, bars);
+                }
+            }
+        }
+
+        [Fact]
         public void SingleLevelReportKeepsItsCustomTitleAndFallsBackToItsOwn()
         {
             using (var views = new Views())

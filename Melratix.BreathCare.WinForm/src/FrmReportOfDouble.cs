@@ -670,9 +670,15 @@ namespace Melratix.BreathCare.WinForm
             displayMinuts = (int)(displayMinuts * 0.6);
             int drawHeight = height - 380;
             int rowHeight = 15;
-            // Rows of 15 units fill height - 380, rounded down to whole rows: a height of 1169
-            // gives 789 / 15 = 52 rows and a frame 780 high.
+            // Rows of 15 units fill height - 380, rounded down to whole rows. When fewer than the
+            // 65 days InitReport puts on a page fit, the rows are made narrower: a height of 1169
+            // gives 789 / 15 = 52, so 65 rows of 789 / 65 = 12 units and a frame 780 high.
             int rowNum = drawHeight / rowHeight;
+            if (rowNum < 65)
+            {
+                rowNum = 65;
+                rowHeight = drawHeight / 65;
+            }
             drawHeight = rowHeight * rowNum;
             // This sits below the header and shifts with it when a centered logo is shown.
             int startY = 250 + (int)LogoYOffset;
