@@ -106,6 +106,34 @@ namespace Melratix.BreathCare.Tests
         }
 
         [Theory]
+        [InlineData(BreathTypeEnum.ThirdSingleBreath)]
+        [InlineData(BreathTypeEnum.ThirdDoubleBreath)]
+        public void CursorOverAMinuteShowsItsSetVolumeAndIE(BreathTypeEnum kind)
+        {
+            using (var views = new Views())
+            {
+                Views.Load(kind);
+                // The single-level sample runs APAP and CPAP: its first setting becomes mode 4,
+                // whose minutes show the set values, like the double-level sample's ST minutes.
+                if (kind == BreathTypeEnum.ThirdSingleBreath)
+                    CurrentData.BreathEachListOfThirdSingle[0].ThirdBreathEachSetList[0].Mod = 4;
+                var view = views.OpenLoaded(kind);
+                Views.PickDay(view, 1);
+                var detail = Views.Find<PictureBox>(view, "picBoxDetail");
+                var setVT = Views.Find<Label>(view, "lblSetTidalVolume");
+                for (int x = 150; x < detail.Width; x += 20)
+                {
+                    Views.Raise(detail, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, 50, 0));
+                    Views.Paint(detail);
+                    if (!setVT.Text.EndsWith("--")) break;
+                }
+                // The settings hold 450 mL and 33; the measured values are 420-449 mL and 40-44.
+                Assert.EndsWith("：450", setVT.Text);
+                Assert.EndsWith("：33", Views.Find<Label>(view, "lblSetIE").Text);
+            }
+        }
+
+        [Theory]
         [InlineData(BreathTypeEnum.ThirdSingleBreath, "APAP,CPAP")]
         [InlineData(BreathTypeEnum.ThirdDoubleBreath, "S,ST")]
         public void SettingsLinkListsTheSessionsChanges(BreathTypeEnum kind, string modes)

@@ -519,7 +519,7 @@ namespace Melratix.BreathCare.WinForm
                         // 设置Mode=4(VAPS模式）=设置潮气量； Mode大于1时设置呼吸频率和IE
                         if (detail.ThirdBreathEachSet.Mod == 4)
                         {
-                            lblSetTidalVolume.Text = lg.GetVal("DChart_SetVT") + "：" + detail.VT;   // ml
+                            lblSetTidalVolume.Text = lg.GetVal("DChart_SetVT") + "：" + detail.ThirdBreathEachSet.VT;   // ml
                         }
                         else
                         {
@@ -529,7 +529,7 @@ namespace Melratix.BreathCare.WinForm
                         if (detail.ThirdBreathEachSet.Mod >= 2)
                         {
                             lblSetRR.Text = lg.GetVal("DChart_SetRR") + "：" + detail.ThirdBreathEachSet.RR; //次/min
-                            lblSetIE.Text = lg.GetVal("DChart_SetIE") + "：" + detail.IE;
+                            lblSetIE.Text = lg.GetVal("DChart_SetIE") + "：" + detail.ThirdBreathEachSet.IE;
                         }
                         else
                         {

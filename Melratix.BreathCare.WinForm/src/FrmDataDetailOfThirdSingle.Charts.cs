@@ -271,7 +271,7 @@ namespace Melratix.BreathCare.WinForm
 
                         if (detail.ThirdBreathEachSet.Mod == 4)//vsip
                         {
-                            lblSetTidalVolume.Text = lg.GetVal("DChart_SetVT") + "：" + detail.VT.ToString();
+                            lblSetTidalVolume.Text = lg.GetVal("DChart_SetVT") + "：" + detail.ThirdBreathEachSet.VT.ToString();
                         }
                         else
                         {
@@ -280,7 +280,7 @@ namespace Melratix.BreathCare.WinForm
                         if (detail.ThirdBreathEachSet.Mod >= 2)
                         {
                             lblSetRR.Text = lg.GetVal("DChart_SetRR") + "：" + detail.ThirdBreathEachSet?.RR;
-                            lblSetIE.Text = lg.GetVal("DChart_SetIE") + "：" + detail.IE.ToString();
+                            lblSetIE.Text = lg.GetVal("DChart_SetIE") + "：" + detail.ThirdBreathEachSet.IE.ToString();
                         }
                         else
                         {

@@ -608,7 +608,7 @@ namespace Melratix.BreathCare.WinForm
                         // Set tidal volume is filled only for mode 4.
                         if(breathDetail.ThirdBreathEachSet.Mod == 4)
                         {
-                            lblSetTidalVolume.Text = lg.GetVal("DChart_SetVT") + "：" + breathDetail.VT;
+                            lblSetTidalVolume.Text = lg.GetVal("DChart_SetVT") + "：" + breathDetail.ThirdBreathEachSet.VT;
                         }
                         else
                         {
@@ -617,7 +617,7 @@ namespace Melratix.BreathCare.WinForm
                         if (breathDetail.ThirdBreathEachSet.Mod >= 2)
                         {
                             lblSetRR.Text = lg.GetVal("DChart_SetRR") + "：" + breathDetail.ThirdBreathEachSet?.RR;
-                            lblSetIE.Text = lg.GetVal("DChart_SetIE") + "：" + breathDetail.IE;
+                            lblSetIE.Text = lg.GetVal("DChart_SetIE") + "：" + breathDetail.ThirdBreathEachSet.IE;
                         }
                         else
                         {
