@@ -40,6 +40,28 @@ namespace Melratix.BreathCare.Tests
             Assert.Equal(each.BreathDetailList.Min(d => d.CurIE) + " %", info.MinIE);
         }
 
+        [Fact]
+        public void CustomVariantsEventChartTakesTheApneaKindFromEachMinute()
+        {
+            var each = Session(2, 1);
+            // An obstructive apnea in the first minute; no minute of the file has a central one.
+            each.BreathDetailList[0].CurAI = 1;
+            var day = new DoubleBreathBLL().GetBreathDayList(new List<DoubleBreathEach> { each }).Single();
+            var color = (ChartColor)System.Configuration.ConfigurationManager.GetSection("ChartColor");
+            var builders = new[]
+            {
+                new DoubleBreathBLL().GetDataChart(day, color, "tr_ebc"),
+                new DoubleBreathBLL().GetDataChartUseMod5(day, color, "tr_ebc"),
+                new BreathBLL().GetDataChart(day, color, "tr_ebc"),
+            };
+            foreach (var charts in builders)
+            {
+                var events = charts.Single(c => c.ID == 7).LegendInfoList;
+                Assert.Equal(day.BreathDetailList.Select(d => d.CurAI > 0 ? 1f : 0f), events[0].ChangeData.Select(p => p.Val));
+                Assert.All(events[1].ChangeData, p => Assert.Equal(0f, p.Val));
+            }
+        }
+
         [Theory]
         [InlineData(1, true, false)]  // S: indices, no volume-guarantee range
         [InlineData(2, false, false)] // T (GPS): no indices

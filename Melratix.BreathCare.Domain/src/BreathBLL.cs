@@ -452,25 +452,11 @@ namespace Melratix.BreathCare.Domain
                             for (int i = 0; i < breathDay.BreathDetailList.Count; i++)
                             {
                                 var item = breathDay.BreathDetailList[i];
-                                var press = item.IPAP;
-                                if (item.Mod == 0)
-                                    press = item.CPAP_Pset;
-
-                                // This splits the AI marks by position in the minute list. Index i
-                                // goes to CSA when i is a multiple of 20 and pressure is above 10,
-                                // or a multiple of 15 and pressure is at most 10. For example, i =
-                                // 0, 15 or 30 at 8 cmH2O go to CSA, and every other minute goes to
-                                // OSA.
-                                if ((i % 20 == 0 && press > 10) || (i % 15 == 0 && press <= 10))
-                                {
-                                    // Event values become 0 or 1 flags per minute, so the chart
-                                    // shows which minutes had events, not how many.
-                                    csa.Add(new ChartData() { StartTime = item.StartTime, Val = item.CurAI > 0 ? 1 : 0 });
-                                }
-                                else
-                                {
-                                    osa.Add(new ChartData() { StartTime = item.StartTime, Val = item.CurAI > 0 ? 1 : 0 });
-                                }
+                                // Each minute's obstructive (CurAI) and central (CAI) apnea counts
+                                // become 0 or 1 flags, so the chart shows which minutes had events,
+                                // not how many.
+                                osa.Add(new ChartData() { StartTime = item.StartTime, Val = item.CurAI > 0 ? 1 : 0 });
+                                csa.Add(new ChartData() { StartTime = item.StartTime, Val = item.CAI > 0 ? 1 : 0 });
 
                             }
                             legendInfoList.Add(new LegendInfo()
@@ -514,18 +500,8 @@ namespace Melratix.BreathCare.Domain
                             for (int i = 0; i < breathDay.BreathDetailList.Count; i++)
                             {
                                 var item = breathDay.BreathDetailList[i];
-                                var press = item.IPAP;
-                                if (item.Mod == 0)
-                                    press = item.CPAP_Pset;
-
-                                if ((i % 20 == 0 && press > 10) || (i % 15 == 0 && press <= 10))
-                                {
-                                    csa.Add(new ChartData() { StartTime = item.StartTime, Val = item.CurAI > 0 ? 1 : 0 });
-                                }
-                                else
-                                {
-                                    osa.Add(new ChartData() { StartTime = item.StartTime, Val = item.CurAI > 0 ? 1 : 0 });
-                                }
+                                osa.Add(new ChartData() { StartTime = item.StartTime, Val = item.CurAI > 0 ? 1 : 0 });
+                                csa.Add(new ChartData() { StartTime = item.StartTime, Val = item.CAI > 0 ? 1 : 0 });
                             }
                             legendInfoList.Add(new LegendInfo()
                             {

@@ -312,37 +312,18 @@ namespace Melratix.BreathCare.Domain
                             for (int i = 0; i < breathDay.BreathDetailList.Count; i++)
                             {
                                 DoubleBreathDetail Models = breathDay.BreathDetailList[i];
-                                // The pressure used to choose the sampling step is the CPAP set
-                                // pressure for mode 0 and IPAP for every other mode, the same
-                                // pairing used by the pressure chart.
-                                float fpress = Models.IPAP;
-                                if (Models.Mod == 0)
+                                // Every record goes to both series: OSA stores 1 when CurAI > 0
+                                // and CSA stores 1 when CAI > 0, otherwise 0.
+                                chartData.Add(new ChartData
                                 {
-                                    fpress = Models.CPAP_Pset;
-                                }
-                                // The record index, not the time, decides the series. A record
-                                // goes to CSA when its index is a multiple of 20 and pressure is
-                                // above 10, or a multiple of 15 and pressure is 10 or less; every
-                                // other record goes to OSA. For example, index 0 is always CSA,
-                                // index 30 at pressure 8 is CSA, and index 45 at pressure 12 is
-                                // OSA because 45 % 20 = 5. Each record lands in exactly one of the
-                                // two series, and both store 1 when CurAI > 0, otherwise 0.
-                                if ((i % 20 == 0 && fpress > 10) || (i % 15 == 0 && fpress <= 10))
+                                    StartTime = Models.StartTime,
+                                    Val = Models.CurAI > 0 ? 1 : 0
+                                });
+                                chartData1.Add(new ChartData
                                 {
-                                    chartData1.Add(new ChartData
-                                    {
-                                        StartTime = Models.StartTime,
-                                        Val = Models.CurAI > 0 ? 1 : 0
-                                    });
-                                }
-                                else
-                                {
-                                    chartData.Add(new ChartData
-                                    {
-                                        StartTime = Models.StartTime,
-                                        Val = Models.CurAI > 0 ? 1 : 0
-                                    });
-                                }
+                                    StartTime = Models.StartTime,
+                                    Val = Models.CAI > 0 ? 1 : 0
+                                });
                             }
                             // LineMod 2 is used for apnea series and LineMod 3 for hypopnea.
                             // Values are only 0 or 1 against a 0 to 20 axis.
@@ -385,29 +366,17 @@ namespace Melratix.BreathCare.Domain
                         for (int i = 0; i < breathDay.BreathDetailList.Count; i++)
                         {
                             DoubleBreathDetail Models = breathDay.BreathDetailList[i];
-                            float fpress = Models.IPAP;
-                            if (Models.Mod == 0)
+                            // The same series as in the Data_V 0/1 branch above.
+                            chartData.Add(new ChartData
                             {
-                                fpress = Models.CPAP_Pset;
-                            }
-                            // This uses the same index and pressure rule as the Data_V 0/1 branch
-                            // above, so the two branches should be changed together.
-                            if ((i % 20 == 0 && fpress > 10) || (i % 15 == 0 && fpress <= 10))
+                                StartTime = Models.StartTime,
+                                Val = Models.CurAI > 0 ? 1 : 0
+                            });
+                            chartData1.Add(new ChartData
                             {
-                                chartData1.Add(new ChartData
-                                {
-                                    StartTime = Models.StartTime,
-                                    Val = Models.CurAI > 0 ? 1 : 0
-                                });
-                            }
-                            else
-                            {
-                                chartData.Add(new ChartData
-                                {
-                                    StartTime = Models.StartTime,
-                                    Val = Models.CurAI > 0 ? 1 : 0
-                                });
-                            }
+                                StartTime = Models.StartTime,
+                                Val = Models.CAI > 0 ? 1 : 0
+                            });
                         }
                         legendInfoList.Add(new LegendInfo
                         {

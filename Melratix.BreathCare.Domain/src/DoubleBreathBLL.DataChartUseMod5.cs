@@ -87,21 +87,10 @@ namespace Melratix.BreathCare.Domain {
                             List<ChartData> chartData2 = new List<ChartData> { };
                             for(int i = 0; i < breathDay.BreathDetailList.Count; i++) {
                                 var m = breathDay.BreathDetailList[i];
-                                var pressure = m.IPAP;
-                                if(m.Mod == 0) {
-                                    pressure = m.CPAP_Pset;
-                                }
-                                // Rows are routed by list index, not by time. When pressure is
-                                // above 10, every 20th row goes to the second series; when it is
-                                // 10 or below, every 15th row does. All other rows go to the first
-                                // series. For example, i = 0 always goes to the second series. i =
-                                // 15 goes there at pressure 8 but not at pressure 12. i = 60 goes
-                                // there at either pressure. Both series plot CurAI as a 0/1 flag.
-                                if((i % 20 == 0 && pressure > 10) || (i % 15 == 0 && pressure <= 10)) {
-                                    chartData2.Add(new ChartData { StartTime = m.StartTime, Val = m.CurAI > 0 ? 1 : 0 });
-                                } else {
-                                    chartData1.Add(new ChartData { StartTime = m.StartTime, Val = m.CurAI > 0 ? 1 : 0 });
-                                }
+                                // Every row goes to both series: the first plots CurAI and the
+                                // second CAI, each as a 0/1 flag.
+                                chartData1.Add(new ChartData { StartTime = m.StartTime, Val = m.CurAI > 0 ? 1 : 0 });
+                                chartData2.Add(new ChartData { StartTime = m.StartTime, Val = m.CAI > 0 ? 1 : 0 });
                             }
                             infos.Add(new LegendInfo {
                                 Name = "OSA",
@@ -134,15 +123,8 @@ namespace Melratix.BreathCare.Domain {
                             List<ChartData> chartData2 = new List<ChartData> { };
                             for(int i = 0; i < breathDay.BreathDetailList.Count; i++) {
                                 var m = breathDay.BreathDetailList[i];
-                                var pressure = m.IPAP;
-                                if(m.Mod == 0) {
-                                    pressure = m.CPAP_Pset;
-                                }
-                                if((i % 20 == 0 && pressure > 10) || (i % 15 == 0 && pressure <= 10)) {
-                                    chartData2.Add(new ChartData { StartTime = m.StartTime, Val = m.CurAI > 0 ? 1 : 0 });
-                                } else {
-                                    chartData1.Add(new ChartData { StartTime = m.StartTime, Val = m.CurAI > 0 ? 1 : 0 });
-                                }
+                                chartData1.Add(new ChartData { StartTime = m.StartTime, Val = m.CurAI > 0 ? 1 : 0 });
+                                chartData2.Add(new ChartData { StartTime = m.StartTime, Val = m.CAI > 0 ? 1 : 0 });
                             }
                             infos.Add(new LegendInfo {
                                 Name = "OAI",
